@@ -1,0 +1,31 @@
+using System;
+using CyreNia.Common;
+using CyreNia.Web;
+
+namespace CyreNia.Views.Onboarding.Onboarding2
+{
+    public class Onboarding2Presenter : BasePresenter<Onboarding2View>
+    {
+        /// <summary>
+        /// Async void: an exception rethrown here cannot be awaited by the caller and surfaces on
+        /// the synchronization context.
+        /// </summary>
+        public async void GetInformations()
+        {
+            View.ShowLoading(true);
+            try
+            {
+                var obligations = await AWWebClient.Instance.GetObligations();
+                // Any null along Data.ObligationsListRootItem throws here and lands in the catch.
+                View.ShowInformation(obligations.Data.ObligationsListRootItem.Results);
+                View.ShowLoading(false);
+                
+            }
+            catch (Exception ex)
+            {
+                View.ShowLoading(false);
+                throw ex;
+            }
+        }
+    }
+}
