@@ -45,7 +45,7 @@ namespace CyreNia.Droid {
 			public const int google_play_services_version = 2131361792;
 		}
 		
-		public class Layout {
+		public partial class Layout {
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -345,7 +345,7 @@ namespace CyreNia.Droid {
 			public const int Terms = 2130903184;
 		}
 		
-		public class Menu {
+		public partial class Menu {
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1582,5 +1582,861 @@ namespace CyreNia.Droid
 			
 			public static int[] ViewStubCompat;
 		}
+		
+		public partial class Attribute
+		{
+			
+			static Attribute()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute()
+			{
+			}
+			
+			public const int fontPath = 2130772329;
+		}
+		
+		public partial class Color
+		{
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+			
+			public const int attachmenttextview = 2131165328;
+			
+			public const int colorAccent = 2131165329;
+			
+			public const int darkTextColor = 2131165330;
+			
+			public const int grayColor = 2131165331;
+			
+			public const int Grey = 2131165332;
+			
+			public const int mainColor = 2131165333;
+			
+			public const int notesandcoverTextColor = 2131165334;
+			
+			public const int Red = 2131165335;
+		}
+		
+		public partial class Drawable
+		{
+			
+			static Drawable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+			
+			public const int arrow_down = 2130837759;
+			
+			public const int arrow_left = 2130837760;
+			
+			public const int arrow_up = 2130837761;
+			
+			public const int AttachIcon = 2130837762;
+			
+			public const int button_background_highlite = 2130837763;
+			
+			public const int cardle_left = 2130837764;
+			
+			public const int cardle_right = 2130837765;
+			
+			public const int checked_green = 2130837766;
+			
+			public const int edittext_background_survey = 2130837767;
+			
+			public const int edittext_border = 2130837768;
+			
+			public const int edittext_border_red = 2130837769;
+			
+			public const int filter_selected_item = 2130837770;
+			
+			public const int home_card_background = 2130837771;
+			
+			public const int ic_collapse = 2130837772;
+			
+			public const int ic_expand = 2130837773;
+			
+			public const int ic_profile_Pulldown = 2130837774;
+			
+			public const int ic_profile_pullup = 2130837775;
+			
+			public const int icon = 2130837776;
+			
+			public const int icon22 = 2130837777;
+			
+			public const int jobDetailsFavIcon = 2130837778;
+			
+			public const int jobDetailsFavIconUnSelect = 2130837779;
+			
+			public const int JobsDetailsArrowDown = 2130837780;
+			
+			public const int JobsDetailsArrowUp = 2130837781;
+			
+			public const int polygone = 2130837782;
+			
+			public const int primary_colour_shape_disabled = 2130837783;
+			
+			public const int progress_bar_wave_horizontal = 2130837784;
+			
+			public const int roundedbutton_bkg_blue = 2130837785;
+			
+			public const int roundedbutton_bkg_gray = 2130837786;
+			
+			public const int roundgray_background = 2130837787;
+			
+			public const int roundgreen_background = 2130837788;
+			
+			public const int square = 2130837789;
+		}
+		
+		public partial class Id
+		{
+			
+			public const int annoucement_description = 2131428110;
+			
+			public const int Annoucement_image = 2131428111;
+			
+			public const int annoucement_title = 2131428112;
+			
+			public const int announcerTextView = 2131428113;
+			
+			public const int application_card_posteddate_title = 2131428114;
+			
+			public const int application_cover_coverletterTitleTextView = 2131428115;
+			
+			public const int application_coverletter_file_ContentTextView = 2131428116;
+			
+			public const int application_post_readmore_textView = 2131428117;
+			
+			public const int apply_back_img = 2131428118;
+			
+			public const int back_button = 2131428119;
+			
+			public const int back_image_view = 2131428120;
+			
+			public const int backImageView = 2131428121;
+			
+			public const int btn_BackFromAnnoucement = 2131428122;
+			
+			public const int cancelButton = 2131428123;
+			
+			public const int cardview_appliedjob_ApplicationStatusTextView = 2131428124;
+			
+			public const int cardview_appliedjob_ApplicationStatusTextView_info = 2131428125;
+			
+			public const int cardview_appliedjob_CompanyDetailsTextView = 2131428126;
+			
+			public const int cardview_appliedjob_CompanyDetailsTextView_info = 2131428127;
+			
+			public const int cardview_appliedjob_LocationTextView = 2131428128;
+			
+			public const int cardview_appliedjob_LocationTextView_info = 2131428129;
+			
+			public const int cardview_appliedjob_LogoImage = 2131428130;
+			
+			public const int cardview_appliedjob_StatusTextView = 2131428131;
+			
+			public const int cardview_appliedjob_StatusTextView_info = 2131428132;
+			
+			public const int cardview_appliedjob_TitleTextView = 2131428133;
+			
+			public const int cardview_match_ProgressBar = 2131428134;
+			
+			public const int cardview_match_ProgressbarTextView = 2131428135;
+			
+			public const int cardview_matchedjob_ApplicationStatusTextView = 2131428136;
+			
+			public const int cardview_matchedjob_CityTextView = 2131428137;
+			
+			public const int cardview_matchedjob_DateTextView = 2131428138;
+			
+			public const int cardview_matchedjob_ProcessTextView = 2131428139;
+			
+			public const int cardview_matchedjob_ProgressBar = 2131428140;
+			
+			public const int cardview_matchedjob_TitleTextView = 2131428141;
+			
+			public const int cardview_program_imageview = 2131428142;
+			
+			public const int cardview_program_titleTextview = 2131428143;
+			
+			public const int cardview_watchListjob_CompanyTextView = 2131428144;
+			
+			public const int carouselIndicator = 2131428145;
+			
+			public const int carouselViewpager = 2131428146;
+			
+			public const int complaint_back = 2131428147;
+			
+			public const int complaint_Header = 2131428148;
+			
+			public const int contact_back = 2131428149;
+			
+			public const int contact_emailView = 2131428150;
+			
+			public const int contact_phonetextView = 2131428151;
+			
+			public const int contentLayout = 2131428152;
+			
+			public const int descriptionTextView = 2131428153;
+			
+			public const int drawerLayout = 2131428154;
+			
+			public const int empty_viewMatched = 2131428155;
+			
+			public const int empty_viewWatched = 2131428156;
+			
+			public const int et_search = 2131428157;
+			
+			public const int et_search_location = 2131428158;
+			
+			public const int eye = 2131428159;
+			
+			public const int FavoritesCardrecyclerView = 2131428160;
+			
+			public const int filter_Bachelor_tv_id = 2131428161;
+			
+			public const int filter_backButton = 2131428162;
+			
+			public const int filter_Doctoral_tv_id = 2131428163;
+			
+			public const int filter_education_heading_tv = 2131428164;
+			
+			public const int filter_Elementary_tv_id = 2131428165;
+			
+			public const int filter_gender_tv_id = 2131428166;
+			
+			public const int filter_genderAny_tv_id = 2131428167;
+			
+			public const int filter_genderFemale_tv_id = 2131428168;
+			
+			public const int filter_genderMale_tv_id = 2131428169;
+			
+			public const int filter_HighSchool_tv_id = 2131428170;
+			
+			public const int filter_job_type_tv_id = 2131428171;
+			
+			public const int filter_jobContract_tv_id = 2131428172;
+			
+			public const int filter_jobInternship_tv_id = 2131428173;
+			
+			public const int filter_jobMiniJobs_tv_id = 2131428174;
+			
+			public const int filter_jobpermanent_tv_id = 2131428175;
+			
+			public const int filter_jobSummer_tv_id = 2131428176;
+			
+			public const int filter_LessThanElementary_tv_id = 2131428177;
+			
+			public const int filter_Master_tv_id = 2131428178;
+			
+			public const int filter_myPostsBtn = 2131428179;
+			
+			public const int filter_salary_tv_id = 2131428180;
+			
+			public const int filter_salaryMaxValue_tv = 2131428181;
+			
+			public const int filter_salaryMinValue_tv = 2131428182;
+			
+			public const int filter_SalaryRange_seekBar = 2131428183;
+			
+			public const int filter_SalaryRange_subheader_tv = 2131428184;
+			
+			public const int filter_shift_day_tv_id = 2131428185;
+			
+			public const int filter_shift_night_tv_id = 2131428186;
+			
+			public const int filter_shift_twoshift_tv_id = 2131428187;
+			
+			public const int filter_shiftType_tv_id = 2131428188;
+			
+			public const int filter_specialization_tv_id = 2131428189;
+			
+			public const int filter_Specilization_Agriculture_tv_id = 2131428190;
+			
+			public const int filter_Specilization_ArtsHumanities_tv_id = 2131428191;
+			
+			public const int filter_Specilization_BusinessAdmin_tv_id = 2131428192;
+			
+			public const int filter_Specilization_Education_tv_id = 2131428193;
+			
+			public const int filter_Specilization_Engineering_tv_id = 2131428194;
+			
+			public const int filter_Specilization_Generic_tv_id = 2131428195;
+			
+			public const int filter_Specilization_HealthWelfare_tv_id = 2131428196;
+			
+			public const int filter_Specilization_ICT_tv_id = 2131428197;
+			
+			public const int filter_Specilization_NaturalSciences_tv_id = 2131428198;
+			
+			public const int filter_Specilization_SocialSciences_tv_id = 2131428199;
+			
+			public const int filter_startdate_title_tv = 2131428200;
+			
+			public const int filter_startdateval_tv = 2131428201;
+			
+			public const int filter_teleWorking_tv_id = 2131428202;
+			
+			public const int filter_teleWorkingNo_tv_id = 2131428203;
+			
+			public const int filter_teleWorkingYes_tv_id = 2131428204;
+			
+			public const int filter_workType_tv_id = 2131428205;
+			
+			public const int filter_workTypefulltime_tv_id = 2131428206;
+			
+			public const int filter_workTypeparttime_tv_id = 2131428207;
+			
+			public const int filteratraviiing_tv_id = 2131428208;
+			
+			public const int fragment0circle = 2131428209;
+			
+			public const int fragment1circle = 2131428210;
+			
+			public const int guest_search_button = 2131428211;
+			
+			public const int guest_search_keyword_EditText = 2131428212;
+			
+			public const int guest_search_location_EditText = 2131428213;
+			
+			public const int guest_search_sign_in_TextView = 2131428214;
+			
+			public const int guestsearch_description_TextView = 2131428215;
+			
+			public const int guestsearch_drawerLayout = 2131428216;
+			
+			public const int guestsearch_hamburger_icon = 2131428217;
+			
+			public const int guestsearch_navigationView = 2131428218;
+			
+			public const int hamburger = 2131428219;
+			
+			public const int image_back_scearch_main = 2131428220;
+			
+			public const int image_filter_searchMain = 2131428221;
+			
+			public const int imageView = 2131428222;
+			
+			public const int inputOtp = 2131428223;
+			
+			public const int jobCompanyDetailsTextView = 2131428224;
+			
+			public const int jobdetails_about_AppliedDate_value = 2131428225;
+			
+			public const int jobdetails_about_DesiredStart_value = 2131428226;
+			
+			public const int jobdetails_about_Experience_value = 2131428227;
+			
+			public const int jobdetails_about_FilledPosition_value = 2131428228;
+			
+			public const int jobdetails_about_job_id_value = 2131428229;
+			
+			public const int jobdetails_about_jobstatus_value = 2131428230;
+			
+			public const int jobdetails_about_jobtype_value = 2131428231;
+			
+			public const int jobdetails_about_occupation_value = 2131428232;
+			
+			public const int jobdetails_about_OpenPosition_value = 2131428233;
+			
+			public const int jobdetails_about_Sector_value = 2131428234;
+			
+			public const int jobdetails_backButton = 2131428235;
+			
+			public const int jobdetails_benefits_BonusAvailability_title = 2131428236;
+			
+			public const int jobdetails_benefits_BonusAvailability_value = 2131428237;
+			
+			public const int jobdetails_benefits_OtherBenefits1_title = 2131428238;
+			
+			public const int jobdetails_benefits_OtherBenefits1_value = 2131428239;
+			
+			public const int jobdetails_benefits_OtherBenefits_title = 2131428240;
+			
+			public const int jobdetails_benefits_OtherBenefits_value = 2131428241;
+			
+			public const int jobdetails_benefits_SalaryFrom_title = 2131428242;
+			
+			public const int jobdetails_benefits_SalaryFrom_value = 2131428243;
+			
+			public const int jobdetails_benefits_SalaryTo_title = 2131428244;
+			
+			public const int jobdetails_benefits_SalaryTo_value = 2131428245;
+			
+			public const int jobdetails_cardview_abouts_detailsLinearLayout = 2131428246;
+			
+			public const int jobdetails_cardview_attachment_headingLayout = 2131428247;
+			
+			public const int jobdetails_cardview_benefits_detailsLinearLayout_SalaryFrom_Layout = 2131428248;
+			
+			public const int jobdetails_cardview_benefits_detailsLinearLayout_SalaryTo_Layout = 2131428249;
+			
+			public const int jobdetails_cardview_job_Description_TextView = 2131428250;
+			
+			public const int jobdetails_contact_email_value = 2131428251;
+			
+			public const int jobdetails_contact_location_value = 2131428252;
+			
+			public const int jobdetails_contact_name_value = 2131428253;
+			
+			public const int jobdetails_description_text = 2131428254;
+			
+			public const int jobdetails_job_company_text = 2131428255;
+			
+			public const int jobdetails_job_location_text = 2131428256;
+			
+			public const int jobdetails_job_location_title = 2131428257;
+			
+			public const int jobdetails_job_posted_date = 2131428258;
+			
+			public const int jobdetails_job_title_text = 2131428259;
+			
+			public const int jobdetails_location_address_title = 2131428260;
+			
+			public const int jobdetails_location_address_value = 2131428261;
+			
+			public const int jobdetails_location_footer = 2131428262;
+			
+			public const int jobdetails_location_mobility_title = 2131428263;
+			
+			public const int jobdetails_location_mobility_value = 2131428264;
+			
+			public const int jobdetails_location_shiftType_title = 2131428265;
+			
+			public const int jobdetails_location_shiftType_value = 2131428266;
+			
+			public const int jobdetails_location_teleworking_title = 2131428267;
+			
+			public const int jobdetails_location_teleworking_value = 2131428268;
+			
+			public const int jobdetails_location_workTime_title = 2131428269;
+			
+			public const int jobdetails_location_workTime_value = 2131428270;
+			
+			public const int jobdetails_method_Requirement_title = 2131428271;
+			
+			public const int jobdetails_method_Requirement_value = 2131428272;
+			
+			public const int jobdetails_method_SurveyLink_title = 2131428273;
+			
+			public const int jobdetails_method_SurveyLink_value = 2131428274;
+			
+			public const int jobdetails_qualifications_Education_title = 2131428275;
+			
+			public const int jobdetails_qualifications_Education_value = 2131428276;
+			
+			public const int jobdetails_qualifications_header = 2131428277;
+			
+			public const int jobdetails_qualifications_specialisation_title = 2131428278;
+			
+			public const int jobdetails_qualifications_specialisation_value = 2131428279;
+			
+			public const int jobdetails_work_location_map = 2131428280;
+			
+			public const int jobdetailsAttachmentsDetailsLinearLayout = 2131428281;
+			
+			public const int jobdetailsCardviewAboutArrowImageView = 2131428282;
+			
+			public const int jobdetailsCardviewAttachmentsArrowImageView = 2131428283;
+			
+			public const int jobdetailsCardviewDescriptionArrowImageView = 2131428284;
+			
+			public const int jobdetailsCardviewLocationArrowImageView = 2131428285;
+			
+			public const int jobsListRecyclerView = 2131428286;
+			
+			public const int jobsMatchRecyclerView = 2131428287;
+			
+			public const int jobTitleTextView = 2131428288;
+			
+			public const int loadingLayout = 2131428289;
+			
+			public const int location_titleTextView = 2131428290;
+			
+			public const int locationTextView = 2131428291;
+			
+			public const int mainMenuContactUs = 2131428292;
+			
+			public const int mainMenuHome = 2131428293;
+			
+			public const int mainMenuJobs = 2131428294;
+			
+			public const int mainMenuLogout = 2131428295;
+			
+			public const int mainMenuProfile = 2131428296;
+			
+			public const int mainMenuPrograms = 2131428297;
+			
+			public const int mainMenuSettings = 2131428298;
+			
+			public const int mainSearchView = 2131428299;
+			
+			public const int mapFragmentContainer = 2131428300;
+			
+			public const int menuContactUs = 2131428301;
+			
+			public const int menuHome = 2131428302;
+			
+			public const int menuJobSearch = 2131428303;
+			
+			public const int menuLogout = 2131428304;
+			
+			public const int menuProfile = 2131428305;
+			
+			public const int menuPrograms = 2131428306;
+			
+			public const int menuSetting = 2131428307;
+			
+			public const int nav_contact = 2131428308;
+			
+			public const int nav_dashboard = 2131428309;
+			
+			public const int nav_search = 2131428310;
+			
+			public const int nav_searchMain = 2131428311;
+			
+			public const int nav_signin = 2131428312;
+			
+			public const int navigationView = 2131428313;
+			
+			public const int otp_time_CountDown = 2131428314;
+			
+			public const int otpEditText = 2131428315;
+			
+			public const int phoneMessage = 2131428316;
+			
+			public const int popup_job_details = 2131428317;
+			
+			public const int popup_remove_watchlist = 2131428318;
+			
+			public const int postedDateTextView = 2131428319;
+			
+			public const int postedDateTitleTextView = 2131428320;
+			
+			public const int profile_arrow_education_id = 2131428321;
+			
+			public const int profile_back_iv = 2131428322;
+			
+			public const int profile_education_details = 2131428323;
+			
+			public const int profile_Employment_education = 2131428324;
+			
+			public const int profile_Employment_Preference = 2131428325;
+			
+			public const int profile_experience = 2131428326;
+			
+			public const int profile_experience_details = 2131428327;
+			
+			public const int profile_group_collapsebutton = 2131428328;
+			
+			public const int profile_group_progress_bar = 2131428329;
+			
+			public const int profile_licenses = 2131428330;
+			
+			public const int profile_licenses_details = 2131428331;
+			
+			public const int profile_personal_info = 2131428332;
+			
+			public const int profile_personal_info_arrow = 2131428333;
+			
+			public const int profile_personal_info_details = 2131428334;
+			
+			public const int profile_preference_arrow = 2131428335;
+			
+			public const int profile_preference_details = 2131428336;
+			
+			public const int profile_reference_details = 2131428337;
+			
+			public const int profile_references = 2131428338;
+			
+			public const int profile_skills = 2131428339;
+			
+			public const int profile_skills_details = 2131428340;
+			
+			public const int profile_titles = 2131428341;
+			
+			public const int profile_training = 2131428342;
+			
+			public const int profile_training_details = 2131428343;
+			
+			public const int program_backImageView = 2131428344;
+			
+			public const int program_cardview_benefit_first_salary = 2131428345;
+			
+			public const int program_cardview_calculator_description = 2131428346;
+			
+			public const int program_cardview_calculator_textview_1 = 2131428347;
+			
+			public const int program_cardview_calculator_textview_2 = 2131428348;
+			
+			public const int program_cardview_calculator_textview_3 = 2131428349;
+			
+			public const int Program_descriptionTextView = 2131428350;
+			
+			public const int program_descriptionTitleTextView = 2131428351;
+			
+			public const int program_obligationTextView = 2131428352;
+			
+			public const int Program_registerTextView = 2131428353;
+			
+			public const int program_registerTitleTextView = 2131428354;
+			
+			public const int program_requirementsTitleTextView = 2131428355;
+			
+			public const int program_subtitleTextView = 2131428356;
+			
+			public const int program_terms_Description = 2131428357;
+			
+			public const int program_terms_subTitle = 2131428358;
+			
+			public const int program_titleTextView = 2131428359;
+			
+			public const int Program_whoCanBenefitTextView = 2131428360;
+			
+			public const int Program_whyTextView = 2131428361;
+			
+			public const int program_whyTitleTextView = 2131428362;
+			
+			public const int programLayout = 2131428363;
+			
+			public const int programsimageView = 2131428364;
+			
+			public const int programstitleTextView = 2131428365;
+			
+			public const int public_search_close_id = 2131428366;
+			
+			public const int questionary_titleTextView = 2131428367;
+			
+			public const int radioMail = 2131428368;
+			
+			public const int radioSMS = 2131428369;
+			
+			public const int recyclerView = 2131428370;
+			
+			public const int resendButton = 2131428371;
+			
+			public const int resetButton = 2131428372;
+			
+			public const int salarylayout = 2131428373;
+			
+			public const int search_job_recyclerView = 2131428374;
+			
+			public const int searchView = 2131428375;
+			
+			public const int settings_language_linearlayout = 2131428376;
+			
+			public const int settings_log_in_button = 2131428377;
+			
+			public const int settings_log_out_button = 2131428378;
+			
+			public const int settings_title_TextView = 2131428379;
+			
+			public const int settings_value_TextView = 2131428380;
+			
+			public const int side_avenue_activity = 2131428381;
+			
+			public const int side_menu_home = 2131428382;
+			
+			public const int side_menu_new_activity = 2131428383;
+			
+			public const int side_menu_searchforjobs = 2131428384;
+			
+			public const int side_menu_sign_in = 2131428385;
+			
+			public const int side_ouraccomplishments = 2131428386;
+			
+			public const int signin_Password = 2131428387;
+			
+			public const int signin_passwordHeaderTextView = 2131428388;
+			
+			public const int signin_titleTextView = 2131428389;
+			
+			public const int signin_userName = 2131428390;
+			
+			public const int signin_usernameHeaderTextView = 2131428391;
+			
+			public const int signInButton = 2131428392;
+			
+			public const int signUpbutton = 2131428393;
+			
+			public const int skipTextView = 2131428394;
+			
+			public const int subTitleTextView = 2131428395;
+			
+			public const int tabLayout = 2131428396;
+			
+			public const int terms_infoDescriptionTextView = 2131428397;
+			
+			public const int terms_infoTextView = 2131428398;
+			
+			public const int terms_subTitle = 2131428399;
+			
+			public const int terms_termsDescriptionTextView = 2131428400;
+			
+			public const int terms_termsTextView = 2131428401;
+			
+			public const int terms_welcomeTextView = 2131428402;
+			
+			public const int textView = 2131428403;
+			
+			public const int timeSubtitleTextView = 2131428404;
+			
+			public const int title_place_searchmain = 2131428405;
+			
+			public const int titleTextView = 2131428406;
+			
+			public const int travellingfiftypercent_tv = 2131428407;
+			
+			public const int travellinghundredpercent_tv = 2131428408;
+			
+			public const int travellingseventyfivepercent_tv = 2131428409;
+			
+			public const int travellingtwentyfivepercent_tv = 2131428410;
+			
+			public const int travellingzeropercent_tv = 2131428411;
+			
+			public const int usernametextview = 2131428412;
+			
+			public const int viewPager = 2131428413;
+			
+			public const int viewpager = 2131428414;
+		}
+		
+		public partial class Layout
+		{
+			
+			public const int About = 2130903185;
+			
+			public const int activity_forgot_password = 2130903186;
+			
+			public const int activity_forgot_password_1 = 2130903187;
+			
+			public const int activity_intro = 2130903188;
+			
+			public const int activity_profile = 2130903189;
+			
+			public const int activity_searchMain = 2130903190;
+			
+			public const int AnnouncementCarouselItem = 2130903191;
+			
+			public const int AnnouncementItem = 2130903192;
+			
+			public const int ApplicationPost = 2130903193;
+			
+			public const int ApplyProgram = 2130903194;
+			
+			public const int cardactivity_complaints = 2130903195;
+			
+			public const int cardactivity_contact = 2130903196;
+			
+			public const int cardview_appliedjobs = 2130903197;
+			
+			public const int cardview_complaints = 2130903198;
+			
+			public const int cardview_program = 2130903199;
+			
+			public const int cardview_watchlist = 2130903200;
+			
+			public const int FilterTwo = 2130903201;
+			
+			public const int fragment_intro0 = 2130903202;
+			
+			public const int fragment_intro1 = 2130903203;
+			
+			public const int JobsFragmentMatched = 2130903204;
+			
+			public const int JobsFragmentWatchList = 2130903205;
+			
+			public const int jobsMain = 2130903206;
+			
+			public const int jobsSearchResults = 2130903207;
+			
+			public const int main_fragment_announcements = 2130903208;
+			
+			public const int main_fragment_jobs = 2130903209;
+			
+			public const int main_fragment_programs = 2130903210;
+			
+			public const int maintenance = 2130903211;
+			
+			public const int Mobile_Number = 2130903212;
+			
+			public const int Otp = 2130903213;
+			
+			public const int popup_language_layout = 2130903214;
+			
+			public const int QuestionaryLayout = 2130903215;
+			
+			public const int SearchGuestLayout = 2130903216;
+			
+			public const int SettingsLayout = 2130903217;
+		}
+		
+		public partial class Menu
+		{
+			
+			public const int items_menu = 2131689476;
+			
+			public const int job_post_long_click_popup = 2131689477;
+			
+			public const int nav_jobs_menu = 2131689478;
+		}
+		
+		public partial class Style
+		{
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+			
+			public const int AlertDialog = 2131493246;
+			
+			public const int AlertDialogTheme = 2131493247;
+			
+			public const int ButtonTextStyle = 2131493248;
+			
+			public const int ButtonTextStyle_1 = 2131493249;
+			
+			public const int DialogStyle = 2131493250;
+			
+			public const int FormFieldTextStyle = 2131493251;
+			
+			public const int InputMultiLineTextStyle = 2131493252;
+			
+			public const int JobPostPopupMenuStyle = 2131493253;
+			
+			public const int LabelTextStyle = 2131493254;
+			
+			public const int MyAlertDialogStyle = 2131493255;
+			
+			public const int MyAlertDialogTheme = 2131493256;
+			
+			public const int MyMaterialTheme = 2131493257;
+			
+			public const int MyTheme_Dialog_Alert = 2131493258;
+			
+			public const int PopupMenuWithoutOverlayStyle = 2131493259;
+			
+			public const int ThemeDialogSuccess = 2131493260;
+		}
 	}
 }
