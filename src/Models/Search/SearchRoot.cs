@@ -1,0 +1,6 @@
+namespace CyreNia.Models.Search
+{
+    public class SearchRoot
+    {
+    }
+}
