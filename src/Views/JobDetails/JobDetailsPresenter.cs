@@ -133,7 +133,7 @@ namespace CyreNia.Views.JobDetails
 					{
 						View.ShowLoading(false);
 						// Null signals the view that there are no applied jobs.
-						View.ShowInformation(null);
+						View.ShowInformation((List<AppliedJob>)null);
 					}
 				}
 				else

@@ -16,7 +16,7 @@ namespace CyreNia.Views.Programs
         public async Task GetPrograms(EnumGlobal.Program fromPage)
         {
 			View.ShowLoading(true);
-            var programList = new List<Program>();
+            var programList = new List<Models.Program>();
             var programsRoot = new ProgramsRoot();
             try
             {
