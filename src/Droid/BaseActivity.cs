@@ -2,11 +2,7 @@ using Android.App;
 using Android.Content;
 using Android.Support.V4.App;
 using CyreNia.Droid.Views.Helpers;
-using CyreNia.Interfaces;
-using Microsoft.Practices.ServiceLocation;
 using Plugin.CurrentActivity;
-using Plugin.Settings;
-using Plugin.Settings.Abstractions;
 using UK.CO.Chrisjenx.Calligraphy;
 
 namespace CyreNia.Droid

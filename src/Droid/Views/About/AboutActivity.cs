@@ -4,7 +4,6 @@ using Android.Content.PM;
 using Android.Content.Res;
 using Android.OS;
 using Android.Widget;
-using CyreNia.Common.Tables;
 
 namespace CyreNia.Droid.Views.About
 {

@@ -10,13 +10,12 @@ using Android.Views;
 using Android.Widget;
 using CyreNia.Droid.Views.Helpers;
 using Android.Runtime;
-using CyreNia.Views.ApplicationPost;
 using CyreNia.Helpers;
 using CyreNia.Views.ApplicationDetails;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Support.V7.Widget;
-using CyreNia.CommonModels;
+using CyreNia.Models;
 using CyreNia.Droid.Extensions;
 using CyreNia.Droid.Helpers;
 using Android.Net;
@@ -26,6 +25,8 @@ using CyreNia.Common;
 
 namespace CyreNia.Droid.Views.ApplicationPost
 {
+    using Common = CyreNia.Common;
+
     /// <summary>
     /// Screen for one submitted application; it is the view its presenter calls back through
     /// ShowInformation, FeedbackRequestAction and ShowLoading once attached in OnCreate.

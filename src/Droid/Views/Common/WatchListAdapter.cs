@@ -4,7 +4,6 @@ using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using CyreNia.Core;
 using CyreNia.Helpers;
 using CalligraphyBindings;
 

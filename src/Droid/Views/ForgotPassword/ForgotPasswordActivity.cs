@@ -8,7 +8,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Widget;
 using CyreNia.Models;
-using CyreNia.Models.ApiResponses.UsersApi;
 using CyreNia.Droid.Views.Helpers;
 using System;
 using System.Text.RegularExpressions;

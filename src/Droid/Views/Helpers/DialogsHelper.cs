@@ -4,17 +4,13 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using CyreNia.Common;
-using CyreNia.DataManager;
-using CyreNia.Droid.Components;
 using CyreNia.Droid.Views.Contact;
-using CyreNia.Droid.Views.Help;
 using CyreNia.Droid.Views.Jobs;
 using CyreNia.Droid.Views.Main;
 using CyreNia.Droid.Views.Profile;
 using CyreNia.Droid.Views.Programs;
 using CyreNia.Droid.Views.Settings;
 using CyreNia.Models;
-using CyreNia.Services;
 using CyreNia.Web;
 using System;
 

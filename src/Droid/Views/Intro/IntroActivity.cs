@@ -1,6 +1,5 @@
 using CyreNia.Common;
 using CyreNia.Droid.Helpers;
-using CyreNia.Droid.Services;
 using CyreNia.Droid.Views.Helpers;
 using CyreNia.Droid.Views.Maintenance;
 using CyreNia.Droid.Views.SearchGuest;

@@ -12,18 +12,15 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using CyreNia.Classes.Log;
 using CyreNia.Common;
 using CyreNia.Droid.Extensions;
 using CyreNia.Droid.Helpers;
 using CyreNia.Droid.Views.Helpers;
-using CyreNia.Eums;
 using CyreNia.Enums;
 using CyreNia.Helpers;
 using CyreNia.Models;
 using CyreNia.Views.JobDetails;
-using Calligraphy;
-using static CyreNia.Common.EnumGlobal;
+using static CyreNia.EnumGlobal;
 using Android.Support.V7.Widget;
 using Android.Util;
 using Plugin.Permissions.Abstractions;
@@ -31,6 +28,8 @@ using Plugin.Permissions;
 
 namespace CyreNia.Droid.Views.JobDetails
 {
+    using Common = CyreNia.Common;
+
     [Activity(Label = "JobDetailsActivity", ScreenOrientation = ScreenOrientation.Portrait)]
     public class JobDetailsActivity : BaseActivity,
     IOnMapReadyCallback,

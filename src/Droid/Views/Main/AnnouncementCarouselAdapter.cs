@@ -11,11 +11,9 @@ using Android.Widget;
 using CyreNia.Models;
 using Android.Content.PM;
 using System.Net.Http;
-using PCLStorage;
 using CyreNia.Common;
 using Plugin.CurrentActivity;
 using CyreNia.Droid.Views.Helpers;
-using CyreNia.PresenterControllers;
 using AndroidURI = Android.Net.Uri;
 using Android.Support.V4.Content;
 

@@ -10,7 +10,6 @@ using Android.Support.V4.App;
 using Android.Support.V4.View;
 using Android.Support.V4.Widget;
 using Fragment = Android.Support.V4.App.Fragment;
-using CyreNia.PresenterControllers;
 using CyreNia.Web;
 using CyreNia.Common;
 using CyreNia.Models;

@@ -3,7 +3,7 @@ using Android.Content;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
-using Cyrenia.Models;
+using CyreNia.Models;
 using CyreNia.Common;
 using CyreNia.Droid.Helpers;
 using CyreNia.Droid.Views.Common;

@@ -60,8 +60,8 @@ namespace CyreNia.Droid.Views.Maintenance
 		/// </summary>
 		private void SetTranslations()
 		{
-			maintenance_title.Text = CyreNia.App.Translation.appsettings.maintenancetitle;
-			maintenance_info.Text = CyreNia.App.Translation.appsettings.maintenancemessage;
+			maintenance_title.Text = App.Translation.appsettings.maintenancetitle;
+			maintenance_info.Text = App.Translation.appsettings.maintenancemessage;
 		}
 		#endregion
 	}

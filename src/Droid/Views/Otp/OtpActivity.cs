@@ -12,7 +12,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using CyreNia.Common;
 using CyreNia.Models;
-using CyreNia.PresenterControllers;
 using CyreNia.Droid.Views.Helpers;
 using CyreNia.Web;
 using Java.Text;

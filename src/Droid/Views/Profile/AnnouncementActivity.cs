@@ -7,9 +7,6 @@ using CyreNia.Models;
 using Android.Content.PM;
 using Android.Widget;
 using Android.Graphics;
-using CyreNia.Views.ProductDetail;
-using CyreNia.Views.Common;
-using CyreNia.Droid.Views.Categories;
 using CyreNia.Droid.Views.Helpers;
 
 namespace CyreNia.Droid.Views.Profile

@@ -1,7 +1,6 @@
 using CyreNia.Common;
 using CyreNia.Droid.Extensions;
 using CyreNia.Models;
-using CyreNia.Services;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
@@ -662,7 +661,7 @@ namespace CyreNia.Droid.Views.Profile
                                     // Female enum member, turned into a string. A female profile
                                     // hides the whole licences card, and licences are never bound
                                     // for it.
-                                    if (individualPersonalDetail.Gender == Services.EnumGlobal.Gender.Female.GetHashCode().ToString())
+                                    if (individualPersonalDetail.Gender == EnumGlobal.Gender.Female.GetHashCode().ToString())
                                     {
                                         profile_cardview_licenses.Visibility = ViewStates.Gone;
                                     }

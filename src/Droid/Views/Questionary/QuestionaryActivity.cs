@@ -13,7 +13,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using CyreNia.Common;
 using CyreNia.Droid.Helpers;
-using CyreNia.Extensions;
 using CyreNia.Models;
 using CyreNia.Views.Survey;
 using Newtonsoft.Json;

@@ -11,8 +11,6 @@ using Android.Gms.Location.Places;
 using Android.Gms.Location.Places.UI;
 using CyreNia.Models;
 using Plugin.Permissions;
-using Plugin.Settings.Abstractions;
-using Plugin.Settings;
 using System.Threading.Tasks;
 using Android.Support.V4.Widget;
 using Android.Support.Design.Widget;

@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using CyreNia.Common;
-using CyreNia.Droid.Common;
 using CyreNia.Droid.Views.Common;
 using CyreNia.Droid.Views.Filter;
 using CyreNia.Droid.Views.Helpers;

@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using CyreNia.Common;
-using CyreNia.Droid.Display;
 using CyreNia.Droid.Views.Helpers;
 using CyreNia.Droid.Views.Main;
 using CyreNia.Models;
