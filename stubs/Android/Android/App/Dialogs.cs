@@ -1,0 +1,192 @@
+// Stand-in for Android.App's dialogs: Dialog, AlertDialog with its Builder, and
+// DatePickerDialog. The device shows the open dialog on the screen and answers it with its
+// `dialog` and `date` commands.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Widget;
+using DeviceEngine = Android.Device.Device;
+
+namespace Android.App
+{
+    public class Dialog : Java.Lang.Object
+    {
+        public Dialog(Context context)
+        {
+            Context = context;
+        }
+
+        public Context Context { get; }
+
+        internal bool Cancelable { get; set; } = true;
+
+        public void Show()
+        {
+            DeviceEngine.Running.ShowDialog(this);
+        }
+
+        public void Dismiss()
+        {
+            DeviceEngine.Running.DismissDialog(this);
+        }
+
+        public void Hide()
+        {
+            Dismiss();
+        }
+
+        internal virtual IEnumerable<string> ScreenLines()
+        {
+            yield return "-- dialog";
+        }
+
+        /// <summary>
+        /// The `dialog` command: a button name or an item number; false when it has no such.
+        /// </summary>
+        internal virtual bool Press(string button)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The `date` command (month 1 to 12); false when this is not a date dialog.
+        /// </summary>
+        internal virtual bool SetDate(int year, int month, int day)
+        {
+            return false;
+        }
+    }
+
+    public class AlertDialog : Dialog
+    {
+        internal string Title;
+        internal string Message;
+        internal readonly Dictionary<string, (string text, EventHandler<DialogClickEventArgs> handler, int which)> Buttons = new Dictionary<string, (string, EventHandler<DialogClickEventArgs>, int)>();
+
+        protected AlertDialog(Context context) : base(context)
+        {
+        }
+
+        internal override IEnumerable<string> ScreenLines()
+        {
+            yield return "-- dialog" + (string.IsNullOrEmpty(Title) ? "" : ": " + Title);
+            if (!string.IsNullOrEmpty(Message))
+                yield return "   " + Message.Replace("\n", " / ");
+            var buttons = new List<string>();
+            foreach (var name in new[] { "positive", "negative", "neutral" })
+            {
+                if (Buttons.TryGetValue(name, out var button))
+                    buttons.Add("[" + name + "] " + button.text);
+            }
+            if (buttons.Count > 0)
+                yield return "   " + string.Join("  ", buttons);
+        }
+
+        internal override bool Press(string button)
+        {
+            if (!Buttons.TryGetValue(button, out var pressed))
+                return false;
+            pressed.handler?.Invoke(this, new DialogClickEventArgs(pressed.which));
+            Dismiss();
+            return true;
+        }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly AlertDialog dialog;
+
+            public Builder(Context context)
+            {
+                dialog = new AlertDialog(context);
+            }
+
+            public Builder(Context context, int themeResId) : this(context)
+            {
+            }
+
+            public Builder SetTitle(string title)
+            {
+                dialog.Title = title;
+                return this;
+            }
+
+            public Builder SetMessage(string message)
+            {
+                dialog.Message = message;
+                return this;
+            }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                dialog.Buttons["positive"] = (text, handler, -1);
+                return this;
+            }
+
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                dialog.Buttons["negative"] = (text, handler, -2);
+                return this;
+            }
+
+            public Builder SetCancelable(bool cancelable)
+            {
+                dialog.Cancelable = cancelable;
+                return this;
+            }
+
+            public AlertDialog Create()
+            {
+                return dialog;
+            }
+
+            public AlertDialog Show()
+            {
+                dialog.Show();
+                return dialog;
+            }
+        }
+    }
+
+    public class DatePickerDialog : AlertDialog
+    {
+        readonly IOnDateSetListener listener;
+        DateTime date;
+
+        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int monthOfYear, int dayOfMonth) : base(context)
+        {
+            this.listener = listener;
+            date = new DateTime(year, monthOfYear + 1, dayOfMonth);
+        }
+
+        public event EventHandler<DateSetEventArgs> DateSet;
+
+        internal override IEnumerable<string> ScreenLines()
+        {
+            yield return "-- date dialog: " + date.ToString("yyyy-MM-dd");
+        }
+
+        internal override bool SetDate(int year, int month, int day)
+        {
+            date = new DateTime(year, month, day);
+            listener?.OnDateSet(new DatePicker(Context), year, month - 1, day);
+            DateSet?.Invoke(this, new DateSetEventArgs(date));
+            Dismiss();
+            return true;
+        }
+
+        public interface IOnDateSetListener : Android.Runtime.IJavaObject
+        {
+            void OnDateSet(DatePicker view, int year, int month, int dayOfMonth);
+        }
+
+        public class DateSetEventArgs : EventArgs
+        {
+            public DateSetEventArgs(DateTime date)
+            {
+                Date = date;
+            }
+
+            public DateTime Date { get; }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for Android.Net.Uri: the parsed URI that intents for other apps carry.
+namespace Android.Net
+{
+    public sealed class Uri : Java.Lang.Object
+    {
+        readonly string text;
+
+        Uri(string text)
+        {
+            this.text = text;
+        }
+
+        public string Scheme
+        {
+            get
+            {
+                var colon = text.IndexOf(':');
+                return colon < 0 ? null : text.Substring(0, colon);
+            }
+        }
+
+        public static Uri Parse(string uriString)
+        {
+            return new Uri(uriString);
+        }
+
+        public override string ToString()
+        {
+            return text;
+        }
+    }
+}

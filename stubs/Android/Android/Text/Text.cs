@@ -1,0 +1,95 @@
+// Stand-in for Android.Text and Android.Text.Style: input types, the length filter (with the
+// private mMax field that ValidationHelper reads by reflection), spannable text for field errors,
+// and the TextChanged event arguments.
+using System;
+using System.Collections.Generic;
+
+namespace Android.Text
+{
+    [Flags]
+    public enum InputTypes
+    {
+        Null = 0,
+        ClassText = 1,
+        ClassNumber = 2,
+        ClassPhone = 3,
+        NumberFlagDecimal = 8192,
+        TextVariationEmailAddress = 32,
+        TextVariationShortMessage = 64,
+        TextVariationPassword = 128,
+        TextVariationVisiblePassword = 144,
+        TextFlagMultiLine = 131072
+    }
+
+    public enum SpanTypes
+    {
+        ExclusiveExclusive = 33
+    }
+
+    public interface IInputFilter : Android.Runtime.IJavaObject
+    {
+    }
+
+    public class InputFilterLengthFilter : Java.Lang.Object, IInputFilter
+    {
+        private readonly int mMax;
+
+        public InputFilterLengthFilter(int max)
+        {
+            mMax = max;
+        }
+
+        internal string Filter(string text)
+        {
+            return text.Length > mMax ? text.Substring(0, mMax) : text;
+        }
+    }
+
+    public class SpannableStringBuilder : Java.Lang.Object, Java.Lang.ICharSequence
+    {
+        readonly string text;
+
+        public SpannableStringBuilder(string text)
+        {
+            this.text = text;
+        }
+
+        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
+        {
+        }
+
+        public override string ToString()
+        {
+            return text;
+        }
+    }
+
+    public class TextChangedEventArgs : EventArgs
+    {
+        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
+        {
+            Text = text;
+            Start = start;
+            BeforeCount = before;
+            AfterCount = after;
+        }
+
+        public IEnumerable<char> Text { get; }
+
+        public int Start { get; }
+
+        public int BeforeCount { get; }
+
+        public int AfterCount { get; }
+    }
+}
+
+namespace Android.Text.Style
+{
+    public class ForegroundColorSpan : Java.Lang.Object
+    {
+        public ForegroundColorSpan(Android.Graphics.Color color)
+        {
+        }
+    }
+}

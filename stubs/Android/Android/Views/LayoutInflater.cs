@@ -1,0 +1,196 @@
+// Stand-in for Android.Views.LayoutInflater: builds the views of Resources/layout/<name>.axml
+// (next to the app assembly) by element name, with the attributes that CONTRACTS.md lists;
+// <include> and <fragment> are supported.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Android.Content;
+using Android.Text;
+using Android.Util;
+using Android.Views.InputMethods;
+using Android.Widget;
+using DeviceEngine = Android.Device.Device;
+
+namespace Android.Views
+{
+    public class LayoutInflater : Java.Lang.Object
+    {
+        internal static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
+        internal static readonly XNamespace AppNs = "http://schemas.android.com/apk/res-auto";
+        static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
+
+        readonly Context context;
+
+        LayoutInflater(Context context)
+        {
+            this.context = context;
+        }
+
+        public static LayoutInflater From(Context context)
+        {
+            return new LayoutInflater(context);
+        }
+
+        public View Inflate(int resource, ViewGroup root)
+        {
+            return Inflate(resource, root, root != null);
+        }
+
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot)
+        {
+            var table = DeviceEngine.Running.Table;
+            var path = table.LayoutPath(resource);
+            View view;
+            try
+            {
+                view = Create(XDocument.Load(path).Root);
+            }
+            catch (Exception ex) when (!(ex is InflateException))
+            {
+                throw new InflateException("layout " + table.Name("Layout", resource) + ": " + ex.Message, ex);
+            }
+            if (root != null && attachToRoot)
+            {
+                root.AddView(view);
+                return root;
+            }
+            return view;
+        }
+
+        View Create(XElement element)
+        {
+            var table = DeviceEngine.Running.Table;
+            var name = element.Name.LocalName;
+            var id = (string)element.Attribute(AndroidNs + "id");
+            View view;
+            if (name == "include")
+            {
+                view = Inflate(table.Reference((string)element.Attribute("layout"), "Layout"), null, false);
+            }
+            else if (name == "fragment")
+            {
+                var fragmentName = (string)element.Attribute(AndroidNs + "name") ?? (string)element.Attribute("class");
+                view = AddFragment(Activator.CreateInstance(FindType(fragmentName)));
+            }
+            else
+            {
+                var attributes = element.Attributes().ToDictionary(a => a.Name.ToString(), a => a.Value);
+                view = Construct(FindType(name), new AttributeSet(attributes));
+                Apply(view, element);
+                if (view is ViewGroup group)
+                {
+                    foreach (var child in element.Elements())
+                        group.AddView(Create(child));
+                }
+            }
+            if (id != null)
+                view.Id = table.IdFromReference(id);
+            var visibility = (string)element.Attribute(AndroidNs + "visibility");
+            if (visibility != null)
+                view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
+            return view;
+        }
+
+        View Construct(Type type, IAttributeSet attrs)
+        {
+            var withAttrs = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
+            if (withAttrs != null)
+                return (View)withAttrs.Invoke(new object[] { context, attrs });
+            var plain = type.GetConstructor(new[] { typeof(Context) }) ?? throw new InflateException(type.FullName + " has no (Context) or (Context, IAttributeSet) constructor");
+            return (View)plain.Invoke(new object[] { context });
+        }
+
+        View AddFragment(object fragment)
+        {
+            var activity = context as Android.App.Activity ?? throw new InflateException("a <fragment> needs an activity to inflate in");
+            if (fragment is Android.Support.V4.App.Fragment support)
+                return ((Android.Support.V4.App.FragmentActivity)activity).SupportFragmentManager.Add(support, null, null);
+            return activity.FragmentManager.Add((Android.App.Fragment)fragment, null, null);
+        }
+
+        static void Apply(View view, XElement element)
+        {
+            var table = DeviceEngine.Running.Table;
+            string Attr(string name) => (string)element.Attribute(AndroidNs + name);
+            if (Attr("enabled") != null)
+                view.Enabled = Attr("enabled") == "true";
+            if (view is TextView textView)
+            {
+                if (Attr("text") != null)
+                    textView.Text = table.Text(Attr("text"));
+                if (Attr("hint") != null)
+                    textView.Hint = table.Text(Attr("hint"));
+                if (Attr("maxLength") != null)
+                    textView.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(int.Parse(Attr("maxLength"))) });
+                if (Attr("inputType") != null)
+                    textView.InputType = InputTypeOf(Attr("inputType"));
+                if (Attr("imeOptions") != null && Enum.TryParse<ImeAction>(Attr("imeOptions").Replace("action", ""), true, out var ime))
+                    textView.ImeOptions = ime;
+            }
+            if (view is CompoundButton button && Attr("checked") != null)
+                button.Checked = Attr("checked") == "true";
+            var menu = (string)element.Attribute(AppNs + "menu");
+            if (view is Android.Support.Design.Widget.NavigationView navigation && menu != null)
+                navigation.InflateMenu(table.Reference(menu, "Menu"));
+        }
+
+        static InputTypes InputTypeOf(string value)
+        {
+            var result = InputTypes.Null;
+            foreach (var part in value.Split('|'))
+            {
+                switch (part.Trim())
+                {
+                    case "text": result |= InputTypes.ClassText; break;
+                    case "textPassword": result |= InputTypes.ClassText | InputTypes.TextVariationPassword; break;
+                    case "textVisiblePassword": result |= InputTypes.ClassText | InputTypes.TextVariationVisiblePassword; break;
+                    case "textEmailAddress": result |= InputTypes.ClassText | InputTypes.TextVariationEmailAddress; break;
+                    case "textMultiLine": result |= InputTypes.ClassText | InputTypes.TextFlagMultiLine; break;
+                    case "number": result |= InputTypes.ClassNumber; break;
+                    case "numberDecimal": result |= InputTypes.ClassNumber | InputTypes.NumberFlagDecimal; break;
+                    case "phone": result |= InputTypes.ClassPhone; break;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// A C# full name in the loaded assemblies, else a dotted Java name with each segment
+        /// capitalised, else a bare name in Android.Widget, then Android.Views.
+        /// </summary>
+        static Type FindType(string name)
+        {
+            lock (types)
+            {
+                if (types.TryGetValue(name, out var known))
+                    return known;
+                var candidates = name.Contains('.')
+                    ? new[] { name, string.Join(".", name.Split('.').Select(s => s.Length == 0 ? s : char.ToUpperInvariant(s[0]) + s.Substring(1))) }
+                    : new[] { "Android.Widget." + name, "Android.Views." + name };
+                foreach (var candidate in candidates)
+                {
+                    foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+                    {
+                        var type = assembly.GetType(candidate);
+                        if (type != null)
+                            return types[name] = type;
+                    }
+                }
+                throw new InflateException("no view or fragment class for element <" + name + ">");
+            }
+        }
+    }
+
+    public class InflateException : Exception
+    {
+        public InflateException(string message) : base(message)
+        {
+        }
+
+        public InflateException(string message, Exception inner) : base(message, inner)
+        {
+        }
+    }
+}

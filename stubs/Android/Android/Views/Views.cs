@@ -1,0 +1,554 @@
+// Stand-in for Android.Views (View, ViewGroup, Window, MotionEvent, menus, the enums the screens
+// use) and Android.Views.InputMethods. Views keep their state in fields and raise their events
+// when the device acts on them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Util;
+
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8
+    }
+
+    [Flags]
+    public enum GravityFlags
+    {
+        NoGravity = 0,
+        Top = 48,
+        Bottom = 80,
+        Left = 3,
+        Right = 5,
+        CenterVertical = 16,
+        CenterHorizontal = 1,
+        Center = 17,
+        Start = 8388611,
+        End = 8388613
+    }
+
+    public enum LayoutDirection
+    {
+        Ltr = 0,
+        Rtl = 1
+    }
+
+    public enum TextAlignment
+    {
+        Inherit = 0,
+        Gravity = 1,
+        TextStart = 2,
+        TextEnd = 3,
+        Center = 4,
+        ViewStart = 5,
+        ViewEnd = 6
+    }
+
+    [Flags]
+    public enum SoftInput
+    {
+        StateUnspecified = 0,
+        StateHidden = 2,
+        StateAlwaysHidden = 3,
+        AdjustResize = 16,
+        AdjustPan = 32
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3
+    }
+
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        internal MotionEvent(MotionEventActions action)
+        {
+            Action = action;
+        }
+
+        public MotionEventActions Action { get; }
+    }
+
+    public sealed class KeyEvent : Java.Lang.Object
+    {
+    }
+
+    public interface IViewParent : Android.Runtime.IJavaObject
+    {
+    }
+
+    public class View : Java.Lang.Object
+    {
+        ViewStates visibility;
+
+        public View(Context context)
+        {
+            Context = context;
+            Id = -1;
+        }
+
+        public View(Context context, IAttributeSet attrs) : this(context)
+        {
+        }
+
+        public event EventHandler Click;
+
+        public event EventHandler<LongClickEventArgs> LongClick;
+
+        public event EventHandler<TouchEventArgs> Touch;
+
+        public Context Context { get; }
+
+        public virtual int Id { get; set; }
+
+        public ViewGroup Parent { get; internal set; }
+
+        public ViewStates Visibility
+        {
+            get { return visibility; }
+            set { visibility = value; }
+        }
+
+        public virtual bool Enabled { get; set; } = true;
+
+        public bool Selected { get; set; }
+
+        public Java.Lang.Object Tag { get; set; }
+
+        public TextAlignment TextAlignment { get; set; }
+
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+        public IBinder WindowToken
+        {
+            get { return Root is Window.DecorFrame ? new Binder() : null; }
+        }
+
+        public bool HasFocus
+        {
+            get { return Root is Window.DecorFrame decor && decor.Focused != null && decor.Focused.IsInside(this); }
+        }
+
+        internal int BackgroundResource { get; private set; }
+
+        internal View Root
+        {
+            get
+            {
+                View view = this;
+                while (view.Parent != null)
+                    view = view.Parent;
+                return view;
+            }
+        }
+
+        public void SetBackgroundResource(int resid)
+        {
+            BackgroundResource = resid;
+        }
+
+        public void SetBackgroundColor(Color color)
+        {
+            BackgroundResource = 0;
+        }
+
+        public void SetPadding(int left, int top, int right, int bottom)
+        {
+        }
+
+        public bool RequestFocus()
+        {
+            if (Root is Window.DecorFrame decor)
+            {
+                decor.Focused = this;
+                return true;
+            }
+            return false;
+        }
+
+        public virtual void ClearFocus()
+        {
+            if (Root is Window.DecorFrame decor && decor.Focused != null && decor.Focused.IsInside(this))
+                decor.Focused = null;
+        }
+
+        public View FindViewById(int id)
+        {
+            return FindById(id);
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return (T)FindById(id);
+        }
+
+        internal virtual View FindById(int id)
+        {
+            return Id == id ? this : null;
+        }
+
+        internal bool IsInside(View ancestor)
+        {
+            for (var view = this; view != null; view = view.Parent)
+            {
+                if (view == ancestor)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A tap as Android delivers it: the touch listener first (a Xamarin Touch handler
+        /// consumes the touch unless it clears Handled), then the click.
+        /// </summary>
+        internal void Tap()
+        {
+            if (!Enabled)
+                return;
+            if (Touch != null)
+            {
+                var down = new TouchEventArgs(true, new MotionEvent(MotionEventActions.Down));
+                Touch(this, down);
+                var up = new TouchEventArgs(true, new MotionEvent(MotionEventActions.Up));
+                Touch(this, up);
+                if (down.Handled || up.Handled)
+                    return;
+            }
+            PerformClick();
+        }
+
+        internal virtual void PerformClick()
+        {
+            Click?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal void PerformLongClick()
+        {
+            if (Enabled)
+                LongClick?.Invoke(this, new LongClickEventArgs(true));
+        }
+
+        /// <summary>
+        /// What the screen prints after the id and type; null prints nothing.
+        /// </summary>
+        internal virtual string Describe()
+        {
+            return null;
+        }
+
+        internal virtual IEnumerable<View> ScreenChildren
+        {
+            get { return Enumerable.Empty<View>(); }
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled)
+            {
+                Handled = handled;
+            }
+
+            public bool Handled { get; set; }
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e)
+            {
+                Handled = handled;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+
+            public MotionEvent Event { get; }
+        }
+    }
+
+    public class ViewGroup : View, IViewParent
+    {
+        readonly List<View> children = new List<View>();
+
+        public ViewGroup(Context context) : base(context)
+        {
+        }
+
+        public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public int ChildCount
+        {
+            get { return children.Count; }
+        }
+
+        public View GetChildAt(int index)
+        {
+            return index >= 0 && index < children.Count ? children[index] : null;
+        }
+
+        public virtual void AddView(View child)
+        {
+            if (child.Parent != null)
+                throw new InvalidOperationException("The specified child already has a parent.");
+            child.Parent = this;
+            children.Add(child);
+        }
+
+        public void AddView(View child, LayoutParams layoutParams)
+        {
+            child.LayoutParameters = layoutParams;
+            AddView(child);
+        }
+
+        public void SetClipToPadding(bool clipToPadding)
+        {
+        }
+
+        public void RemoveView(View view)
+        {
+            if (children.Remove(view))
+                view.Parent = null;
+        }
+
+        public void RemoveAllViews()
+        {
+            foreach (var child in children)
+                child.Parent = null;
+            children.Clear();
+        }
+
+        internal IList<View> Children
+        {
+            get { return children; }
+        }
+
+        internal override View FindById(int id)
+        {
+            if (Id == id)
+                return this;
+            foreach (var child in children)
+            {
+                var found = child.FindById(id);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        internal override IEnumerable<View> ScreenChildren
+        {
+            get { return children; }
+        }
+
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int MatchParent = -1;
+            public const int WrapContent = -2;
+
+            public LayoutParams(int width, int height)
+            {
+                Width = width;
+                Height = height;
+            }
+
+            public int Width { get; set; }
+
+            public int Height { get; set; }
+        }
+
+        public class MarginLayoutParams : LayoutParams
+        {
+            public MarginLayoutParams(int width, int height) : base(width, height)
+            {
+            }
+
+            public int TopMargin { get; set; }
+
+            public int BottomMargin { get; set; }
+
+            public int LeftMargin { get; set; }
+
+            public int RightMargin { get; set; }
+
+            public int MarginStart { get; set; }
+
+            public int MarginEnd { get; set; }
+
+            public void SetMargins(int left, int top, int right, int bottom)
+            {
+                LeftMargin = left;
+                TopMargin = top;
+                RightMargin = right;
+                BottomMargin = bottom;
+            }
+        }
+    }
+
+    public class Window : Java.Lang.Object
+    {
+        internal Window(Android.App.Activity activity)
+        {
+            DecorView = new DecorFrame(activity);
+        }
+
+        public View DecorView { get; }
+
+        internal DecorFrame Decor
+        {
+            get { return (DecorFrame)DecorView; }
+        }
+
+        public void SetSoftInputMode(SoftInput mode)
+        {
+        }
+
+        /// <summary>
+        /// The top of an activity's view tree; it remembers the focused view.
+        /// </summary>
+        internal sealed class DecorFrame : Android.Widget.FrameLayout
+        {
+            public DecorFrame(Android.App.Activity activity) : base(activity)
+            {
+                Activity = activity;
+            }
+
+            public Android.App.Activity Activity { get; }
+
+            public View Focused { get; set; }
+        }
+    }
+
+    public interface IMenu : Android.Runtime.IJavaObject
+    {
+        int Size();
+
+        IMenuItem GetItem(int index);
+    }
+
+    public interface IMenuItem : Android.Runtime.IJavaObject
+    {
+        int ItemId { get; }
+
+        IMenuItem SetTitle(string title);
+
+        IMenuItem SetCheckable(bool checkable);
+    }
+
+    /// <summary>
+    /// A menu read from Resources/menu/&lt;name&gt;.xml (items, groups flattened).
+    /// </summary>
+    internal sealed class Menu : Java.Lang.Object, IMenu
+    {
+        readonly List<MenuItem> items = new List<MenuItem>();
+
+        public int Size()
+        {
+            return items.Count;
+        }
+
+        public IMenuItem GetItem(int index)
+        {
+            return items[index];
+        }
+
+        internal IList<MenuItem> Items
+        {
+            get { return items; }
+        }
+
+        internal void Inflate(int menuRes)
+        {
+            var table = Android.Device.Device.Running.Table;
+            var doc = System.Xml.Linq.XDocument.Load(table.MenuPath(menuRes));
+            foreach (var element in doc.Descendants("item"))
+            {
+                var id = (string)element.Attribute(LayoutInflater.AndroidNs + "id");
+                var title = (string)element.Attribute(LayoutInflater.AndroidNs + "title");
+                items.Add(new MenuItem(id == null ? 0 : table.IdFromReference(id), table.Text(title)));
+            }
+        }
+    }
+
+    internal sealed class MenuItem : Java.Lang.Object, IMenuItem
+    {
+        public MenuItem(int itemId, string title)
+        {
+            ItemId = itemId;
+            Title = title;
+        }
+
+        public int ItemId { get; }
+
+        public string Title { get; private set; }
+
+        public bool Checkable { get; private set; }
+
+        public IMenuItem SetTitle(string title)
+        {
+            Title = title;
+            return this;
+        }
+
+        public IMenuItem SetCheckable(bool checkable)
+        {
+            Checkable = checkable;
+            return this;
+        }
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    public enum ImeAction
+    {
+        ImeNull = 0,
+        Unspecified = 0,
+        None = 1,
+        Go = 2,
+        Search = 3,
+        Send = 4,
+        Next = 5,
+        Done = 6
+    }
+
+    [Flags]
+    public enum HideSoftInputFlags
+    {
+        None = 0,
+        ImplicitOnly = 1,
+        NotAlways = 2
+    }
+
+    [Flags]
+    public enum ShowFlags
+    {
+        Implicit = 1,
+        Forced = 2
+    }
+
+    /// <summary>
+    /// There is no soft keyboard on the device: showing and hiding it do nothing.
+    /// </summary>
+    public sealed class InputMethodManager : Java.Lang.Object
+    {
+        public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
+        {
+            return true;
+        }
+
+        public bool ShowSoftInput(View view, ShowFlags flags)
+        {
+            return true;
+        }
+    }
+}

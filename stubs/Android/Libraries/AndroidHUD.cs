@@ -1,0 +1,30 @@
+// Stand-in for AndroidHUD: the loading overlay. The device shows its text on the screen while
+// it is up ("-- loading: ...") and it covers the screen until dismissed.
+using Android.Content;
+
+namespace AndroidHUD
+{
+    public enum MaskType
+    {
+        None = 1,
+        Clear = 2,
+        Black = 3
+    }
+
+    public sealed class AndHUD
+    {
+        public static AndHUD Shared { get; } = new AndHUD();
+
+        public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black)
+        {
+            var device = Android.Device.Device.Running;
+            device.RunOnUiThread(() => device.ShowHud(context, status));
+        }
+
+        public void Dismiss(Context context = null)
+        {
+            var device = Android.Device.Device.Running;
+            device.RunOnUiThread(() => device.Hud = null);
+        }
+    }
+}
