@@ -111,9 +111,9 @@ namespace Android.App
             get { return window ?? (window = new Window(this)); }
         }
 
-        public Application Application
+        internal Application Application
         {
-            get { return DeviceEngine.Running.Application; }
+            get { return (Record?.Device ?? DeviceEngine.Running).Application; }
         }
 
         public LayoutInflater LayoutInflater
@@ -131,7 +131,7 @@ namespace Android.App
             get { return Window.Decor.Focused; }
         }
 
-        public bool IsFinishing { get; internal set; }
+        internal bool IsFinishing { get; set; }
 
         /// <summary>
         /// Where the device keeps this activity's place in the stack and its result.
@@ -225,7 +225,7 @@ namespace Android.App
 
         public void RunOnUiThread(Action action)
         {
-            DeviceEngine.Running.RunOnUiThread(action);
+            (Record?.Device ?? DeviceEngine.Running).RunOnUiThread(action);
         }
 
         internal void PerformAttach(Context baseContext)

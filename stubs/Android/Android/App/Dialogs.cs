@@ -158,8 +158,6 @@ namespace Android.App
             date = new DateTime(year, monthOfYear + 1, dayOfMonth);
         }
 
-        public event EventHandler<DateSetEventArgs> DateSet;
-
         internal override IEnumerable<string> ScreenLines()
         {
             yield return "-- date dialog: " + date.ToString("yyyy-MM-dd");
@@ -169,7 +167,6 @@ namespace Android.App
         {
             date = new DateTime(year, month, day);
             listener?.OnDateSet(new DatePicker(Context), year, month - 1, day);
-            DateSet?.Invoke(this, new DateSetEventArgs(date));
             Dismiss();
             return true;
         }

@@ -13,8 +13,7 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
-        ClearTop = 67108864,
-        NewTask = 268435456
+        ClearTop = 67108864
     }
 
     public abstract class Context : Java.Lang.Object
@@ -246,20 +245,17 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation
     {
-        Unspecified = -1,
         Portrait = 1
     }
 
     [Flags]
     public enum ConfigChanges
     {
-        Locale = 4,
-        Orientation = 128
+        Locale = 4
     }
 
     public enum Permission
     {
-        Denied = -1,
         Granted = 0
     }
 }

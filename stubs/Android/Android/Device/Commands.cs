@@ -18,7 +18,7 @@ namespace Android.Device
 {
     internal static class Commands
     {
-        public const string Help = "commands: tap ID|\"text\", longtap ID|\"text\", type ID text, ime ID [done|go|search|next|send], check ID, select ID N, "
+        public const string Help = "commands: tap ID|\"text\", longtap ID|\"text\", type ID text, ime ID [done|go|search|next], check ID, select ID N, "
             + "item LIST N [ID], scroll LIST, tab N, page N [ID], menu ID, dialog positive|negative|neutral, date Y M D, slide ID left|right N, "
             + "place NAME LAT LON, location LAT LON [NAME], offline, online, start ActivityName [key=value...], back, show, quit";
 

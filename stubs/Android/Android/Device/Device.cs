@@ -344,10 +344,15 @@ namespace Android.Device
             stack.Remove(record);
             if (record.ResultTo != null)
                 record.ResultTo.PendingResults.Add((record.RequestCode, record.ResultCode, record.ResultData));
+            // The one below comes back after work already queued (an activity that finishes and
+            // starts another in one handler leaves the new one on top).
             var below = Top;
-            if (wasTop && below != null)
-                Resume(below);
-            Destroy(record);
+            Post(() =>
+            {
+                if (wasTop && below != null && Top == below)
+                    Resume(below);
+                Destroy(record);
+            });
         }
 
         void Pause(ActivityRecord record)

@@ -7,20 +7,17 @@ namespace Android.Graphics
 {
     public enum TypefaceStyle
     {
-        Normal = 0,
-        Bold = 1,
-        Italic = 2,
-        BoldItalic = 3
+        Normal = 0
     }
 
     public struct Color
     {
+        readonly int argb;
+
         public Color(int argb)
         {
-            ToArgb = argb;
+            this.argb = argb;
         }
-
-        public int ToArgb { get; }
 
         public static Color Red
         {
@@ -39,7 +36,7 @@ namespace Android.Graphics
 
         public static implicit operator int(Color color)
         {
-            return color.ToArgb;
+            return color.argb;
         }
     }
 

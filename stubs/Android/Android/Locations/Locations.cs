@@ -12,10 +12,7 @@ namespace Android.Locations
     {
         public Location(string provider)
         {
-            Provider = provider;
         }
-
-        public string Provider { get; }
 
         public double Latitude { get; set; }
 
@@ -25,7 +22,6 @@ namespace Android.Locations
     public sealed class LocationManager : Java.Lang.Object
     {
         public const string GpsProvider = "gps";
-        public const string NetworkProvider = "network";
 
         internal LocationManager()
         {

@@ -12,7 +12,7 @@ using DeviceEngine = Android.Device.Device;
 namespace Android.Support.V7.Widget
 {
     /// <summary>
-    /// After the next layout (a posted step, again after a Notify call) it creates and binds a
+    /// After the next layout (a posted step) it creates and binds a
     /// holder for every item, so every row is on screen. Scroll listeners are called when the
     /// device scrolls the list.
     /// </summary>
@@ -40,9 +40,7 @@ namespace Android.Support.V7.Widget
 
         public void SetAdapter(Adapter adapter)
         {
-            this.adapter?.Lists.Remove(this);
             this.adapter = adapter;
-            adapter?.Lists.Add(this);
             RequestLayout();
         }
 
@@ -116,8 +114,6 @@ namespace Android.Support.V7.Widget
 
         public abstract class Adapter : Java.Lang.Object
         {
-            internal readonly List<RecyclerView> Lists = new List<RecyclerView>();
-
             public abstract int ItemCount { get; }
 
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
@@ -127,12 +123,6 @@ namespace Android.Support.V7.Widget
             public virtual int GetItemViewType(int position)
             {
                 return 0;
-            }
-
-            public void NotifyDataSetChanged()
-            {
-                foreach (var list in Lists)
-                    list.RequestLayout();
             }
         }
 
@@ -146,11 +136,6 @@ namespace Android.Support.V7.Widget
             public View ItemView { get; }
 
             public int LayoutPosition { get; internal set; } = -1;
-
-            public int AdapterPosition
-            {
-                get { return LayoutPosition; }
-            }
 
             [Obsolete("deprecated")]
             public int Position

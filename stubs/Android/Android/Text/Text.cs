@@ -9,16 +9,10 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        Null = 0,
         ClassText = 1,
-        ClassNumber = 2,
-        ClassPhone = 3,
-        NumberFlagDecimal = 8192,
-        TextVariationEmailAddress = 32,
         TextVariationShortMessage = 64,
         TextVariationPassword = 128,
-        TextVariationVisiblePassword = 144,
-        TextFlagMultiLine = 131072
+        TextVariationVisiblePassword = 144
     }
 
     public enum SpanTypes

@@ -6,39 +6,24 @@ namespace Android.Util
 {
     public enum ComplexUnitType
     {
-        Px = 0,
-        Dip = 1,
-        Sp = 2
+        Dip = 1
     }
 
     public interface IAttributeSet : Android.Runtime.IJavaObject
     {
-        int AttributeCount { get; }
-
-        string GetAttributeValue(string namespaceUri, string name);
     }
 
     /// <summary>
-    /// The attributes of one layout element, as the inflater hands them to a view.
+    /// The attributes of one layout element, as the inflater hands them to a view's constructor.
     /// </summary>
     internal sealed class AttributeSet : Java.Lang.Object, IAttributeSet
     {
-        readonly Dictionary<string, string> values;
-
         public AttributeSet(Dictionary<string, string> values)
         {
-            this.values = values;
+            Values = values;
         }
 
-        public int AttributeCount
-        {
-            get { return values.Count; }
-        }
-
-        public string GetAttributeValue(string namespaceUri, string name)
-        {
-            return values.TryGetValue("{" + namespaceUri + "}" + name, out var value) ? value : null;
-        }
+        public Dictionary<string, string> Values { get; }
     }
 
     public class DisplayMetrics : Java.Lang.Object

@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using Android.Content;
 using Android.Text;
 using Android.Util;
-using Android.Views.InputMethods;
 using Android.Widget;
 using DeviceEngine = Android.Device.Device;
 
@@ -124,36 +123,12 @@ namespace Android.Views
                     textView.Hint = table.Text(Attr("hint"));
                 if (Attr("maxLength") != null)
                     textView.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(int.Parse(Attr("maxLength"))) });
-                if (Attr("inputType") != null)
-                    textView.InputType = InputTypeOf(Attr("inputType"));
-                if (Attr("imeOptions") != null && Enum.TryParse<ImeAction>(Attr("imeOptions").Replace("action", ""), true, out var ime))
-                    textView.ImeOptions = ime;
             }
             if (view is CompoundButton button && Attr("checked") != null)
                 button.Checked = Attr("checked") == "true";
             var menu = (string)element.Attribute(AppNs + "menu");
             if (view is Android.Support.Design.Widget.NavigationView navigation && menu != null)
                 navigation.InflateMenu(table.Reference(menu, "Menu"));
-        }
-
-        static InputTypes InputTypeOf(string value)
-        {
-            var result = InputTypes.Null;
-            foreach (var part in value.Split('|'))
-            {
-                switch (part.Trim())
-                {
-                    case "text": result |= InputTypes.ClassText; break;
-                    case "textPassword": result |= InputTypes.ClassText | InputTypes.TextVariationPassword; break;
-                    case "textVisiblePassword": result |= InputTypes.ClassText | InputTypes.TextVariationVisiblePassword; break;
-                    case "textEmailAddress": result |= InputTypes.ClassText | InputTypes.TextVariationEmailAddress; break;
-                    case "textMultiLine": result |= InputTypes.ClassText | InputTypes.TextFlagMultiLine; break;
-                    case "number": result |= InputTypes.ClassNumber; break;
-                    case "numberDecimal": result |= InputTypes.ClassNumber | InputTypes.NumberFlagDecimal; break;
-                    case "phone": result |= InputTypes.ClassPhone; break;
-                }
-            }
-            return result;
         }
 
         /// <summary>

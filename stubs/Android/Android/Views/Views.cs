@@ -21,16 +21,9 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
         Top = 48,
-        Bottom = 80,
-        Left = 3,
-        Right = 5,
-        CenterVertical = 16,
-        CenterHorizontal = 1,
         Center = 17,
-        Start = 8388611,
-        End = 8388613
+        Start = 8388611
     }
 
     public enum LayoutDirection
@@ -41,31 +34,22 @@ namespace Android.Views
 
     public enum TextAlignment
     {
-        Inherit = 0,
-        Gravity = 1,
         TextStart = 2,
-        TextEnd = 3,
         Center = 4,
-        ViewStart = 5,
-        ViewEnd = 6
+        ViewStart = 5
     }
 
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
         StateHidden = 2,
-        StateAlwaysHidden = 3,
-        AdjustResize = 16,
-        AdjustPan = 32
+        StateAlwaysHidden = 3
     }
 
     public enum MotionEventActions
     {
         Down = 0,
-        Up = 1,
-        Move = 2,
-        Cancel = 3
+        Up = 1
     }
 
     public sealed class MotionEvent : Java.Lang.Object
@@ -304,20 +288,8 @@ namespace Android.Views
             children.Add(child);
         }
 
-        public void AddView(View child, LayoutParams layoutParams)
-        {
-            child.LayoutParameters = layoutParams;
-            AddView(child);
-        }
-
         public void SetClipToPadding(bool clipToPadding)
         {
-        }
-
-        public void RemoveView(View view)
-        {
-            if (children.Remove(view))
-                view.Parent = null;
         }
 
         public void RemoveAllViews()
@@ -511,12 +483,9 @@ namespace Android.Views.InputMethods
 {
     public enum ImeAction
     {
-        ImeNull = 0,
         Unspecified = 0,
-        None = 1,
         Go = 2,
         Search = 3,
-        Send = 4,
         Next = 5,
         Done = 6
     }
@@ -524,16 +493,13 @@ namespace Android.Views.InputMethods
     [Flags]
     public enum HideSoftInputFlags
     {
-        None = 0,
-        ImplicitOnly = 1,
-        NotAlways = 2
+        None = 0
     }
 
     [Flags]
     public enum ShowFlags
     {
-        Implicit = 1,
-        Forced = 2
+        Implicit = 1
     }
 
     /// <summary>

@@ -214,18 +214,10 @@ namespace Android.Widget
         {
         }
 
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-
         public virtual bool Checked
         {
             get { return isChecked; }
-            set
-            {
-                if (isChecked == value)
-                    return;
-                isChecked = value;
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
-            }
+            set { isChecked = value; }
         }
 
         public void SetButtonDrawable(Drawable d)
@@ -246,16 +238,6 @@ namespace Android.Widget
         internal override string Describe()
         {
             return (Checked ? "[x] " : "[ ] ") + base.Describe();
-        }
-
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(bool isChecked)
-            {
-                IsChecked = isChecked;
-            }
-
-            public bool IsChecked { get; }
         }
     }
 
