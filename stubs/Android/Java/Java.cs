@@ -71,9 +71,12 @@ namespace Java.Lang
             return value?.ToString();
         }
 
+        /// <summary>
+        /// As Convert.ToBoolean: null is false.
+        /// </summary>
         public static explicit operator bool(Object value)
         {
-            return ((Boolean)value).Value;
+            return value != null && ((Boolean)value).Value;
         }
     }
 

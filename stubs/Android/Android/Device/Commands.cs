@@ -95,7 +95,7 @@ namespace Android.Device
                     }
                 case "menu":
                     {
-                        var id = device.Table.Value("Id", Arg(1));
+                        var id = device.Table.KnownId(Arg(1));
                         if (device.Popup != null && device.Popup.Value.owner == device.CurrentActivity)
                         {
                             var popup = device.Popup.Value;
@@ -236,7 +236,7 @@ namespace Android.Device
                 var text = Unquote(target);
                 return visible.FirstOrDefault(v => v is TextView t && t.Text == text) ?? throw new CommandException("no visible view shows \"" + text + "\"");
             }
-            var id = int.TryParse(target, out var number) ? number : device.Table.Value("Id", target);
+            var id = int.TryParse(target, out var number) ? number : device.Table.KnownId(target);
             return visible.FirstOrDefault(v => v.Id == id) ?? throw new CommandException("no visible view " + target);
         }
 

@@ -185,7 +185,7 @@ namespace Android.Device
             T view = null;
             Ui.Invoke(() =>
             {
-                var id = Table.Value("Id", idName);
+                var id = Table.KnownId(idName);
                 view = (T)CurrentActivity?.FindViewById(id);
             });
             return view;

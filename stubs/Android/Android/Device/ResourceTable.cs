@@ -76,6 +76,15 @@ namespace Android.Device
         }
 
         /// <summary>
+        /// The value of an id name that the app or its layouts know; the device's commands name
+        /// views by it.
+        /// </summary>
+        public int KnownId(string name)
+        {
+            return byName.TryGetValue("Id", out var names) && names.TryGetValue(name, out var value) ? value : throw new Android.Device.CommandException("unknown id " + name);
+        }
+
+        /// <summary>
         /// "@+id/x", "@id/x" or "@android:id/x" to the id's value.
         /// </summary>
         public int IdFromReference(string reference)

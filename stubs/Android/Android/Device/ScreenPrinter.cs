@@ -1,7 +1,7 @@
 // Part of the device: the screen as text. First line "== <ActivityName>", then one line per
 // visible view with an id name or a text, indented by depth ("<idName> [<Type>]: <text/state>"),
-// list rows under their list ("#N"), then the open dialog or popup menu, the loading overlay,
-// and the toasts and intents for other apps of the last command.
+// list rows under their list ("#N"), then the open dialog or popup menu, the toasts of the last
+// command, the loading overlay and the intents for other apps of the last command.
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -33,10 +33,12 @@ namespace Android.Device
                 foreach (var item in device.Popup.Value.menu.Items)
                     text.AppendLine("   " + (device.Table.Name("Id", item.ItemId) ?? "") + ": " + item.Title);
             }
+            foreach (var toast in device.Notes.Where(n => n.StartsWith("-- toast")))
+                text.AppendLine(toast);
             if (device.Hud != null && device.Hud.Value.owner == activity)
                 text.AppendLine("-- loading: " + device.Hud.Value.text);
-            foreach (var note in device.Notes)
-                text.AppendLine(note);
+            foreach (var intent in device.Notes.Where(n => n.StartsWith("-- intent")))
+                text.AppendLine(intent);
             return text.ToString();
         }
 

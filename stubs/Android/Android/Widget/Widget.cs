@@ -148,7 +148,8 @@ namespace Android.Widget
 
         internal override string Describe()
         {
-            var shown = text.Length > 0 ? text.Replace("\n", " / ") : Hint != null && Hint.Length > 0 ? "(hint: " + Hint + ")" : null;
+            var password = (InputType & InputTypes.TextVariationVisiblePassword) == InputTypes.TextVariationPassword;
+            var shown = text.Length > 0 ? (password ? new string('*', text.Length) : text.Replace("\n", " / ")) : Hint != null && Hint.Length > 0 ? "(hint: " + Hint + ")" : null;
             var state = new List<string>();
             if (Error != null)
                 state.Add("error: " + Error);
