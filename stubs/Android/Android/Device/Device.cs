@@ -53,7 +53,11 @@ namespace Android.Device
         /// <summary>
         /// How long Run waits for the app to become idle.
         /// </summary>
-        public TimeSpan Timeout { get; set; } = TimeSpan.FromSeconds(30);
+        public TimeSpan Timeout
+        {
+            get { return Ui.Limit; }
+            set { Ui.Limit = value; }
+        }
 
         public IList<Intent> ExternalIntents { get; } = new List<Intent>();
 
@@ -152,9 +156,12 @@ namespace Android.Device
         /// </summary>
         public string Run(string command)
         {
-            notes.Clear();
             Action action = null;
-            Ui.Invoke(() => action = Commands.Parse(this, command));
+            Ui.Invoke(() =>
+            {
+                notes.Clear();
+                action = Commands.Parse(this, command);
+            });
             Ui.Invoke(() =>
             {
                 try
@@ -193,7 +200,8 @@ namespace Android.Device
 
         void Settle()
         {
-            Ui.WaitIdle(Timeout);
+            if (!Ui.WaitIdle(Timeout))
+                Ui.Post(_ => notes.Add("-- still busy after " + Timeout.TotalSeconds + " s"), null);
             Exception crash;
             lock (crashes)
             {

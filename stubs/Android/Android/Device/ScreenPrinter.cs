@@ -37,8 +37,8 @@ namespace Android.Device
                 text.AppendLine(toast);
             if (device.Hud != null && device.Hud.Value.owner == activity)
                 text.AppendLine("-- loading: " + device.Hud.Value.text);
-            foreach (var intent in device.Notes.Where(n => n.StartsWith("-- intent")))
-                text.AppendLine(intent);
+            foreach (var note in device.Notes.Where(n => !n.StartsWith("-- toast")))
+                text.AppendLine(note);
             return text.ToString();
         }
 

@@ -72,6 +72,11 @@ namespace Android.Device
         }
 
         /// <summary>
+        /// How long Invoke waits for the UI thread to take and run an action.
+        /// </summary>
+        public TimeSpan Limit { get; set; } = TimeSpan.FromSeconds(30);
+
+        /// <summary>
         /// Runs the action on the UI thread and waits for it; its exception is thrown here.
         /// </summary>
         public void Invoke(Action action)
@@ -104,6 +109,7 @@ namespace Android.Device
                         done.Set();
                     }
                 }, null);
+                var end = DateTime.UtcNow + Limit;
                 while (!done.Wait(100))
                 {
                     lock (gate)
@@ -111,6 +117,8 @@ namespace Android.Device
                         if (stopped)
                             throw new InvalidOperationException("the device is shut down");
                     }
+                    if (DateTime.UtcNow > end)
+                        throw new InvalidOperationException("the UI thread is blocked (no answer after " + Limit.TotalSeconds + " s)");
                 }
             }
             if (error != null)
