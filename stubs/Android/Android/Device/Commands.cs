@@ -143,7 +143,11 @@ namespace Android.Device
                         ImeAction? action = null;
                         if (words.Count > 2)
                             action = Enum.TryParse<ImeAction>(Arg(2), true, out var parsed) ? parsed : throw new CommandException("unknown keyboard action " + Arg(2));
-                        return () => view.PerformEditorAction(action);
+                        return () =>
+                        {
+                            view.RequestFocus();
+                            view.PerformEditorAction(action);
+                        };
                     }
                 case "check":
                     {

@@ -88,11 +88,6 @@ namespace Android.Device
             get { return stack.LastOrDefault(r => !r.Activity.IsFinishing) ?? stack.LastOrDefault(); }
         }
 
-        internal IList<ActivityRecord> Stack
-        {
-            get { return stack; }
-        }
-
         internal (Activity owner, Menu menu, Action<IMenuItem> click)? Popup { get; set; }
 
         internal (Activity owner, string text)? Hud { get; set; }

@@ -66,14 +66,8 @@ namespace Android.Views
     {
     }
 
-    public interface IViewParent : Android.Runtime.IJavaObject
-    {
-    }
-
     public class View : Java.Lang.Object
     {
-        ViewStates visibility;
-
         public View(Context context)
         {
             Context = context;
@@ -92,17 +86,11 @@ namespace Android.Views
 
         public Context Context { get; }
 
-        public virtual int Id { get; set; }
+        public int Id { get; set; }
 
-        public ViewGroup Parent { get; internal set; }
+        public ViewStates Visibility { get; set; }
 
-        public ViewStates Visibility
-        {
-            get { return visibility; }
-            set { visibility = value; }
-        }
-
-        public virtual bool Enabled { get; set; } = true;
+        public bool Enabled { get; set; } = true;
 
         public bool Selected { get; set; }
 
@@ -121,6 +109,8 @@ namespace Android.Views
         {
             get { return Root is Window.DecorFrame decor && decor.Focused != null && decor.Focused.IsInside(this); }
         }
+
+        internal ViewGroup Parent { get; set; }
 
         internal int BackgroundResource { get; private set; }
 
@@ -159,7 +149,7 @@ namespace Android.Views
             return false;
         }
 
-        public virtual void ClearFocus()
+        public void ClearFocus()
         {
             if (Root is Window.DecorFrame decor && decor.Focused != null && decor.Focused.IsInside(this))
                 decor.Focused = null;
@@ -198,6 +188,8 @@ namespace Android.Views
         {
             if (!Enabled)
                 return;
+            if (this is Android.Widget.EditText)
+                RequestFocus();
             if (Touch != null)
             {
                 var down = new TouchEventArgs(true, new MotionEvent(MotionEventActions.Down));
@@ -258,7 +250,7 @@ namespace Android.Views
         }
     }
 
-    public class ViewGroup : View, IViewParent
+    public class ViewGroup : View
     {
         readonly List<View> children = new List<View>();
 
@@ -391,10 +383,7 @@ namespace Android.Views
         {
             public DecorFrame(Android.App.Activity activity) : base(activity)
             {
-                Activity = activity;
             }
-
-            public Android.App.Activity Activity { get; }
 
             public View Focused { get; set; }
         }
