@@ -158,7 +158,7 @@ namespace Android.Widget
             if (!Enabled)
                 state.Add("disabled");
             if (BackgroundResource != 0)
-                state.Add("bg=" + DeviceEngine.Running.Table.Name("Drawable", BackgroundResource));
+                state.Add("bg=" + (DeviceEngine.Running.Table.Name("Drawable", BackgroundResource) ?? BackgroundResource.ToString()));
             if (state.Count > 0)
                 shown = (shown == null ? "" : shown + " ") + "{" + string.Join(", ", state) + "}";
             return shown;
@@ -317,9 +317,9 @@ namespace Android.Widget
         {
             var state = new List<string>();
             if (ImageResource != 0)
-                state.Add("src=" + DeviceEngine.Running.Table.Name("Drawable", ImageResource));
+                state.Add("src=" + (DeviceEngine.Running.Table.Name("Drawable", ImageResource) ?? ImageResource.ToString()));
             if (BackgroundResource != 0)
-                state.Add("bg=" + DeviceEngine.Running.Table.Name("Drawable", BackgroundResource));
+                state.Add("bg=" + (DeviceEngine.Running.Table.Name("Drawable", BackgroundResource) ?? BackgroundResource.ToString()));
             if (!Enabled)
                 state.Add("disabled");
             return state.Count == 0 ? null : "{" + string.Join(", ", state) + "}";
