@@ -1,7 +1,6 @@
 // Stand-in for Mono.Android's Java peers: Java.Lang.Object (the base of every Android object),
 // Java.Lang strings and boxes, the reflection the app does on a peer (Class, Reflect.Field, read
-// through .NET reflection), Java.Util.Locale, and the Java.Interop and Java.Text namespaces the
-// screens import.
+// through .NET reflection) and Java.Util.Locale.
 using System;
 using System.Reflection;
 using System.Threading;
@@ -196,30 +195,5 @@ namespace Java.Util
         {
             return Language + "_" + Country;
         }
-    }
-}
-
-namespace Java.Interop
-{
-    /// <summary>
-    /// NavigationHelper imports Java.Interop; this is its cast helper.
-    /// </summary>
-    public static class JavaObjectExtensions
-    {
-        public static T JavaCast<T>(this Android.Runtime.IJavaObject instance) where T : class, Android.Runtime.IJavaObject
-        {
-            return (T)instance;
-        }
-    }
-}
-
-namespace Java.Text
-{
-    /// <summary>
-    /// MainActivity and OtpActivity import Java.Text; the screens format dates with .NET, so only
-    /// the namespace is needed.
-    /// </summary>
-    public abstract class Format : Java.Lang.Object
-    {
     }
 }

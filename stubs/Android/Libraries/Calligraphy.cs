@@ -1,6 +1,5 @@
-// Stand-in for the Calligraphy font library binding (UK.CO.Chrisjenx.Calligraphy) and its
-// CalligraphyBindings resource class: the default font is recorded and contexts are wrapped;
-// fonts are not drawn here.
+// Stand-in for the Calligraphy font library binding (UK.CO.Chrisjenx.Calligraphy): the default
+// font is recorded and contexts are wrapped; fonts are not drawn here.
 using Android.Content;
 
 namespace UK.CO.Chrisjenx.Calligraphy
@@ -53,15 +52,5 @@ namespace UK.CO.Chrisjenx.Calligraphy
         {
             return new CalligraphyContextWrapper(@base);
         }
-    }
-}
-
-namespace CalligraphyBindings.Resources
-{
-    /// <summary>
-    /// ProgramActivity and ProgramsActivity import it with `using static`; no member is used.
-    /// </summary>
-    public static class Resource
-    {
     }
 }

@@ -5,7 +5,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using CyreNia.Helpers;
-using CalligraphyBindings;
 
 namespace CyreNia.Droid.Views.Common
 {

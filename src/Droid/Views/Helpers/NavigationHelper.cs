@@ -10,7 +10,6 @@ using CyreNia.Droid.Views.Settings;
 using CyreNia.Enums;
 using CyreNia.Models;
 using CyreNia.Web;
-using Java.Interop;
 using Plugin.CurrentActivity;
 using System;
 using System.Globalization;

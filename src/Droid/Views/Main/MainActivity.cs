@@ -14,7 +14,6 @@ using CyreNia.Web;
 using CyreNia.Common;
 using CyreNia.Models;
 using CyreNia.Droid.Views.Helpers;
-using Java.Text;
 using Android.Support.V4.Content;
 using Plugin.CurrentActivity;
 using Android.Content.Res;

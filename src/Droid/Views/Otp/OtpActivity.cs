@@ -14,7 +14,6 @@ using CyreNia.Common;
 using CyreNia.Models;
 using CyreNia.Droid.Views.Helpers;
 using CyreNia.Web;
-using Java.Text;
 using Object = Java.Lang.Object;
 using CyreNia.Views.Terms;
 

@@ -4,7 +4,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Support.Design.Widget;
 using Android.Support.V4.App;
-using Android.Support.V7.App;
 using Android.Widget;
 using CyreNia.Droid.Extensions;
 using CyreNia.Droid.Views.ApplyProgram;
@@ -12,7 +11,6 @@ using CyreNia.Models;
 using CyreNia.Views.Program;
 using System;
 using System.Timers;
-using static CalligraphyBindings.Resources.Resource;
 using CyreNia.Droid.Views.Helpers;
 using Plugin.Connectivity;
 

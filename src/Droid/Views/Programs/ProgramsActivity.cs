@@ -11,7 +11,6 @@ using CyreNia.Models;
 using System;
 using System.Linq;
 using CyreNia.Views.Programs;
-using static CalligraphyBindings.Resources.Resource;
 using CyreNia.Droid.Views.Helpers;
 using Plugin.Connectivity;
 

@@ -4,7 +4,6 @@ using Android.Content.PM;
 using Android.Gms.Location.Places.UI;
 using Android.OS;
 using Android.Runtime;
-using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Views.InputMethods;

@@ -1,6 +1,5 @@
 // Stand-in for the Android Support Library v7: RecyclerView with its adapter, holders, layout
-// manager and scroll listeners, CardView and PopupMenu (Android.Support.V7.Widget), and the
-// Android.Support.V7.App namespace that two screens import.
+// manager and scroll listeners, CardView and PopupMenu (Android.Support.V7.Widget).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -223,15 +222,5 @@ namespace Android.Support.V7.Widget
 
             public IMenuItem Item { get; }
         }
-    }
-}
-
-namespace Android.Support.V7.App
-{
-    /// <summary>
-    /// ProgramActivity and SearchMainActivity import this namespace; nothing in it is called.
-    /// </summary>
-    public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
-    {
     }
 }
