@@ -6,8 +6,8 @@ using Android.Widget;
 namespace CyreNia.Droid
 {
     /// <summary>
-    /// Builds the profile's section rows with linearRow: each result is a set of named values,
-    /// shown as one label/value row a value, and a skill as a labelled level bar.
+    /// Builds the profile's section rows with linearRow: each result is a set of values named by
+    /// their labels, shown as one label/value row a value, and a skill as a labelled level bar.
     /// </summary>
     public class RowGenerator
     {
