@@ -106,9 +106,8 @@ namespace CyreNia.Droid.Views.Programs
             {
                 Intent intent = new Intent(this, typeof(MainActivity));
                 StartActivity(intent);
+                base.OnBackPressed();
             }
-
-            base.OnBackPressed();
         }
 
         /// <summary>
