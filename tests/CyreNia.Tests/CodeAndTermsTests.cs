@@ -1,0 +1,192 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using CyreNia.Common;
+using CyreNia.Droid.Views.Otp;
+using CyreNia.Models;
+using CyreNia.Web;
+using Xunit;
+using static CyreNia.Tests.SignInTests;
+
+namespace CyreNia.Tests
+{
+    /// <summary>
+    /// Issue 8: the mobile number, the one-time code screen and the terms.
+    /// </summary>
+    public class CodeAndTermsTests
+    {
+        const string Required = "{error: هذا الحقل مطلوب.}";
+
+        [Fact]
+        public void AValidMobileNumberIsSentAndOpensTheCodeScreen()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("fahad");
+                var screen = app.Run("type mobile_number_new_edittext 512345678", "tap mobile_number_submitButton");
+                Assert.StartsWith("== OtpActivity", screen);
+                Assert.Equal("+966512345678", DebugDataSingleton.Instance.UserMobileNumber);
+                Assert.Equal("+966512345678", Assert.Single(app.Server.SentCodes).To);
+                Assert.Contains("otp_header [TextView]: التحقق من رقم الجوال", screen);
+                Assert.EndsWith("+966512345678", Line(screen, "phoneMessage"));
+            }
+        }
+
+        [Fact]
+        public void TheMobileNumberIsCheckedHereAndByTheServerAndCancelClosesIt()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("fahad");
+                var screen = app.Run("tap mobile_number_submitButton");
+                Assert.EndsWith("{error: رقم الجوال مطلوب.}", Line(screen, "mobile_number_new_edittext"));
+                screen = app.Run("type mobile_number_new_edittext 5012345", "tap mobile_number_submitButton");
+                Assert.EndsWith("{error: يجب أن يتكون رقم الجوال من 9 أرقام.}", Line(screen, "mobile_number_new_edittext"));
+                // Another member's verified number.
+                screen = app.Run("type mobile_number_new_edittext 501234567", "tap mobile_number_submitButton");
+                Assert.EndsWith("{error: تعذّر التحقق من رقم الجوال.}", Line(screen, "mobile_number_new_edittext"));
+                Assert.Empty(app.Server.SentCodes);
+                Assert.StartsWith("== SignInActivity", app.Run("tap mobile_number_cancelButton"));
+            }
+        }
+
+        [Fact]
+        public void TheCountdownRunsAndResendWaitsForItsEnd()
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.SignIn("khalid");
+                Assert.Contains("otp_header [TextView]: رمز التحقق", screen);
+                Assert.EndsWith("+966502345678", Line(screen, "phoneMessage"));
+                Thread.Sleep(1500);
+                Assert.Matches(@"otp_time_CountDown \[TextView\]: 02:5[0-9]", app.Device.Screen());
+                screen = app.Run("tap resendButton");
+                Assert.Contains("otp_resendErrorTextView [TextView]: يرجى الانتظار حتى انتهاء الوقت قبل طلب رمز جديد.", screen);
+                Assert.Single(app.Server.SentCodes);
+
+                // Two seconds left, so the screen's own ticks end the countdown.
+                typeof(OtpActivity).GetField("timeSpanStartTime", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(app.Device.CurrentActivity, TimeSpan.FromSeconds(2));
+                Thread.Sleep(2500);
+                Assert.Contains("otp_time_CountDown [TextView]: 00:00", app.Device.Screen());
+                screen = app.Run("tap resendButton");
+                Assert.DoesNotContain("otp_resendErrorTextView", screen);
+                Assert.Equal(2, app.Server.SentCodes.Count);
+                Thread.Sleep(1500);
+                Assert.Matches(@"otp_time_CountDown \[TextView\]: 02:5[0-9]", app.Device.Screen());
+            }
+        }
+
+        [Fact]
+        public void TheCodeIsRequiredAndAWrongOneShowsTheServersMessage()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("khalid");
+                Assert.EndsWith(Required, Line(app.Run("tap otp_submitButton"), "otpEditText"));
+                var screen = app.Run("type otpEditText 0", "tap otp_submitButton");
+                Assert.StartsWith("== OtpActivity", screen);
+                Assert.EndsWith("{error: رمز التحقق غير صحيح أو انتهت صلاحيته.}", Line(screen, "otpEditText"));
+            }
+        }
+
+        [Theory]
+        [InlineData("fahad", "598765432", "MainActivity")]
+        [InlineData("majed", "598765431", "TermsActivity")]
+        public void TheRightCodeConfirmsTheNumberAndGoesOn(string user, string number, string next)
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn(user);
+                app.Run("type mobile_number_new_edittext " + number, "tap mobile_number_submitButton");
+                var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
+                Assert.StartsWith("== " + next, screen);
+                Assert.Equal(EnumGlobal.LoginMode.Individual_Login, DebugDataSingleton.Instance.LoginMode);
+            }
+        }
+
+        [Fact]
+        public void AConfirmedNumberThatNeedsTheObligationsCodeGoesThroughASecondCodeScreen()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("omar");
+                app.Run("type mobile_number_new_edittext 598765430", "tap mobile_number_submitButton");
+                var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
+                Assert.StartsWith("== OtpActivity", screen);
+                Assert.Contains("otp_header [TextView]: رمز التحقق", screen);
+                Assert.Equal(2, app.Server.SentCodes.Count);
+                screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
+                Assert.StartsWith("== TermsActivity", screen);
+                Assert.NotNull(TmpObject.ObligationContainer);
+            }
+        }
+
+        [Fact]
+        public void TheTermsShowWhatIsPendingAndLeadToTheQuestionnaire()
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.SignIn("sara");
+                Assert.StartsWith("== TermsActivity", screen);
+                Assert.Contains("terms_welcomeTextView [TextView]: مرحبًا sara", screen);
+                Assert.Contains("terms_termsDescriptionTextView [TextView]: أقر بصحة البيانات المدخلة", screen);
+                Assert.Contains("program_terms_subTitle [TextView]: شروط البرامج: برنامج دعم الباحثين عن عمل", screen);
+                Assert.Contains("terms_infoDescriptionTextView [TextView]: يُصرف الدعم الشهري", screen);
+                // Obligations and surveys are both pending: agreement is taken as given.
+                Assert.DoesNotContain("terms_agreementButton", screen);
+                Assert.StartsWith("== QuestionaryActivity", app.Run("tap terms_signInButton"));
+                Assert.True(DebugDataSingleton.Instance.IsFirstSurvey);
+                Assert.NotNull(DebugDataSingleton.Instance.PSOSurveyIterator);
+            }
+        }
+
+        [Fact]
+        public void ContinueWaitsForTheAgreement()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("majed");
+                app.Run("type mobile_number_new_edittext 598765431", "tap mobile_number_submitButton");
+                var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton", "tap terms_signInButton");
+                Assert.StartsWith("== TermsActivity", screen);
+                screen = app.Run("tap terms_agreementButton");
+                Assert.EndsWith("{bg=roundgreen_background}", Line(screen, "terms_signInButton"));
+                Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_agreementButton"));
+                screen = app.Run("tap terms_agreementButton", "tap terms_signInButton");
+                Assert.StartsWith("== TermsActivity", screen);
+                Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_signInButton"));
+                Assert.StartsWith("== QuestionaryActivity", app.Run("tap terms_agreementButton", "tap terms_signInButton"));
+            }
+        }
+
+        [Fact]
+        public void WithNothingButTheTermsPendingTheAcceptanceIsSentAndHomeOpens()
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.SignIn("noura");
+                Assert.StartsWith("== TermsActivity", screen);
+                Assert.DoesNotContain("program_terms_subTitle", screen);
+                Assert.StartsWith("== MainActivity", app.Run("tap terms_agreementButton", "tap terms_signInButton"));
+                var pending = AWWebClient.Instance.GetObligationContainer().GetAwaiter().GetResult().Result;
+                Assert.Empty(pending.TermsAndConditionsRoot.TermsAndConditions.results);
+            }
+        }
+
+        [Fact]
+        public void BackOnTheTermsAsksAndLogsOut()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("sara");
+                var screen = app.Run("back");
+                Assert.Contains("-- dialog: تسجيل الخروج", screen);
+                Assert.StartsWith("== TermsActivity", app.Run("dialog negative"));
+                Assert.StartsWith("== SignInActivity", app.Run("back", "dialog positive"));
+                Assert.Null(DebugDataSingleton.Instance.BasicAuth);
+            }
+        }
+    }
+}
