@@ -129,7 +129,7 @@ namespace Android.Device
                     }
                 case "type":
                     {
-                        var view = FindView<TextView>(device, Arg(1));
+                        var view = FindView<TextView>(device, Arg(1), typeof(EditText));
                         var text = words.Count > 2 ? Rest(2) : "";
                         return () =>
                         {
@@ -139,7 +139,7 @@ namespace Android.Device
                     }
                 case "ime":
                     {
-                        var view = FindView<TextView>(device, Arg(1));
+                        var view = FindView<TextView>(device, Arg(1), typeof(EditText));
                         ImeAction? action = null;
                         if (words.Count > 2)
                             action = Enum.TryParse<ImeAction>(Arg(2), true, out var parsed) ? parsed : throw new CommandException("unknown keyboard action " + Arg(2));
@@ -224,15 +224,16 @@ namespace Android.Device
         }
 
         /// <summary>
-        /// The first visible view with this id name, or (for "text") with this text.
+        /// The first visible view with this id name, or (for "text") with this text; where views
+        /// share an id, the first of the wanted kind (a T, or an EditText to type in).
         /// </summary>
-        static T FindView<T>(Device device, string target) where T : View
+        static T FindView<T>(Device device, string target, Type wanted = null) where T : View
         {
-            var found = FindIn(device, device.CurrentActivity.Window.DecorView, target);
+            var found = FindIn(device, device.CurrentActivity.Window.DecorView, target, wanted ?? typeof(T));
             return found as T ?? throw new CommandException(target + " is a " + found.GetType().Name + ", not a " + typeof(T).Name);
         }
 
-        static View FindIn(Device device, View root, string target)
+        static View FindIn(Device device, View root, string target, Type wanted = null)
         {
             var visible = ScreenPrinter.Visible(root);
             if (target.StartsWith("\""))
@@ -241,7 +242,8 @@ namespace Android.Device
                 return visible.FirstOrDefault(v => v is TextView t && t.Text == text) ?? throw new CommandException("no visible view shows \"" + text + "\"");
             }
             var id = int.TryParse(target, out var number) ? number : device.Table.KnownId(target);
-            return visible.FirstOrDefault(v => v.Id == id) ?? throw new CommandException("no visible view " + target);
+            return visible.FirstOrDefault(v => v.Id == id && wanted != null && wanted.IsInstanceOfType(v)) ?? visible.FirstOrDefault(v => v.Id == id)
+                ?? throw new CommandException("no visible view " + target);
         }
 
         static IEnumerable<View> All(View view)
