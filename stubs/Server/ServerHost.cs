@@ -71,6 +71,17 @@ namespace CyreNia.Server
             }
         }
 
+        /// <summary>
+        /// A seed account as the server now holds it, with what it has stored for the user.
+        /// </summary>
+        public Account Account(string userName)
+        {
+            lock (store)
+            {
+                return store.Accounts.First(a => a.UserName == userName);
+            }
+        }
+
         public void Dispose()
         {
             app.StopAsync().GetAwaiter().GetResult();
