@@ -505,7 +505,7 @@ namespace CyreNia.Droid.Views.Questionary
                 }
                 else if (question.answerType == EnumGlobal.SurveyAnswerType.Dropdown.GetHashCode().ToString())
                 {
-                    SurveryResponseSet existingResponse = SurveryResponseSetList.SingleOrDefault(a => a.questionId == question.questionId && a.answerOptionId == answerDetails.AnswerID);
+                    SurveryResponseSet existingResponse = SurveryResponseSetList.SingleOrDefault(a => a.questionId == question.questionId);
                     if (existingResponse != null)
                         SurveryResponseSetList.Remove(existingResponse);
 
@@ -1756,7 +1756,7 @@ namespace CyreNia.Droid.Views.Questionary
             catch (Exception ex) { throw ex; }
         }
         /// <summary>
-        /// The Tag holds the first option's ids. The selected text is passed along as the value.
+        /// The Tag holds the question's id; the picked option's id is found by its position.
         /// </summary>
         private Spinner VerticalDropDown(int id, List<SurveyAnswerResult> surveyAnswer, int rankCount)
         {
@@ -1802,6 +1802,7 @@ namespace CyreNia.Droid.Views.Questionary
                 {
                     string value = spinner.GetItemAtPosition(e.Position).ToString();
                     AnswerDetails answerDetails = JsonConvert.DeserializeObject<AnswerDetails>((string)spinner.Tag);
+                    answerDetails.AnswerID = SurveyContainer.SurveyAnswerResultRoot.SurveyAnswerResultList.SurveyAnswerResult.Where(u => u.questionId == answerDetails.QuestionID).ElementAt(e.Position - 1).surveyAnswerId;
                     AddResponse(answerDetails, value, EnumGlobal.UpdateType.Add);
                 }
             }
