@@ -672,7 +672,7 @@ namespace CyreNia.Droid.Views.Profile
                                         // bind lazily from their header or from expand-all. The
                                         // licences header only toggles visibility and never
                                         // retries this bind.
-                                        if (CyreNia.Models.TmpObject.ProfileBatchDetailContainer != null && CyreNia.Models.TmpObject.ProfileBatchDetailContainer.ProfileBatchDetail_3 != null)
+                                        if (!loadedLicense && CyreNia.Models.TmpObject.ProfileBatchDetailContainer != null && CyreNia.Models.TmpObject.ProfileBatchDetailContainer.ProfileBatchDetail_3 != null)
                                             BindLicense(CyreNia.Models.TmpObject.ProfileBatchDetailContainer.ProfileBatchDetail_3, profileBatchDetail);
                                     }
                                 }
