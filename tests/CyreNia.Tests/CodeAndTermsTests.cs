@@ -5,7 +5,6 @@ using System.Threading;
 using CyreNia.Common;
 using CyreNia.Droid.Views.Otp;
 using CyreNia.Models;
-using CyreNia.Web;
 using Xunit;
 using static CyreNia.Tests.SignInTests;
 
@@ -103,6 +102,8 @@ namespace CyreNia.Tests
                 var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
                 Assert.StartsWith("== " + next, screen);
                 Assert.Equal(EnumGlobal.LoginMode.Individual_Login, DebugDataSingleton.Instance.LoginMode);
+                Assert.True(app.Server.Account(user).MobileVerified);
+                Assert.Equal("+966" + number, app.Server.Account(user).MobileNumber);
             }
         }
 
@@ -170,8 +171,7 @@ namespace CyreNia.Tests
                 Assert.StartsWith("== TermsActivity", screen);
                 Assert.DoesNotContain("program_terms_subTitle", screen);
                 Assert.StartsWith("== MainActivity", app.Run("tap terms_agreementButton", "tap terms_signInButton"));
-                var pending = AWWebClient.Instance.GetObligationContainer().GetAwaiter().GetResult().Result;
-                Assert.Empty(pending.TermsAndConditionsRoot.TermsAndConditions.results);
+                Assert.Equal(new[] { "TNC-3" }, app.Server.Account("noura").AcceptedTerms);
             }
         }
 
