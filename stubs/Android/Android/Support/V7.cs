@@ -60,6 +60,11 @@ namespace Android.Support.V7.Widget
             scrollListeners.Add(listener);
         }
 
+        public void RemoveOnScrollListener(OnScrollListener listener)
+        {
+            scrollListeners.Remove(listener);
+        }
+
         public void ScrollToPosition(int position)
         {
             firstVisible = Math.Max(0, position);
