@@ -10,7 +10,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using DeviceEngine = Android.Device.Device;
 
 namespace Android.Gms.Maps.Model
 {
@@ -162,9 +161,13 @@ namespace Android.Gms.Maps
             return new MapView(Activity, map);
         }
 
+        /// <summary>
+        /// The map is ready at once: on a phone it is ready long before a network reply, which
+        /// here may come back within the same UI work.
+        /// </summary>
         public void GetMapAsync(IOnMapReadyCallback callback)
         {
-            DeviceEngine.Running.Post(() => callback.OnMapReady(map));
+            callback.OnMapReady(map);
         }
     }
 
