@@ -90,8 +90,6 @@ namespace CyreNia.Droid.Views.Filter
                 }
             }
 
-            // The Any option is shown selected for GenderEnum.NULL. Clicking Any, however, stores
-            // GenderEnum.ANY, so a stored ANY will not show a checkmark here.
             foreach (GenderEnum gender in FilterOptionsHolder.SelectedGender)
             {
                 switch (gender)
@@ -101,7 +99,7 @@ namespace CyreNia.Droid.Views.Filter
                         break;
                     case GenderEnum.F:
                         selectTextView(filterFemaleTv); break;
-                    case GenderEnum.NULL:
+                    case GenderEnum.ANY:
                         selectTextView(filterAnyTv); break;
                 }
             }

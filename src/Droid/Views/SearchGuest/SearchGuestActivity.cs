@@ -228,10 +228,6 @@ namespace CyreNia.Droid.Views.SearchGuest
             }
         }
 
-        /// <summary>
-        /// The sign-in link uses a lambda, so ReleaseEvents cannot detach it and each resume adds
-        /// one more handler.
-        /// </summary>
         private void SetEvents()
         {
             hamburger.Click += Hamburger_Click;
@@ -240,10 +236,7 @@ namespace CyreNia.Droid.Views.SearchGuest
             searchButton.Click += SearchButton_Click;
 
             //To navigate to the SignIn Activity manually
-            signInTextView.Click += (s, e) =>
-            {
-                this.StartActivity(new Intent(this, typeof(SignInActivity)));
-            };
+            signInTextView.Click += SignInTextView_Click;
 
             public_search_close.Click += Public_search_close_OnBackPressed;
             locationEditText.Touch += Search_LocationEditText_Touch;
@@ -254,9 +247,16 @@ namespace CyreNia.Droid.Views.SearchGuest
             hamburger.Click -= Hamburger_Click;
             navigationView.NavigationItemSelected -= NavigationView_NavigationItemSelected;
             searchButton.Click -= SearchButton_Click;
+            signInTextView.Click -= SignInTextView_Click;
             public_search_close.Click -= Public_search_close_OnBackPressed;
             locationEditText.Touch -= Search_LocationEditText_Touch;
         }
+
+        private void SignInTextView_Click(object sender, EventArgs e)
+        {
+            this.StartActivity(new Intent(this, typeof(SignInActivity)));
+        }
+
         private void Search_LocationEditText_Touch(object sender, View.TouchEventArgs e)
         {
             try

@@ -174,10 +174,7 @@ namespace CyreNia.Droid.Views.SearchMain
 
             recyclerView.SetLayoutManager(layoutManager);
 
-            backImageView.Click += (s, e) =>
-            {
-                OnBackPressed();
-            };
+            backImageView.Click += BackImageView_Click;
 
             filterImageView.Click += FilterImageView_Click;
             searchFieldEt.EditorAction += SearchFieldEt_EditorAction;
@@ -185,8 +182,8 @@ namespace CyreNia.Droid.Views.SearchMain
             search_locationEditText.Touch += Search_LocationEditText_Touch;
 
             onScrollListener = new XamarinRecyclerViewOnScrollListener(layoutManager);
-            // Handlers in SetEvents are added on every OnResume. ReleaseEvents does not detach
-            // this listener or the back-button lambda, so each resume stacks another copy of both.
+            // SetEvents runs on every OnResume; ReleaseEvents removes this listener and the
+            // handlers again on pause.
             onScrollListener.LoadMoreEvent += async (sender, e) =>
             {
                 // isSearchFetching stays true after a short page (fewer than ten items) arrives.
@@ -269,10 +266,17 @@ namespace CyreNia.Droid.Views.SearchMain
 
         private void ReleaseEvents()
         {
+            backImageView.Click -= BackImageView_Click;
+            recyclerView.RemoveOnScrollListener(onScrollListener);
             filterImageView.Click -= FilterImageView_Click;
             searchFieldEt.EditorAction -= SearchFieldEt_EditorAction;
             search_locationEditText.EditorAction -= Search_LocationEditText_EditorAction;
             search_locationEditText.Touch -= Search_LocationEditText_Touch;
+        }
+
+        private void BackImageView_Click(object sender, EventArgs e)
+        {
+            OnBackPressed();
         }
 
         private void FilterImageView_Click(object sender, EventArgs e)
@@ -615,7 +619,7 @@ namespace CyreNia.Droid.Views.SearchMain
                         // top, and the ScrollToPosition call below restores the place.
                         InitResultsListAdapter();
                     }
-                    else
+                    else if (jobList.AppliedJobListRootItem.Results.Count == 0)
                     {
                         ShowValidation(App.Translation.global.nojobdataavailable);
                     }
