@@ -1,0 +1,211 @@
+using System.Net;
+using Android.Support.V7.Widget;
+using Xunit;
+
+namespace CyreNia.Tests
+{
+    /// <summary>
+    /// Issue 10: the guest search screen, the search results with their paging and the filters.
+    /// </summary>
+    public class SearchTests
+    {
+        const string Riyadh = "location 24.7136 46.6753 الرياض";
+
+        [Fact]
+        public void TheGuestScreenShowsItsTextsAndTakesThePlaceFromTheDeviceThenFromThePicker()
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.Run(Riyadh, "tap skipTextView");
+                Assert.StartsWith("== SearchGuestActivity", screen);
+                Assert.Contains("guest_search_keyword_EditText [EditText]: (hint: المسمى الوظيفي أو كلمة البحث)", screen);
+                Assert.Contains("guest_search_button [Button]: بحث", screen);
+                Assert.Contains("guest_search_sign_in_TextView [TextView]: لديك حساب؟ سجّل الدخول", screen);
+                Assert.Contains("guest_search_location_EditText [EditText]: الرياض", screen);
+
+                Assert.StartsWith("== PlacePickerActivity", app.Run("tap guest_search_location_EditText"));
+                Assert.Contains("guest_search_location_EditText [EditText]: جدة", app.Run("place جدة 21.4858 39.1925"));
+
+                screen = app.Run("tap guestsearch_hamburger_icon");
+                Assert.Contains("guestsearch_drawerLayout [DrawerLayout]: drawer open", screen);
+                Assert.Contains("side_menu_searchforjobs [MenuItem]: البحث عن وظائف", screen);
+                Assert.Contains("side_avenue_activity [MenuItem]: اتصل بنا", screen);
+            }
+        }
+
+        [Theory]
+        [InlineData("tap public_search_close_id")]
+        [InlineData("tap guestsearch_hamburger_icon", "menu side_menu_sign_in")]
+        [InlineData("back")]
+        public void CloseTheDrawersSignInAndBackEndTheGuestsSessionAndOpenSignIn(params string[] commands)
+        {
+            using (var app = new AppSession())
+            {
+                app.Run("tap skipTextView");
+                Assert.Equal(HttpStatusCode.OK, ServerCalls.Get(app, "mobileuser", "mobileuser", "api/announcements").Status);
+
+                Assert.StartsWith("== SignInActivity", app.Run(commands));
+                Assert.Equal(HttpStatusCode.Unauthorized, ServerCalls.Get(app, "mobileuser", "mobileuser", "api/announcements").Status);
+            }
+        }
+
+        [Fact]
+        public void TheSignInLinkOpensOneSignInScreenAfterTheGuestComesBackFromThePicker()
+        {
+            using (var app = new AppSession())
+            {
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_location_EditText", "place جدة 21.4858 39.1925");
+
+                Assert.StartsWith("== SignInActivity", app.Run("tap guest_search_sign_in_TextView"));
+                Assert.StartsWith("== SearchGuestActivity", app.Run("back"));
+            }
+        }
+
+        [Fact]
+        public void SearchWithBothFieldsEmptyAlertsOtherwiseTheResultsListTheServersJobsWithTheirCompanies()
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.Run("tap skipTextView", "tap guest_search_button");
+                Assert.StartsWith("== SearchGuestActivity", screen);
+                Assert.Contains("-- dialog: البحث\n   يرجى إدخال المسمى الوظيفي أو المكان للبحث.", screen);
+
+                screen = app.Run("dialog positive", "type guest_search_keyword_EditText محاسب", "tap guest_search_button");
+                Assert.StartsWith("== SearchMainActivity", screen);
+                Assert.Contains("et_search [EditText]: محاسب", screen);
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 1 rows", screen);
+                Assert.Contains("    cardview_match_TitleTextView [TextView]: محاسب\n    cardview_match_CompanyTextView [TextView]: مجموعة البحر للتجارة\n"
+                    + "    cardview_match_LocationTextView [TextView]: المملكة العربية السعودية\n    cardview_match_DateTextView [TextView]: منذ ", screen);
+                Assert.DoesNotContain("cardview_match_ProgressBar", screen);
+            }
+        }
+
+        [Fact]
+        public void AMembersResultsShowHisMatchScore()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                var screen = app.Run("type mainSearchView مطور", "ime mainSearchView search");
+                Assert.Contains("et_search_location [EditText]: الرياض", screen);
+                Assert.Contains("cardview_match_TitleTextView [TextView]: مطور تطبيقات جوال", screen);
+                Assert.Contains("cardview_match_ProgressBar [ProgressBar]: 100/100\n      cardview_match_ProgressbarTextView [TextView]: 100", screen);
+            }
+        }
+
+        [Fact]
+        public void NoMatchShowsNoJobsAndScrollingToTheEndLoadsTheNextPageOfTen()
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.Run(Riyadh, "tap skipTextView", "type guest_search_keyword_EditText طيار", "tap guest_search_button");
+                Assert.Contains("empty_view [TextView]: لا توجد وظائف لعرضها.", screen);
+                Assert.DoesNotContain("search_job_recyclerView", screen);
+
+                screen = app.Run("back", "type guest_search_keyword_EditText", "tap guest_search_button");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", screen);
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 12 rows", app.Run("scroll search_job_recyclerView"));
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 12 rows", app.Run("scroll search_job_recyclerView"));
+            }
+        }
+
+        [Fact]
+        public void AnEmptyLaterPageKeepsTheRowsAlreadyShown()
+        {
+            using (var app = new AppSession())
+            {
+                // Riyadh's ten jobs on site, with the whole salary range: one full page, then none.
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain", "tap filter_teleWorkingNo_tv_id",
+                    "slide filter_SalaryRange_seekBar left 1", "slide filter_SalaryRange_seekBar right 16");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("tap filter_myPostsBtn"));
+
+                var screen = app.Run("scroll search_job_recyclerView");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", screen);
+                Assert.DoesNotContain("empty_view", screen);
+            }
+        }
+
+        [Fact]
+        public void ANewKeywordOrPlaceOnTheResultsSearchesAgain()
+        {
+            using (var app = new AppSession())
+            {
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button");
+                var screen = app.Run("type et_search صيدلي", "ime et_search search");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 1 rows", screen);
+                Assert.Contains("cardview_match_TitleTextView [TextView]: صيدلي", screen);
+
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 12 rows", app.Run("type et_search", "ime et_search_location search", "scroll search_job_recyclerView"));
+
+                screen = app.Run("tap et_search_location", "place جدة 21.4858 39.1925");
+                Assert.Contains("et_search_location [EditText]: جدة", screen);
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 2 rows", screen);
+                Assert.Contains("cardview_match_TitleTextView [TextView]: مندوب مبيعات", screen);
+            }
+        }
+
+        [Fact]
+        public void FiltersToggleTheirMarksSetSalaryAndDateAndTheResultsSearchWithThemAndKeepThem()
+        {
+            using (var app = new AppSession())
+            {
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button");
+                var screen = app.Run("tap image_filter_searchMain", "tap filter_genderAny_tv_id", "tap filter_jobpermanent_tv_id", "tap filter_jobContract_tv_id",
+                    "tap filter_jobContract_tv_id", "tap filter_teleWorkingYes_tv_id");
+                Assert.Contains("filter_jobpermanent_tv_id [TextView]: دائمة {selected}", screen);
+                Assert.Contains("filter_jobContract_tv_id [TextView]: عقد\n", screen);
+                Assert.Contains("filter_teleWorkingYes_tv_id [TextView]: نعم {selected}", screen);
+
+                screen = app.Run("tap filter_teleWorkingNo_tv_id", "slide filter_SalaryRange_seekBar left 3", "slide filter_SalaryRange_seekBar right 10");
+                Assert.Contains("filter_teleWorkingYes_tv_id [TextView]: نعم\nfilter_teleWorkingNo_tv_id [TextView]: لا {selected}", screen);
+                Assert.Contains("filter_salaryMinValue_tv [TextView]: 10000 - 10999 ريال", screen);
+                Assert.Contains("filter_salaryMaxValue_tv [TextView]: 3000 - 3999 ريال", screen);
+
+                Assert.Contains("-- date dialog: Hijri 1430-1450", app.Run("tap filter_startdateval_tv"));
+                Assert.Contains("filter_startdateval_tv [TextView]: 1448/7/1 {selected}", app.Run("date 1448 7 1"));
+
+                // Permanent, on site, paid 3000 to 10999 and starting from 1448/7/1, in Riyadh.
+                screen = app.Run("tap filter_myPostsBtn");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 5 rows", screen);
+                foreach (var title in new[] { "ممرضة", "مطور تطبيقات جوال", "فني مختبر", "صيدلي", "أخصائي موارد بشرية" })
+                    Assert.Contains("cardview_match_TitleTextView [TextView]: " + title + "\n", screen);
+
+                var adapter = app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter();
+                screen = app.Run("tap image_filter_searchMain");
+                Assert.Contains("filter_genderAny_tv_id [TextView]: الكل {selected}", screen);
+                Assert.Contains("filter_jobpermanent_tv_id [TextView]: دائمة {selected}", screen);
+                Assert.Contains("filter_teleWorkingNo_tv_id [TextView]: لا {selected}", screen);
+
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 5 rows", app.Run("tap filter_backButton"));
+                Assert.Same(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
+            }
+        }
+
+        [Fact]
+        public void ARowOpensItsJobAndAChangeThereReloadsTheFilteredResults()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                app.Run("type mainSearchView", "ime mainSearchView search", "tap image_filter_searchMain", "tap filter_jobpermanent_tv_id");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 7 rows", app.Run("tap filter_myPostsBtn"));
+
+                var adapter = app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter();
+                var screen = app.Run("item search_job_recyclerView 6");
+                Assert.StartsWith("== JobDetailsActivity", screen);
+                var extras = app.Device.CurrentActivity.Intent;
+                Assert.Equal("106", extras.GetStringExtra("JobPostId"));
+                Assert.Equal("5", extras.GetStringExtra("employerId"));
+                Assert.Equal("true", extras.GetStringExtra("IndividualWatchlistStatus"));
+                Assert.Equal("7001", extras.GetStringExtra("WatchListID"));
+                Assert.Equal("macthedJobs", extras.GetStringExtra("fragment"));
+                Assert.StartsWith("JobType eq 'PERM' and ", extras.GetStringExtra("searchFilter"));
+
+                screen = app.Run("tap jobdetails_favoriteImageView", "back");
+                Assert.StartsWith("== SearchMainActivity", screen);
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 7 rows", screen);
+                Assert.NotSame(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
+            }
+        }
+    }
+}
