@@ -181,6 +181,24 @@ namespace CyreNia.Tests
             }
         }
 
+        [Theory]
+        [InlineData("filter_jobInternship_tv_id", "متدرب دعم فني")]
+        [InlineData("filter_workTypeparttime_tv_id", "موظف استقبال|مصمم واجهات المستخدم")]
+        [InlineData("filter_shift_night_tv_id", "فني مختبر")]
+        [InlineData("filter_Master_tv_id", "مدير مشاريع تقنية")]
+        [InlineData("filter_Specilization_HealthWelfare_tv_id", "ممرضة|فني مختبر|صيدلي")]
+        [InlineData("travellingtwentyfivepercent_tv", "مهندس شبكات")]
+        public void EachKindOfFilterNarrowsTheResultsToItsJobs(string option, string titles)
+        {
+            using (var app = new AppSession())
+            {
+                var screen = app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain", "tap " + option, "tap filter_myPostsBtn");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: " + titles.Split('|').Length + " rows", screen);
+                foreach (var title in titles.Split('|'))
+                    Assert.Contains("cardview_match_TitleTextView [TextView]: " + title + "\n", screen);
+            }
+        }
+
         [Fact]
         public void ARowOpensItsJobAndAChangeThereReloadsTheFilteredResults()
         {
