@@ -1,11 +1,5 @@
-using System;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text;
 using Android.Support.V7.Widget;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace CyreNia.Tests
@@ -109,8 +103,7 @@ namespace CyreNia.Tests
                 var screen = app.Run("tap jobdetails_contactButton");
                 Assert.StartsWith("== SearchMainActivity", screen);
                 Assert.Contains("-- toast: تم إرسال طلبك بنجاح.", screen);
-                var applications = (JArray)JObject.Parse(ServerCalls.Get(app, "ahmad", AppSession.Password, "api/applications").Body)["AppliedJobListRootItem"]["Results"];
-                Assert.Equal("APPSUB", (string)applications.Single(a => (string)a["jobPostId"] == "103")["IndividualApplicationStatus"]);
+                Assert.Equal("APPSUB", app.Server.Account("ahmad").Applications.Single(a => a.JobPostId == "103").Status);
 
                 Assert.Contains("jobdetails_contactButton [Button]: التقديم على الوظيفة {disabled", app.Run("item search_job_recyclerView 0"));
 
@@ -186,24 +179,7 @@ namespace CyreNia.Tests
 
         static string[] WatchedJobs(AppSession app)
         {
-            var list = JArray.Parse(ServerCalls.Get(app, "ahmad", AppSession.Password, "api/watchlist").Body);
-            return list.Select(w => (string)w["jobDetailsDto"]["jobPostId"]).ToArray();
-        }
-    }
-
-    /// <summary>
-    /// The server's answer to a GET with a user's Basic credentials, for what the server holds.
-    /// </summary>
-    static class ServerCalls
-    {
-        public static (HttpStatusCode Status, string Body) Get(AppSession app, string user, string password, string path)
-        {
-            using (var http = new HttpClient())
-            {
-                http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password)));
-                var reply = http.GetAsync(app.Server.BaseAddress + path).GetAwaiter().GetResult();
-                return (reply.StatusCode, reply.Content.ReadAsStringAsync().GetAwaiter().GetResult());
-            }
+            return app.Server.Account("ahmad").WatchList.Select(w => w.JobPostId).ToArray();
         }
     }
 }

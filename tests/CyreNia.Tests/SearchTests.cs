@@ -1,4 +1,8 @@
+using System;
 using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
 using Android.Support.V7.Widget;
 using Xunit;
 
@@ -42,10 +46,10 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.Run("tap skipTextView");
-                Assert.Equal(HttpStatusCode.OK, ServerCalls.Get(app, "mobileuser", "mobileuser", "api/announcements").Status);
+                Assert.Equal(HttpStatusCode.OK, GuestsCall(app));
 
                 Assert.StartsWith("== SignInActivity", app.Run(commands));
-                Assert.Equal(HttpStatusCode.Unauthorized, ServerCalls.Get(app, "mobileuser", "mobileuser", "api/announcements").Status);
+                Assert.Equal(HttpStatusCode.Unauthorized, GuestsCall(app));
             }
         }
 
@@ -223,6 +227,18 @@ namespace CyreNia.Tests
                 Assert.StartsWith("== SearchMainActivity", screen);
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 7 rows", screen);
                 Assert.NotSame(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
+            }
+        }
+
+        /// <summary>
+        /// The server's answer to a call with the guest's credentials: 401 once his session ended.
+        /// </summary>
+        static HttpStatusCode GuestsCall(AppSession app)
+        {
+            using (var http = new HttpClient())
+            {
+                http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("mobileuser:mobileuser")));
+                return http.GetAsync(app.Server.BaseAddress + "api/announcements").GetAwaiter().GetResult().StatusCode;
             }
         }
     }
