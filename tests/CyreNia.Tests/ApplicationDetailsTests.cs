@@ -18,7 +18,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("tab 1", "item recyclerView 0");
+                var screen = app.Run("tab 1", "item recyclerView 0", "tap application_post_collapseButton");
                 Assert.StartsWith("== ApplicationPostActivity", screen);
                 Assert.Contains("jobTitleTextView [TextView]: مطور تطبيقات جوال", screen);
                 Assert.Contains("jobdetails_cardview_about_applicationStatusTextView [TextView]: مدعو للمقابلة", screen);
@@ -49,12 +49,12 @@ namespace CyreNia.Tests
             {
                 app.SignIn("ahmad");
                 App.Translation.appsettings.issalaryhidden = "1";
-                var screen = app.Run("start JobsActivity", "tab 1", "item recyclerView 2");
+                var screen = app.Run("start JobsActivity", "tab 1", "item recyclerView 2", "tap application_post_collapseButton");
                 Assert.Contains("jobTitleTextView [TextView]: صيدلي", screen);
                 Assert.Contains("jobdetails_cardview_about_applicationStatusTextView [TextView]: مقدم", screen);
                 Assert.Contains("[TextView]: لا توجد ملاحظات.", screen);
                 Assert.Contains("application_cover_coverletterTitleTextView [TextView]: لا يوجد خطاب تقديم.", screen);
-                Assert.DoesNotContain("application_coverletter_file_ContentTextView", screen);
+                Assert.Contains("application_coverletter_file_ContentTextView [TextView]\n", screen);
                 Assert.DoesNotContain("application_post_cardview_attachments", screen);
                 Assert.DoesNotContain("jobdetails_cardview_about_SalaryTextView", screen);
                 Assert.Contains("application_post_feedbackButton [Button]: طلب ملاحظات {disabled, bg=roundedbutton_bkg_gray}", screen);
@@ -67,7 +67,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("start ApplicationPostActivity JobPostId=999 ApplicationId=9001");
+                var screen = app.Run("start ApplicationPostActivity JobPostId=999 ApplicationId=9001", "tap application_post_collapseButton");
                 Assert.Contains("jobTitleTextView [TextView]: " + NoData, screen);
                 Assert.Contains("jobdetails_cardview_about_SalaryTextView [TextView]: " + NoData, screen);
                 Assert.Contains("jobdetails_cardview_location_mobilityTextView [TextView]: " + NoData, screen);
@@ -95,8 +95,11 @@ namespace CyreNia.Tests
                 screen = app.Run("back", "item recyclerView 1", "tap application_post_feedbackButton");
                 Assert.StartsWith("== MainActivity", screen);
                 Assert.Equal("تم إرسال طلب الملاحظات بنجاح.", app.Device.Toasts.Last());
+                var application = app.Server.Account("ahmad").Applications.Single(a => a.Id == "9002");
+                Assert.Equal("FDBREQ", application.Status);
+                Assert.NotNull(application.FeedbackRequestedOn);
 
-                screen = app.Run("item recyclerView 1");
+                screen = app.Run("item recyclerView 1", "tap application_post_collapseButton");
                 Assert.Contains("jobdetails_cardview_about_applicationStatusTextView [TextView]: طلب تغذية راجعة", screen);
                 Assert.Contains("application_post_feedbackButton [Button]: طلب ملاحظات {disabled, bg=roundedbutton_bkg_gray}", screen);
             }
@@ -109,6 +112,11 @@ namespace CyreNia.Tests
             {
                 app.SignIn("ahmad");
                 var screen = app.Run("tab 1", "item recyclerView 3");
+                Assert.Contains("application_post_collapseButton [Button]: توسيع الكل", screen);
+                Assert.DoesNotContain("jobdetails_cardview_about_detailsLinearLayout", screen);
+                screen = app.Run("tap application_post_collapseButton");
+                Assert.Contains("application_post_collapseButton [Button]: طي الكل", screen);
+                Assert.Contains("jobdetails_cardview_about_arrowImageView [ImageView]: {src=ic_collapse}", screen);
                 Assert.Contains("application_post_readmoreTextView [TextView]: اقرأ المزيد", screen);
                 screen = app.Run("tap application_post_readmoreTextView");
                 Assert.DoesNotContain("application_post_readmoreTextView", screen);
@@ -117,14 +125,13 @@ namespace CyreNia.Tests
                 Assert.Equal(new[] { "mailto:careers@albahr.example", "geo:21.4858,39.1925" }, app.Device.ExternalIntents.Select(i => i.Data.ToString()));
 
                 screen = app.Run("tap application_post_collapseButton");
-                Assert.Contains("application_post_collapseButton [Button]: طي الكل", screen);
-                screen = app.Run("tap application_post_collapseButton");
                 Assert.Contains("application_post_collapseButton [Button]: توسيع الكل", screen);
-                Assert.DoesNotContain("jobdetails_cardview_about_detailsLinearLayout", screen);
+                Assert.DoesNotContain("jobdetails_cardview_location_detailsLinearLayout", screen);
                 screen = app.Run("tap jobdetails_cardview_about_arrowImageView", "tap application_cardview_notes_headingLayout");
                 Assert.Contains("jobdetails_cardview_about_detailsLinearLayout", screen);
                 Assert.Contains("application_post_cardview_notes_detailsLinearLayout", screen);
                 Assert.DoesNotContain("jobdetails_cardview_location_detailsLinearLayout", screen);
+                Assert.DoesNotContain("application_post_cardview_notes_detailsLinearLayout", app.Run("tap application_post_cardview_notes_arrowImageView"));
 
                 Assert.StartsWith("== MainActivity", app.Run("tap backImageView"));
             }

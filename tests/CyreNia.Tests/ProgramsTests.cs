@@ -149,10 +149,14 @@ namespace CyreNia.Tests
                 var screen = app.Run("tap apply_program_submitButton");
                 Assert.Contains("-- dialog: تأكيد الطلب", screen);
                 Assert.StartsWith("== ApplyProgramActivity", app.Run("dialog negative"));
+                Assert.Empty(app.Server.Account("ahmad").ProgramApplications);
 
                 screen = app.Run("tap apply_program_submitButton", "dialog positive");
                 Assert.StartsWith("== ProgramsActivity", screen);
                 Assert.Equal("تم إرسال طلبك بنجاح.", app.Device.Toasts.Last());
+                var ahmad = app.Server.Account("ahmad");
+                var sent = ahmad.ProgramApplications.Single();
+                Assert.Equal(("1", "1234567890123456789012", "150"), (ahmad.ProgramStatuses["2"], (string)sent["BankAccountNo"], (string)sent["TotalMonthlyIncome"]));
 
                 screen = app.Run("back", "tab 2");
                 Assert.StartsWith("== MainActivity", screen);
@@ -174,6 +178,7 @@ namespace CyreNia.Tests
                 var screen = app.Run("tap apply_program_submitButton", "dialog positive");
                 Assert.StartsWith("== ApplyProgramActivity", screen);
                 Assert.Equal("تعذّر إرسال طلبك. يرجى المحاولة مرة أخرى.", app.Device.Toasts.Last());
+                Assert.Empty(app.Server.Account("ahmad").ProgramApplications);
                 Assert.StartsWith("== ProgramActivity", app.Run("tap apply_program_back_button"));
             }
         }
