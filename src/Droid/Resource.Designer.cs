@@ -2101,16 +2101,6 @@ namespace CyreNia.Droid
 			
 			public const int menuSetting = 2131428307;
 			
-			public const int nav_contact = 2131428308;
-			
-			public const int nav_dashboard = 2131428309;
-			
-			public const int nav_search = 2131428310;
-			
-			public const int nav_searchMain = 2131428311;
-			
-			public const int nav_signin = 2131428312;
-			
 			public const int navigationView = 2131428313;
 			
 			public const int otp_time_CountDown = 2131428314;

@@ -31,25 +31,31 @@ namespace CyreNia.Droid.Views.Helpers
             Intent intent = null;
             switch (e.MenuItem.ItemId)
             {
-                case Resource.Id.nav_dashboard:
+                case Resource.Id.mainMenuHome:
+                case Resource.Id.menuHome:
                     intent = new Intent(context, typeof(MainActivity));
                     break;
 
-                case Resource.Id.nav_profile:
+                case Resource.Id.mainMenuProfile:
+                case Resource.Id.menuProfile:
                     intent = new Intent(context, typeof(ProfileActivity));
                     break;
 
-                case Resource.Id.nav_programs:
+                case Resource.Id.mainMenuPrograms:
+                case Resource.Id.menuPrograms:
                     intent = new Intent(context, typeof(ProgramsActivity));
                     break;
 
-                case Resource.Id.nav_jobs:
+                case Resource.Id.mainMenuJobs:
+                case Resource.Id.menuJobSearch:
                     intent = new Intent(context, typeof(JobsActivity));
                     break;
-                case Resource.Id.nav_contact:
+                case Resource.Id.mainMenuContactUs:
+                case Resource.Id.menuContactUs:
                     intent = new Intent(context, typeof(ContactActivity));
                     break;
-                case Resource.Id.nav_settings:
+                case Resource.Id.mainMenuSettings:
+                case Resource.Id.menuSetting:
                     intent = new Intent(context, typeof(SettingsActivity));
                     break;
 
@@ -67,22 +73,22 @@ namespace CyreNia.Droid.Views.Helpers
             Intent intent = null;
             switch (e.MenuItem.ItemId)
             {
-                case Resource.Id.nav_signin:
+                case Resource.Id.side_menu_sign_in:
                     intent = new Intent(context, typeof(SignIn.SignInActivity));
                     break;
-                case Resource.Id.nav_search:
+                case Resource.Id.side_menu_home:
                     intent = new Intent(context, typeof(SearchGuest.SearchGuestActivity));
                     break;
-                case Resource.Id.nav_programs:
+                case Resource.Id.side_menu_new_activity:
                     intent = new Intent(context, typeof(ProgramsActivity));
                     break;
-                case Resource.Id.nav_searchMain:
+                case Resource.Id.side_menu_searchforjobs:
                     intent = new Intent(context, typeof(SearchMain.SearchMainActivity));
                     break;
-                case Resource.Id.nav_contact:
+                case Resource.Id.side_avenue_activity:
                     intent = new Intent(context, typeof(ContactActivity));
                     break;
-                case Resource.Id.nav_settings:
+                case Resource.Id.side_ouraccomplishments:
                     intent = new Intent(context, typeof(SettingsActivity));
                     break;
 
