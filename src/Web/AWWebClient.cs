@@ -411,6 +411,9 @@ namespace CyreNia.Web
 
         async Task<Reply> SendAsync(HttpMethod method, string path, HttpContent content, string credentials = null)
         {
+            // A reply from 127.0.0.1 can be there before the caller's call returns; over a phone's
+            // network it never is, so the request goes out from the caller's queue.
+            await Task.Yield();
             using (var request = new HttpRequestMessage(method, Constants.ServiceUrl + path))
             {
                 request.Content = content;
