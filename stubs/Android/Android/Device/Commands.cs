@@ -18,7 +18,7 @@ namespace Android.Device
 {
     internal static class Commands
     {
-        public const string Help = "commands: tap ID|\"text\", longtap ID|\"text\", type ID text, ime ID [done|go|search|next], check ID, select ID N, "
+        public const string Help = "commands: tap ID|\"text\", longtap ID|\"text\"|LIST N, type ID text, ime ID [done|go|search|next], check ID, select ID N, "
             + "item LIST N [ID], scroll LIST, tab N, page N [ID], menu ID, dialog positive|negative|neutral, date Y M D, slide ID left|right N, "
             + "place NAME LAT LON, location LAT LON [NAME], offline, online, start ActivityName [key=value...], back, show, quit";
 
@@ -125,6 +125,13 @@ namespace Android.Device
                 case "longtap":
                     {
                         var view = FindView<View>(device, Arg(1));
+                        if (view is RecyclerView rows && words.Count > 2)
+                        {
+                            var position = Integer(Arg(2));
+                            if (position < 0 || position >= rows.Rows.Count)
+                                throw new CommandException(Arg(1) + " has no row " + position + " (it shows " + rows.Rows.Count + ")");
+                            view = rows.Rows[position].ItemView;
+                        }
                         return view.PerformLongClick;
                     }
                 case "type":
