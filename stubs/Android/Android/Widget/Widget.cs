@@ -304,9 +304,12 @@ namespace Android.Widget
             ImageResource = resId;
         }
 
+        internal Bitmap ImageBitmap { get; private set; }
+
         public void SetImageBitmap(Bitmap bm)
         {
             ImageResource = 0;
+            ImageBitmap = bm;
         }
 
         public void SetScaleType(ScaleType scaleType)
@@ -318,6 +321,8 @@ namespace Android.Widget
             var state = new List<string>();
             if (ImageResource != 0)
                 state.Add("src=" + (DeviceEngine.Running.Table.Name("Drawable", ImageResource) ?? ImageResource.ToString()));
+            else if (ImageBitmap != null)
+                state.Add("bitmap " + ImageBitmap.ByteCount + " bytes");
             if (BackgroundResource != 0)
                 state.Add("bg=" + (DeviceEngine.Running.Table.Name("Drawable", BackgroundResource) ?? BackgroundResource.ToString()));
             if (!Enabled)
