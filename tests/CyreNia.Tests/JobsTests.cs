@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using Android.App;
@@ -111,7 +112,7 @@ namespace CyreNia.Tests
                 var screen = app.Run("menu popup_remove_watchlist");
                 Assert.Contains("jobsListRecyclerView [RecyclerView]: 1 rows", screen);
                 Assert.Contains("-- dialog\n   OK\n", screen.Replace("\r", ""));
-                Assert.Equal(HttpStatusCode.NotFound, HomeTests.Ask(app, HttpMethod.Delete, "api/watchlist/7001"));
+                Assert.Equal(new[] { "7002" }, app.Server.Account("ahmad").WatchList.Select(w => w.Id));
 
                 Assert.Equal(HttpStatusCode.OK, HomeTests.Ask(app, HttpMethod.Delete, "api/watchlist/7002"));
                 screen = app.Run("dialog positive", "longtap jobsListRecyclerView 0", "menu popup_remove_watchlist");
