@@ -36,7 +36,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("start ProgramsActivity");
+                var screen = app.Run("tap hamburger", "menu mainMenuPrograms");
                 Assert.Contains("programstitleTextView [TextView]: البرامج", screen);
                 Assert.Equal("برنامج دعم الباحثين عن عمل|برنامج العمل عن بعد|برنامج الالتزام الوظيفي", Rows(screen));
 
@@ -58,7 +58,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("start ProgramsActivity", "item programLayout 0");
+                var screen = app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 0");
                 Assert.Contains("Program_descriptionTextView [TextView]: دعم مالي شهري للباحثين عن عمل خلال فترة البحث.", screen);
                 Assert.Contains("Program_whyTextView [TextView]: يساعدك على التركيز على البحث عن العمل والتدريب.", screen);
                 Assert.Contains("program_attendButton [Button]: التقديم على البرنامج {disabled, bg=home_card_background}", screen);
@@ -88,7 +88,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("start ProgramsActivity", "item programLayout 2", "ime program_cardview_benefit_first_salary");
+                var screen = app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 2", "ime program_cardview_benefit_first_salary");
                 Assert.Contains("هذا الحقل مطلوب.", screen);
                 Assert.Contains("program_cardview_benefit_fourthPayment [TextView]: 0", screen);
 
@@ -114,7 +114,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("start ProgramsActivity", "item programLayout 1", "tap program_attendButton", "ime apply_program_ibanEditText");
+                var screen = app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 1", "tap program_attendButton", "ime apply_program_ibanEditText");
                 Assert.Contains(Alert + "حقل رقم الآيبان مطلوب.", screen);
                 Assert.Contains("apply_program_ibanEditText [EditText]: {bg=edittext_border_red}", screen);
 
@@ -145,7 +145,7 @@ namespace CyreNia.Tests
             {
                 app.SignIn("ahmad");
                 Assert.Equal("برنامج دعم الباحثين عن عمل", Rows(app.Run("tab 2")));
-                app.Run(new[] { "start ProgramsActivity", "item programLayout 1", "tap program_attendButton" }.Concat(Form("1200")).ToArray());
+                app.Run(new[] { "tap hamburger", "menu mainMenuPrograms", "item programLayout 1", "tap program_attendButton" }.Concat(Form("1200")).ToArray());
                 var screen = app.Run("tap apply_program_submitButton");
                 Assert.Contains("-- dialog: تأكيد الطلب", screen);
                 Assert.StartsWith("== ApplyProgramActivity", app.Run("dialog negative"));
@@ -161,7 +161,7 @@ namespace CyreNia.Tests
                 screen = app.Run("back", "tab 2");
                 Assert.StartsWith("== MainActivity", screen);
                 Assert.Equal("برنامج دعم الباحثين عن عمل|برنامج العمل عن بعد", Rows(screen));
-                Assert.Contains("{disabled, bg=home_card_background}", app.Run("start ProgramsActivity", "item programLayout 1"));
+                Assert.Contains("{disabled, bg=home_card_background}", app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 1"));
             }
         }
 
@@ -174,7 +174,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                app.Run(new[] { "start ProgramsActivity", "item programLayout 2", "tap program_attendButton" }.Concat(Form("300000")).ToArray());
+                app.Run(new[] { "tap hamburger", "menu mainMenuPrograms", "item programLayout 2", "tap program_attendButton" }.Concat(Form("300000")).ToArray());
                 var screen = app.Run("tap apply_program_submitButton", "dialog positive");
                 Assert.StartsWith("== ApplyProgramActivity", screen);
                 Assert.Equal("تعذّر إرسال طلبك. يرجى المحاولة مرة أخرى.", app.Device.Toasts.Last());
