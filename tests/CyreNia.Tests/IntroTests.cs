@@ -22,8 +22,8 @@ namespace CyreNia.Tests
                 Assert.True(Constants.IsRtl);
                 Assert.Contains("viewPager [ViewPager]: page 1 of 2", screen);
                 Assert.Contains("titleTextView [TextView]: مرحبًا بك", screen);
-                Assert.Contains("fragment0circle [View]", screen);
-                Assert.DoesNotContain("fragment1circle", screen);
+                Assert.Contains("fragment1circle [View]", screen);
+                Assert.DoesNotContain("fragment0circle", screen);
             }
         }
 
@@ -34,9 +34,9 @@ namespace CyreNia.Tests
             {
                 var screen = app.Run("page 0");
                 Assert.Contains("titleTextView [TextView]: لنبدأ", screen);
-                Assert.Contains("fragment1circle [View]", screen);
-                Assert.DoesNotContain("fragment0circle", screen);
-                Assert.Contains("fragment0circle [View]", app.Run("page 1"));
+                Assert.Contains("fragment0circle [View]", screen);
+                Assert.DoesNotContain("fragment1circle", screen);
+                Assert.Contains("fragment1circle [View]", app.Run("page 1"));
             }
         }
 
@@ -50,7 +50,7 @@ namespace CyreNia.Tests
                 Thread.Sleep(5200);
                 var screen = app.Device.Screen();
                 Assert.Contains("viewPager [ViewPager]: page 0 of 2", screen);
-                Assert.Contains("fragment1circle [View]", screen);
+                Assert.Contains("fragment0circle [View]", screen);
             }
         }
 

@@ -129,8 +129,8 @@ namespace CyreNia.Droid.Views.Intro
         {
             // In RTL the two indicator ids are swapped, so page position 0 lights the circle on
             // the right-hand side.
-            fragment1circle = FindViewById(Constants.IsRtl ? AndroidResource.Id.fragment0circle : AndroidResource.Id.fragment1circle);
-            fragment0circle = FindViewById(Constants.IsRtl ? AndroidResource.Id.fragment1circle : AndroidResource.Id.fragment0circle);
+            fragment1circle = FindViewById(Constants.IsRtl ? AndroidResource.Id.fragment1circle : AndroidResource.Id.fragment0circle);
+            fragment0circle = FindViewById(Constants.IsRtl ? AndroidResource.Id.fragment0circle : AndroidResource.Id.fragment1circle);
 
             contentLayout = FindViewById<LinearLayout>(AndroidResource.Id.contentLayout);
             loadingLayout = FindViewById<FrameLayout>(AndroidResource.Id.loadingLayout);
