@@ -189,43 +189,10 @@ namespace Android.Support.V7.Widget
         }
     }
 
-    public class PopupMenu : Java.Lang.Object
+    public class PopupMenu : Android.Widget.PopupMenu
     {
-        readonly Context context;
-        readonly Menu menu = new Menu();
-
-        public PopupMenu(Context context, View anchor)
+        public PopupMenu(Context context, View anchor, int gravity, int popupStyleAttr, int popupStyleRes) : base(context, anchor)
         {
-            this.context = context;
-        }
-
-        public PopupMenu(Context context, View anchor, int gravity, int popupStyleAttr, int popupStyleRes) : this(context, anchor)
-        {
-        }
-
-        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
-
-        public void Inflate(int menuRes)
-        {
-            menu.Inflate(menuRes);
-        }
-
-        public void Show()
-        {
-            DeviceEngine.Running.ShowPopup(context, menu, item => MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(true, item)));
-        }
-
-        public class MenuItemClickEventArgs : EventArgs
-        {
-            public MenuItemClickEventArgs(bool handled, IMenuItem item)
-            {
-                Handled = handled;
-                Item = item;
-            }
-
-            public bool Handled { get; set; }
-
-            public IMenuItem Item { get; }
         }
     }
 }

@@ -649,11 +649,6 @@ namespace Android.Widget
 
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
 
-        public IMenu Menu
-        {
-            get { return menu; }
-        }
-
         public void Inflate(int menuRes)
         {
             menu.Inflate(menuRes);
