@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http.Headers;
 using System.Text;
@@ -22,21 +21,8 @@ namespace CyreNia.Server
     {
         public static async Task<IResult> Handle(HttpContext context, Store store)
         {
-            MediaTypeHeaderValue type;
-            if (!MediaTypeHeaderValue.TryParse(context.Request.ContentType, out type) || type.MediaType != "multipart/mixed")
-            {
-                return Results.BadRequest();
-            }
-            var boundary = type.Parameters.Where(p => p.Name.Equals("boundary", StringComparison.OrdinalIgnoreCase)).Select(p => p.Value.Trim('"')).FirstOrDefault();
-            if (string.IsNullOrEmpty(boundary))
-            {
-                return Results.BadRequest();
-            }
-            string body;
-            using (var reader = new StreamReader(context.Request.Body, Encoding.UTF8))
-            {
-                body = await reader.ReadToEndAsync();
-            }
+            var boundary = MediaTypeHeaderValue.Parse(context.Request.ContentType).Parameters.First(p => p.Name.Equals("boundary", StringComparison.OrdinalIgnoreCase)).Value.Trim('"');
+            var body = await Routes.Text(context);
             var requests = new List<string>();
             foreach (var section in body.Replace("\r\n", "\n").Split(new[] { "--" + boundary }, StringSplitOptions.None).Skip(1))
             {
@@ -44,11 +30,9 @@ namespace CyreNia.Server
                 {
                     break;
                 }
-                var line = Regex.Match(section, @"^([A-Z]+) (\S+) HTTP/1\.1\s*$", RegexOptions.Multiline);
-                requests.Add(line.Success ? line.Groups[1].Value + " " + line.Groups[2].Value : string.Empty);
+                requests.Add(Regex.Match(section, @"^GET (\S+) HTTP/1\.1\s*$", RegexOptions.Multiline).Groups[1].Value);
             }
             var account = Routes.User(context);
-            var site = Routes.Site(context);
             var replyBoundary = "batchresponse_" + Guid.NewGuid().ToString("N");
             var reply = new StringBuilder();
             lock (store)
@@ -56,7 +40,7 @@ namespace CyreNia.Server
                 foreach (var request in requests)
                 {
                     object part;
-                    var status = Answer(store, account, site, request, out part);
+                    var status = Answer(store, account, request, out part);
                     reply.Append("--").Append(replyBoundary).Append("\r\n");
                     reply.Append("Content-Type: application/http\r\nContent-Transfer-Encoding: binary\r\n\r\n");
                     reply.Append("HTTP/1.1 ").Append(status).Append(' ').Append(ReasonPhrases.GetReasonPhrase(status)).Append("\r\n");
@@ -72,26 +56,22 @@ namespace CyreNia.Server
         /// The status and JSON of one part: the entity set's data in the shape the client's
         /// container property of that name has.
         /// </summary>
-        static int Answer(Store store, Account account, string site, string request, out object part)
+        static int Answer(Store store, Account account, string request, out object part)
         {
             part = null;
-            var match = Regex.Match(request, @"^(\w+) (\w+)(?:\((.*)\))?$");
-            if (!match.Success || match.Groups[1].Value != "GET")
-            {
-                return 405;
-            }
-            var keys = Regex.Matches(match.Groups[3].Value, @"(\w+)=(?:'([^']*)'|([^,]*))").Cast<Match>()
+            var match = Regex.Match(request, @"^(\w+)(?:\((.*)\))?$");
+            var keys = Regex.Matches(match.Groups[2].Value, @"(\w+)=(?:'([^']*)'|([^,]*))").Cast<Match>()
                 .ToDictionary(k => k.Groups[1].Value, k => k.Groups[2].Success ? k.Groups[2].Value : k.Groups[3].Value.Trim());
             string value;
             var job = keys.TryGetValue("JobPostId", out value) ? store.FindJob(value) : null;
-            var set = match.Groups[2].Value;
+            var set = match.Groups[1].Value;
             switch (set)
             {
                 case "JobDetailSet":
                     part = job == null ? null : new { jobDetailSet = new { JobDetailList = new[] { Routes.Detail(store, job) } } };
                     break;
                 case "JobDetailAttachments":
-                    part = job == null ? null : new { jobDetailAttachmentsSet = new { jobDetailAttachments = job.Attachments.Select(a => new { Name = (string)a["Name"], Link = site + (string)a["Link"] }) } };
+                    part = job == null ? null : new { jobDetailAttachmentsSet = new { jobDetailAttachments = job.Attachments } };
                     break;
                 case "JobDetailSkillsSet":
                     part = job == null ? null : new { jobDetailSkillsSet = new { jobDetailSkills = job.Skills } };
@@ -121,11 +101,11 @@ namespace CyreNia.Server
                     part = survey == null ? null : SurveyPart(set, survey);
                     break;
                 case "ProfileBatchDetailList":
-                    part = account.IsGuest ? null : new { ProfileBatchDetailSet = new[] { new { GetIndividualProfileDetailsResponse = Profile(account) } } };
+                    part = new { ProfileBatchDetailSet = new[] { new { GetIndividualProfileDetailsResponse = Profile(account) } } };
                     break;
                 default:
                     var section = Regex.Match(set, @"^ProfileBatchDetail_([2-7])$");
-                    if (section.Success && !account.IsGuest)
+                    if (section.Success)
                     {
                         var rows = account.Profile == null ? null : account.Profile["Sections"]?[section.Groups[1].Value];
                         part = new { ProfileBatchDetailResultSet = new { results = rows ?? new JArray() } };
@@ -170,7 +150,6 @@ namespace CyreNia.Server
             {
                 surveyAnswerId = o[0],
                 questionId = q.Id,
-                surveyId = survey.Id,
                 answerOption = o[1],
                 conditionText = o.Count > 2 ? o[2] : null
             }));

@@ -16,60 +16,14 @@ namespace CyreNia.Server
     {
         static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
 
-        static readonly Dictionary<string, string[]> Allowed = new Dictionary<string, string[]>
-        {
-            { "JobType", new[] { "*", "PERM", "CONTR", "MINJOB", "INTERN", "SUMMJOB", "TAMOJT", "JOBTRNO", "EMPDVNAC" } },
-            { "Gender", new[] { "M", "F", "ANY", "NULL" } },
-            { "RequiredEducation", new[] { "LES", "ESH", "HSH", "BDG", "MDG", "DDG" } },
-            { "ShiftType", new[] { "SHF_Day", "SHF_Night", "SHF_TwoShifts" } },
-            { "TeleWorking", new[] { "TELEW", "NOTELEW" } },
-            { "WorkTime", new[] { "FULLT", "PART" } },
-            { "TravellingRequired", new[] { "2", "3", "4", "5", "6" } },
-            { "Specilization", Enumerable.Range(1, 12).Select(n => n.ToString(Invariant)).ToArray() }
-        };
-
-        static readonly string[] Free = { "Keyword", "geoLocationLatitude", "geoLocationLongitude", "maxResultCount", "resultOffset", "SalaryFrom", "SalaryTo", "StartDate", "Location" };
-
         /// <summary>
-        /// The clauses of a $filter; an ArgumentException for anything that is not "Name eq
-        /// 'value'" clauses joined by "and", or for an unknown name or value.
+        /// The "Name eq 'value'" clauses of a $filter, by name.
         /// </summary>
         public static Dictionary<string, List<string>> ParseFilter(string filter)
         {
-            var clauses = new Dictionary<string, List<string>>();
-            var clause = new Regex(@"(\w+)\s+eq\s+'((?:[^']|'')*)'");
-            foreach (Match match in clause.Matches(filter ?? string.Empty))
-            {
-                Add(clauses, match.Groups[1].Value, match.Groups[2].Value.Replace("''", "'"));
-            }
-            var rest = clause.Replace(filter ?? string.Empty, " ");
-            if (Regex.Replace(rest, @"\band\b", " ").Trim().Length > 0)
-            {
-                throw new ArgumentException("not a filter of clauses joined by 'and': " + filter);
-            }
-            return clauses;
-        }
-
-        public static void Add(Dictionary<string, List<string>> clauses, string name, string value)
-        {
-            string[] allowed;
-            if (Allowed.TryGetValue(name, out allowed))
-            {
-                if (!allowed.Contains(value))
-                {
-                    throw new ArgumentException("unknown value of " + name + ": " + value);
-                }
-            }
-            else if (!Free.Contains(name))
-            {
-                throw new ArgumentException("unknown clause: " + name);
-            }
-            List<string> values;
-            if (!clauses.TryGetValue(name, out values))
-            {
-                clauses[name] = values = new List<string>();
-            }
-            values.Add(value);
+            return Regex.Matches(filter, @"(\w+)\s+eq\s+'((?:[^']|'')*)'").Cast<Match>()
+                .GroupBy(m => m.Groups[1].Value, m => m.Groups[2].Value.Replace("''", "'"))
+                .ToDictionary(g => g.Key, g => g.ToList());
         }
 
         /// <summary>
@@ -105,7 +59,7 @@ namespace CyreNia.Server
             jobs = Among(jobs, clauses, "TravellingRequired", j => j.Travel, v => "MBL_" + v);
             jobs = Among(jobs, clauses, "Specilization", j => j.Spec, v => "MAJI_" + v);
             List<string> genders;
-            if (clauses.TryGetValue("Gender", out genders) && !genders.Contains("ANY") && !genders.Contains("NULL"))
+            if (clauses.TryGetValue("Gender", out genders) && !genders.Contains("ANY"))
             {
                 jobs = jobs.Where(j => j.Gender == "ANY" || genders.Contains(j.Gender));
             }
@@ -172,32 +126,16 @@ namespace CyreNia.Server
                 return 0;
             }
             var value = Whole(code);
-            if (value < 0 || value > 26)
-            {
-                throw new ArgumentException("unknown salary band: " + code);
-            }
             return value == 0 ? 0 : value == 25 ? 1 : value == 26 ? 2 : value + 2;
         }
 
         /// <summary>
-        /// The Hijri date of the date dialog ("1448/7/15", Umm al-Qura) or the Gregorian one
-        /// ("15/01/2027").
+        /// The Hijri date of the date dialog ("1448/7/15", Umm al-Qura).
         /// </summary>
         public static DateTime ParseStartDate(string text)
         {
-            var hijri = Regex.Match(text.Trim(), @"^(\d{4})/(\d{1,2})/(\d{1,2})$");
-            try
-            {
-                if (hijri.Success)
-                {
-                    return new UmAlQuraCalendar().ToDateTime(Whole(hijri.Groups[1].Value), Whole(hijri.Groups[2].Value), Whole(hijri.Groups[3].Value), 0, 0, 0, 0);
-                }
-                return DateTime.ParseExact(text.Trim(), "dd/MM/yyyy", Invariant);
-            }
-            catch (Exception ex) when (ex is FormatException || ex is ArgumentOutOfRangeException)
-            {
-                throw new ArgumentException("not a date: " + text);
-            }
+            var parts = text.Split('/');
+            return new UmAlQuraCalendar().ToDateTime(Whole(parts[0]), Whole(parts[1]), Whole(parts[2]), 0, 0, 0, 0);
         }
 
         public static DateTime Date(string text)
@@ -210,22 +148,12 @@ namespace CyreNia.Server
         /// </summary>
         public static double Number(string text)
         {
-            double value;
-            if (!double.TryParse(text.Trim().Replace('٫', '.').Replace(',', '.'), NumberStyles.Float, Invariant, out value))
-            {
-                throw new ArgumentException("not a number: " + text);
-            }
-            return value;
+            return double.Parse(text.Trim().Replace('٫', '.').Replace(',', '.'), NumberStyles.Float, Invariant);
         }
 
         static int Whole(string text)
         {
-            int value;
-            if (!int.TryParse(text.Trim(), NumberStyles.Integer, Invariant, out value))
-            {
-                throw new ArgumentException("not a whole number: " + text);
-            }
-            return value;
+            return int.Parse(text, Invariant);
         }
 
         static string First(Dictionary<string, List<string>> clauses, string name)

@@ -10,10 +10,10 @@
 // Tests start it in-process with ServerHost.Start("http://127.0.0.1:0").
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.Logging;
+using Newtonsoft.Json;
 
 namespace CyreNia.Server
 {
@@ -33,8 +33,7 @@ namespace CyreNia.Server
 
         public static void Main(string[] args)
         {
-            Store store;
-            Build(args, out store).Run();
+            Build(args, Store.Load()).Run();
         }
 
         /// <summary>
@@ -43,8 +42,8 @@ namespace CyreNia.Server
         /// </summary>
         public static ServerHost Start(string url)
         {
-            Store store;
-            var app = Build(new[] { "--urls", url }, out store);
+            var store = Store.Load();
+            var app = Build(new[] { "--urls", url }, store);
             app.StartAsync().GetAwaiter().GetResult();
             return new ServerHost(app, store);
         }
@@ -60,7 +59,7 @@ namespace CyreNia.Server
         /// <summary>
         /// The codes (and temporary passwords) sent so far, oldest first.
         /// </summary>
-        public IList<SentCode> SentCodes
+        public IList<PendingCode> SentCodes
         {
             get
             {
@@ -72,13 +71,25 @@ namespace CyreNia.Server
         }
 
         /// <summary>
-        /// A seed account as the server now holds it, with what it has stored for the user.
+        /// A copy of a seed account as the server now holds it, with what it has stored for the
+        /// user.
         /// </summary>
         public Account Account(string userName)
         {
             lock (store)
             {
-                return store.Accounts.First(a => a.UserName == userName);
+                return JsonConvert.DeserializeObject<Account>(JsonConvert.SerializeObject(store.FindAccount(userName)));
+            }
+        }
+
+        /// <summary>
+        /// Changes the account as the server holds it, as a request would.
+        /// </summary>
+        public void Change(string userName, Action<Account> change)
+        {
+            lock (store)
+            {
+                change(store.FindAccount(userName));
             }
         }
 
@@ -88,9 +99,8 @@ namespace CyreNia.Server
             ((IDisposable)app).Dispose();
         }
 
-        static WebApplication Build(string[] args, out Store store)
+        static WebApplication Build(string[] args, Store store)
         {
-            store = Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
             var builder = WebApplication.CreateBuilder(args);
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             var app = builder.Build();

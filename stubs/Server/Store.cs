@@ -36,13 +36,13 @@ namespace CyreNia.Server
         public readonly List<PendingCode> PendingCodes = new List<PendingCode>();
 
         [JsonIgnore]
-        public readonly List<SentCode> Sent = new List<SentCode>();
+        public readonly List<PendingCode> Sent = new List<PendingCode>();
 
         int nextId = 20000;
 
-        public static Store Load(string path)
+        public static Store Load()
         {
-            return JsonConvert.DeserializeObject<Store>(File.ReadAllText(path, Encoding.UTF8));
+            return JsonConvert.DeserializeObject<Store>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"), Encoding.UTF8));
         }
 
         public string NewId()
@@ -102,7 +102,7 @@ namespace CyreNia.Server
         public void Deliver(string channel, string to, string text, string code)
         {
             Console.WriteLine("[{0} to {1}] {2}", channel, to, text);
-            Sent.Add(new SentCode { To = to, Code = code });
+            Sent.Add(new PendingCode { To = to, Code = code });
         }
     }
 
@@ -262,12 +262,9 @@ namespace CyreNia.Server
         public string WhoCanBenefit;
 
         /// <summary>
-        /// The programme's rules: whether it takes applications, whether only members of the
-        /// support scheme (IsHafiz) may apply, and the highest monthly income it accepts.
+        /// The programme's rule: the highest monthly income it accepts.
         /// </summary>
-        public bool Open;
-        public bool HafizOnly;
-        public decimal? MaxMonthlyIncome;
+        public double? MaxMonthlyIncome;
     }
 
     public class AnnouncementInfo
@@ -322,20 +319,14 @@ namespace CyreNia.Server
         public List<List<string>> Options = new List<List<string>>();
     }
 
+    /// <summary>
+    /// A code the server waits for, or a message it "sent" (Sent: the recipient, a mobile number
+    /// or an e-mail address, and the code or temporary password in it).
+    /// </summary>
     public class PendingCode
     {
         public string Purpose;
         public string UserName;
-        public string To;
-        public string Code;
-    }
-
-    /// <summary>
-    /// A message the server "sent": the recipient (a mobile number or an e-mail address) and the
-    /// code or temporary password in it.
-    /// </summary>
-    public class SentCode
-    {
         public string To;
         public string Code;
     }

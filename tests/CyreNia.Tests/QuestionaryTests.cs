@@ -72,7 +72,8 @@ namespace CyreNia.Tests
                 screen = app.Run("tap 12", "tap questionary_continueButton");
                 Assert.StartsWith("== MainActivity", screen);
                 Assert.Equal("31=312", Stored(app, "khalid", "3"));
-                Assert.Empty(app.Server.Account("khalid").Surveys);
+                // The empty survey was skipped without an answer.
+                Assert.Equal(new[] { "2" }, app.Server.Account("khalid").Surveys);
             }
         }
 
@@ -93,7 +94,7 @@ namespace CyreNia.Tests
 
                 screen = app.Run("dialog positive", "select 44 3", "tap 55", "slide 63 20", "type 11 خبرة", "tap questionary_continueButton");
                 Assert.Contains("[TextView]: هل أنت راضٍ عن الوظائف المقترحة لك؟", screen);
-                Assert.Equal(new[] { "3" }, app.Server.Account("khalid").Surveys);
+                Assert.Equal(new[] { "2", "3" }, app.Server.Account("khalid").Surveys);
             }
         }
 
@@ -105,7 +106,7 @@ namespace CyreNia.Tests
                 app.SignIn("sara");
                 app.Run("tap terms_signInButton", "tap questionary_agreementButton", "tap 11");
                 // Answered meanwhile from another device: the server refuses it as no longer pending.
-                app.Server.Account("sara").Surveys.Clear();
+                app.Server.Change("sara", sara => sara.Surveys.Clear());
                 var screen = app.Run("tap questionary_continueButton");
                 Assert.Contains("-- dialog\n   تعذّر تسجيل الدخول. يرجى المحاولة مرة أخرى.\n   [positive] OK", screen);
                 Assert.Contains("11 [RadioButton]: [x] نعم", screen);
