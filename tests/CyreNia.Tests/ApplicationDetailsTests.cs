@@ -38,18 +38,22 @@ namespace CyreNia.Tests
         }
 
         /// <summary>
-        /// The jobs screen's tab sends fragment and watch-list extras and no employerId; the
-        /// details load from the job and application ids. A submitted application has no notes,
-        /// cover letter or attachments, and no feedback; the setting hides the salary row.
+        /// The jobs screen's applied tab lists the applications with their companies; its rows
+        /// send fragment and watch-list extras and no employerId, and the details load from the
+        /// job and application ids. A submitted application has no notes, cover letter or
+        /// attachments, and no feedback; the setting hides the salary row.
         /// </summary>
         [Fact]
-        public void TheJobsScreenTabOpensASubmittedApplicationWithItsEmptySectionsAndTheSalaryHidden()
+        public void TheJobsScreenTabListsTheApplicationsAndOpensASubmittedOneWithItsEmptySectionsAndTheSalaryHidden()
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
+                app.Open("ahmad", "mainMenuJobs");
                 App.Translation.appsettings.issalaryhidden = "1";
-                var screen = app.Run("start JobsActivity", "tab 1", "item recyclerView 2", "tap application_post_collapseButton");
+                var screen = app.Run("tab 1");
+                Assert.Contains("recyclerView [RecyclerView]: 4 rows", screen);
+                Assert.Contains("cardview_appliedjob_CompanyDetailsTextView [TextView]: مستشفى الرعاية التخصصي", screen);
+                screen = app.Run("item recyclerView 2", "tap application_post_collapseButton");
                 Assert.Contains("jobTitleTextView [TextView]: صيدلي", screen);
                 Assert.Contains("jobdetails_cardview_about_applicationStatusTextView [TextView]: مقدم", screen);
                 Assert.Contains("[TextView]: لا توجد ملاحظات.", screen);

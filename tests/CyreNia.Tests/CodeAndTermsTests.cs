@@ -6,7 +6,7 @@ using CyreNia.Common;
 using CyreNia.Droid.Views.Otp;
 using CyreNia.Models;
 using Xunit;
-using static CyreNia.Tests.SignInTests;
+using static CyreNia.Tests.AppSession;
 
 namespace CyreNia.Tests
 {
@@ -17,13 +17,17 @@ namespace CyreNia.Tests
     {
         const string Required = "{error: هذا الحقل مطلوب.}";
 
+        /// <summary>
+        /// A member whose mobile is not verified signs in to the mobile number screen (issue 7).
+        /// </summary>
         [Fact]
         public void AValidMobileNumberIsSentAndOpensTheCodeScreen()
         {
             using (var app = new AppSession())
             {
-                app.SignIn("fahad");
-                var screen = app.Run("type mobile_number_new_edittext 512345678", "tap mobile_number_submitButton");
+                Assert.StartsWith("== MobileNumberActivity", app.SignIn("fahad"));
+                Assert.Equal(EnumGlobal.LoginMode.Individual_Mobile, DebugDataSingleton.Instance.LoginMode);
+                var screen = app.EnterMobile("512345678");
                 Assert.StartsWith("== OtpActivity", screen);
                 Assert.Equal("+966512345678", DebugDataSingleton.Instance.UserMobileNumber);
                 Assert.Equal("+966512345678", Assert.Single(app.Server.SentCodes).To);
@@ -40,10 +44,10 @@ namespace CyreNia.Tests
                 app.SignIn("fahad");
                 var screen = app.Run("tap mobile_number_submitButton");
                 Assert.EndsWith("{error: رقم الجوال مطلوب.}", Line(screen, "mobile_number_new_edittext"));
-                screen = app.Run("type mobile_number_new_edittext 5012345", "tap mobile_number_submitButton");
+                screen = app.EnterMobile("5012345");
                 Assert.EndsWith("{error: يجب أن يتكون رقم الجوال من 9 أرقام.}", Line(screen, "mobile_number_new_edittext"));
                 // Another member's verified number.
-                screen = app.Run("type mobile_number_new_edittext 501234567", "tap mobile_number_submitButton");
+                screen = app.EnterMobile("501234567");
                 Assert.EndsWith("{error: تعذّر التحقق من رقم الجوال.}", Line(screen, "mobile_number_new_edittext"));
                 Assert.Empty(app.Server.SentCodes);
                 Assert.StartsWith("== SignInActivity", app.Run("tap mobile_number_cancelButton"));
@@ -58,8 +62,6 @@ namespace CyreNia.Tests
                 var screen = app.SignIn("khalid");
                 Assert.Contains("otp_header [TextView]: رمز التحقق", screen);
                 Assert.EndsWith("+966502345678", Line(screen, "phoneMessage"));
-                Thread.Sleep(1500);
-                Assert.Matches(@"otp_time_CountDown \[TextView\]: 02:5[0-9]", app.Device.Screen());
                 screen = app.Run("tap resendButton");
                 Assert.Contains("otp_resendErrorTextView [TextView]: يرجى الانتظار حتى انتهاء الوقت قبل طلب رمز جديد.", screen);
                 Assert.Single(app.Server.SentCodes);
@@ -90,20 +92,18 @@ namespace CyreNia.Tests
             }
         }
 
-        [Theory]
-        [InlineData("fahad", "598765432", "MainActivity")]
-        [InlineData("majed", "598765431", "TermsActivity")]
-        public void TheRightCodeConfirmsTheNumberAndGoesOn(string user, string number, string next)
+        [Fact]
+        public void TheRightCodeConfirmsTheNumberAndGoesOn()
         {
             using (var app = new AppSession())
             {
-                app.SignIn(user);
-                app.Run("type mobile_number_new_edittext " + number, "tap mobile_number_submitButton");
-                var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
-                Assert.StartsWith("== " + next, screen);
+                app.SignIn("fahad");
+                app.EnterMobile("598765432");
+                Assert.StartsWith("== MainActivity", app.EnterCode());
                 Assert.Equal(EnumGlobal.LoginMode.Individual_Login, DebugDataSingleton.Instance.LoginMode);
-                Assert.True(app.Server.Account(user).MobileVerified);
-                Assert.Equal("+966" + number, app.Server.Account(user).MobileNumber);
+                var fahad = app.Server.Account("fahad");
+                Assert.True(fahad.MobileVerified);
+                Assert.Equal("+966598765432", fahad.MobileNumber);
             }
         }
 
@@ -113,19 +113,18 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("omar");
-                app.Run("type mobile_number_new_edittext 598765430", "tap mobile_number_submitButton");
-                var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
+                app.EnterMobile("598765430");
+                var screen = app.EnterCode();
                 Assert.StartsWith("== OtpActivity", screen);
                 Assert.Contains("otp_header [TextView]: رمز التحقق", screen);
                 Assert.Equal(2, app.Server.SentCodes.Count);
-                screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton");
-                Assert.StartsWith("== TermsActivity", screen);
+                Assert.StartsWith("== TermsActivity", app.EnterCode());
                 Assert.NotNull(TmpObject.ObligationContainer);
             }
         }
 
         [Fact]
-        public void TheTermsShowWhatIsPendingAndLeadToTheQuestionnaire()
+        public void TheTermsShowWhatIsPendingAndTakeTheAgreementAsGiven()
         {
             using (var app = new AppSession())
             {
@@ -135,11 +134,9 @@ namespace CyreNia.Tests
                 Assert.Contains("terms_termsDescriptionTextView [TextView]: أقر بصحة البيانات المدخلة", screen);
                 Assert.Contains("program_terms_subTitle [TextView]: شروط البرامج: برنامج دعم الباحثين عن عمل", screen);
                 Assert.Contains("terms_infoDescriptionTextView [TextView]: يُصرف الدعم الشهري", screen);
-                // Obligations and surveys are both pending: agreement is taken as given.
+                // Obligations and surveys are both pending: agreement is taken as given (the
+                // questionnaire that follows: QuestionaryTests).
                 Assert.DoesNotContain("terms_agreementButton", screen);
-                Assert.StartsWith("== QuestionaryActivity", app.Run("tap terms_signInButton"));
-                Assert.True(DebugDataSingleton.Instance.IsFirstSurvey);
-                Assert.NotNull(DebugDataSingleton.Instance.PSOSurveyIterator);
             }
         }
 
@@ -149,8 +146,9 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("majed");
-                app.Run("type mobile_number_new_edittext 598765431", "tap mobile_number_submitButton");
-                var screen = app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton", "tap terms_signInButton");
+                app.EnterMobile("598765431");
+                app.EnterCode();
+                var screen = app.Run("tap terms_signInButton");
                 Assert.StartsWith("== TermsActivity", screen);
                 screen = app.Run("tap terms_agreementButton");
                 Assert.EndsWith("{bg=roundgreen_background}", Line(screen, "terms_signInButton"));

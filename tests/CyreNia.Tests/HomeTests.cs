@@ -1,8 +1,3 @@
-using System;
-using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text;
 using CyreNia.Droid;
 using CyreNia.Models;
 using Xunit;
@@ -54,8 +49,11 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// A row opens its application: ApplicationDetailsTests.
+        /// </summary>
         [Fact]
-        public void AppliedJobsTabMergesCompaniesAndJobsAndItsRowsOpenTheApplicationOrAPopup()
+        public void AppliedJobsTabMergesCompaniesAndJobsAndALongPressOffersThePopup()
         {
             using (var app = new AppSession())
             {
@@ -67,10 +65,6 @@ namespace CyreNia.Tests
                 Assert.Contains("cardview_appliedjob_ApplicationStatusTextView [TextView]: مدعو للمقابلة", screen);
 
                 Assert.Contains("popup_job_details: عرض التفاصيل", app.Run("longtap recyclerView 3"));
-                app.Run("back");
-                Assert.StartsWith("== ApplicationPostActivity", app.Run("item recyclerView 3"));
-                Assert.Equal("9004", Extra(app, "ApplicationId"));
-                Assert.Equal("114", Extra(app, "JobPostId"));
             }
         }
 
@@ -107,7 +101,7 @@ namespace CyreNia.Tests
                 app.SignIn("ahmad");
                 var screen = app.Run("type mainSearchView صيدلي", "ime mainSearchView");
                 Assert.StartsWith("== SearchMainActivity", screen);
-                Assert.Equal("صيدلي", Extra(app, "keyword"));
+                Assert.Equal("صيدلي", app.Extra("keyword"));
             }
         }
 
@@ -155,7 +149,7 @@ namespace CyreNia.Tests
                 Assert.StartsWith("== MainActivity", app.Run("dialog negative"));
 
                 Assert.StartsWith("== SignInActivity", app.Run("menu mainMenuLogout", "dialog positive"));
-                Assert.Equal(HttpStatusCode.Unauthorized, Ask(app, HttpMethod.Get, "api/watchlist"));
+                Assert.False(app.HasSession("ahmad"));
                 Assert.StartsWith("== IntroActivity", app.Run("back"));
             }
         }
@@ -170,7 +164,7 @@ namespace CyreNia.Tests
                 Assert.StartsWith("== MainActivity", app.Run("dialog negative"));
                 app.Run("back");
                 Assert.StartsWith("== SignInActivity", app.Run("dialog positive"));
-                Assert.Equal(HttpStatusCode.Unauthorized, Ask(app, HttpMethod.Get, "api/watchlist"));
+                Assert.False(app.HasSession("ahmad"));
             }
         }
 
@@ -184,26 +178,6 @@ namespace CyreNia.Tests
                 Assert.Contains(NoInternet, screen);
                 Assert.DoesNotContain("rows", screen);
                 Assert.Contains("recyclerView [RecyclerView]: 4 rows", app.Run("dialog positive", "online", "tab 2", "tab 1"));
-            }
-        }
-
-        internal static string Extra(AppSession app, string name)
-        {
-            return app.Device.CurrentActivity.Intent.GetStringExtra(name);
-        }
-
-        /// <summary>
-        /// A request to the server as the seed member ahmad, outside the app.
-        /// </summary>
-        internal static HttpStatusCode Ask(AppSession app, HttpMethod method, string path, string json = null)
-        {
-            using (var http = new HttpClient())
-            using (var request = new HttpRequestMessage(method, app.Server.BaseAddress + path))
-            {
-                request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("ahmad:" + AppSession.Password)));
-                if (json != null)
-                    request.Content = new StringContent(json, Encoding.UTF8, "application/json");
-                return http.SendAsync(request).GetAwaiter().GetResult().StatusCode;
             }
         }
     }

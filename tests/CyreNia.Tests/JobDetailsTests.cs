@@ -1,11 +1,11 @@
 using System.Linq;
-using Android.Support.V7.Widget;
 using Xunit;
 
 namespace CyreNia.Tests
 {
     /// <summary>
-    /// Issue 11: the job details screen.
+    /// Issue 11: the job details screen (Back reloading the results only after a change:
+    /// SearchTests).
     /// </summary>
     public class JobDetailsTests
     {
@@ -59,18 +59,12 @@ namespace CyreNia.Tests
                 Assert.Contains("jobdetails_contactButton [Button]: التقديم على الوظيفة {disabled", screen);
 
                 Assert.Contains("SalaryFrom_Layout", app.Run("start JobDetailsActivity JobPostId=101 fragment=macthedJobs"));
+                // Each boot reads the translations afresh.
                 CyreNia.Droid.App.Translation.appsettings.issalaryhidden = "1";
-                try
-                {
-                    screen = app.Run("start JobDetailsActivity JobPostId=101 fragment=macthedJobs");
-                    Assert.Contains("jobdetails_benefits_OtherBenefits_value", screen);
-                    Assert.DoesNotContain("SalaryFrom_Layout", screen);
-                    Assert.DoesNotContain("SalaryTo_Layout", screen);
-                }
-                finally
-                {
-                    CyreNia.Droid.App.Translation.appsettings.issalaryhidden = "0";
-                }
+                screen = app.Run("start JobDetailsActivity JobPostId=101 fragment=macthedJobs");
+                Assert.Contains("jobdetails_benefits_OtherBenefits_value", screen);
+                Assert.DoesNotContain("SalaryFrom_Layout", screen);
+                Assert.DoesNotContain("SalaryTo_Layout", screen);
             }
         }
 
@@ -158,22 +152,6 @@ namespace CyreNia.Tests
 
                 app.Run("tap jobdetails_work_location_map");
                 Assert.Equal("geo:24.7136,46.6753", app.Device.ExternalIntents.Last().Data.ToString());
-            }
-        }
-
-        [Fact]
-        public void BackReloadsTheResultsOnlyWhenSomethingChanged()
-        {
-            using (var app = new AppSession())
-            {
-                app.SignIn("ahmad");
-                app.Run("type mainSearchView مشاريع", "ime mainSearchView search");
-                var adapter = app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter();
-                Assert.StartsWith("== SearchMainActivity", app.Run("item search_job_recyclerView 0", "tap jobdetails_backButton"));
-                Assert.Same(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
-
-                Assert.StartsWith("== SearchMainActivity", app.Run("item search_job_recyclerView 0", "tap jobdetails_favoriteImageView", "back"));
-                Assert.NotSame(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
             }
         }
 

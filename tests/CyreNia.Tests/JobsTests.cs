@@ -1,28 +1,21 @@
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using Android.App;
+using Android.Support.V7.Widget;
 using Xunit;
 
 namespace CyreNia.Tests
 {
     /// <summary>
-    /// The jobs screen (issue 13): matched jobs, applied jobs and the watch list.
+    /// The jobs screen (issue 13): matched jobs, applied jobs (with the application a row opens:
+    /// ApplicationDetailsTests) and the watch list.
     /// </summary>
     public class JobsTests
     {
-        static string OpenJobs(AppSession app, string user = "ahmad")
-        {
-            app.SignIn(user);
-            return app.Run("tap hamburger", "menu mainMenuJobs");
-        }
-
         [Fact]
         public void TheJobsScreenOpensFromTheDrawerWithTheMatchedJobsAndTheirScores()
         {
             using (var app = new AppSession())
             {
-                var screen = OpenJobs(app);
+                var screen = app.Open("ahmad", "mainMenuJobs");
                 Assert.StartsWith("== JobsActivity", screen);
                 Assert.Contains("tabLayout [TabLayout]: [الوظائف المطابقة] | الوظائف المتقدَّم لها | قائمة المتابعة", screen);
                 Assert.Contains("jobsMatchRecyclerView [RecyclerView]: 8 rows", screen);
@@ -37,7 +30,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                Assert.Contains("empty_viewMatched [TextView]: لا توجد وظائف لعرضها.", OpenJobs(app, "nasser"));
+                Assert.Contains("empty_viewMatched [TextView]: لا توجد وظائف لعرضها.", app.Open("nasser", "mainMenuJobs"));
                 Assert.Contains("empty_viewWatched [TextView]: لا توجد وظائف لعرضها.", app.Run("tab 2"));
             }
         }
@@ -47,35 +40,21 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenJobs(app);
+                app.Open("ahmad", "mainMenuJobs");
+                var adapter = Matches(app);
                 Assert.StartsWith("== JobDetailsActivity", app.Run("item jobsMatchRecyclerView 1"));
-                Assert.Equal("103", HomeTests.Extra(app, "JobPostId"));
-                Assert.Equal("0", HomeTests.Extra(app, "ApplicationId"));
-                Assert.Equal("macthedJobs", HomeTests.Extra(app, "fragment"));
-                Assert.Equal("false", HomeTests.Extra(app, "IndividualWatchlistStatus"));
+                Assert.Equal("103", app.Extra("JobPostId"));
+                Assert.Equal("0", app.Extra("ApplicationId"));
+                Assert.Equal("macthedJobs", app.Extra("fragment"));
+                Assert.Equal("false", app.Extra("IndividualWatchlistStatus"));
 
-                Assert.Equal(HttpStatusCode.OK, HomeTests.Ask(app, HttpMethod.Post, "api/watchlist", "{\"individualWatchListEntryDto\":{\"jobDetailsDto\":{\"jobId\":\"103\"}}}"));
-                app.Run("back", "item jobsMatchRecyclerView 1");
-                Assert.Equal("false", HomeTests.Extra(app, "IndividualWatchlistStatus"));
+                app.Run("back");
+                Assert.Same(adapter, Matches(app));
 
-                Finish(app, Result.Ok);
+                app.Run("item jobsMatchRecyclerView 1", "tap jobdetails_favoriteImageView", "back");
+                Assert.NotSame(adapter, Matches(app));
                 app.Run("item jobsMatchRecyclerView 1");
-                Assert.Equal("true", HomeTests.Extra(app, "IndividualWatchlistStatus"));
-            }
-        }
-
-        [Fact]
-        public void AppliedJobsTabListsTheApplicationsAndARowOpensOne()
-        {
-            using (var app = new AppSession())
-            {
-                OpenJobs(app);
-                var screen = app.Run("tab 1");
-                Assert.Contains("recyclerView [RecyclerView]: 4 rows", screen);
-                Assert.Contains("cardview_appliedjob_CompanyDetailsTextView [TextView]: مستشفى الرعاية التخصصي", screen);
-                Assert.StartsWith("== ApplicationPostActivity", app.Run("item recyclerView 2"));
-                Assert.Equal("9003", HomeTests.Extra(app, "ApplicationId"));
-                Assert.Equal("110", HomeTests.Extra(app, "JobPostId"));
+                Assert.Equal("true", app.Extra("IndividualWatchlistStatus"));
             }
         }
 
@@ -84,20 +63,18 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenJobs(app);
+                app.Open("ahmad", "mainMenuJobs");
                 var screen = app.Run("tab 2");
                 Assert.Contains("jobsListRecyclerView [RecyclerView]: 2 rows", screen);
                 Assert.Matches(@"cardview_matchedjob_TitleTextView \[TextView\]: محلل بيانات\n(.*\n){2}\s+cardview_matchedjob_DateTextView \[TextView\]: منذ \d+ يوم\n"
                     + @"(.*\n)\s+cardview_matchedjob_ApplicationStatusTextView \[TextView\]: INTVSCH\n(.*\n)\s+cardview_matchedjob_ProgressBar \[ProgressBar\]: 70/100\n", screen.Replace("\r", ""));
 
                 Assert.StartsWith("== JobDetailsActivity", app.Run("item jobsListRecyclerView 0"));
-                Assert.Equal("watchedJobs", HomeTests.Extra(app, "fragment"));
-                Assert.Equal("7001", HomeTests.Extra(app, "WatchListID"));
-                Assert.Equal("true", HomeTests.Extra(app, "IndividualWatchlistStatus"));
+                Assert.Equal("watchedJobs", app.Extra("fragment"));
+                Assert.Equal("7001", app.Extra("WatchListID"));
+                Assert.Equal("true", app.Extra("IndividualWatchlistStatus"));
 
-                Assert.Equal(HttpStatusCode.OK, HomeTests.Ask(app, HttpMethod.Delete, "api/watchlist/7001"));
-                Finish(app, Result.Ok);
-                Assert.Contains("jobsListRecyclerView [RecyclerView]: 1 rows", app.Device.Screen());
+                Assert.Contains("jobsListRecyclerView [RecyclerView]: 1 rows", app.Run("tap jobdetails_favoriteImageView", "back"));
             }
         }
 
@@ -106,7 +83,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenJobs(app);
+                app.Open("ahmad", "mainMenuJobs");
                 app.Run("tab 2");
                 Assert.Contains("popup_remove_watchlist: إزالة من قائمة المتابعة", app.Run("longtap jobsListRecyclerView 0"));
                 var screen = app.Run("menu popup_remove_watchlist");
@@ -114,8 +91,10 @@ namespace CyreNia.Tests
                 Assert.Contains("-- dialog\n   OK\n", screen.Replace("\r", ""));
                 Assert.Equal(new[] { "7002" }, app.Server.Account("ahmad").WatchList.Select(w => w.Id));
 
-                Assert.Equal(HttpStatusCode.OK, HomeTests.Ask(app, HttpMethod.Delete, "api/watchlist/7002"));
-                screen = app.Run("dialog positive", "longtap jobsListRecyclerView 0", "menu popup_remove_watchlist");
+                // Removed meanwhile from the search's job details: the row left here is gone on the
+                // server.
+                app.Run("dialog positive", "type searchView محلل", "ime searchView", "item search_job_recyclerView 0", "tap jobdetails_favoriteImageView", "back", "back");
+                screen = app.Run("longtap jobsListRecyclerView 0", "menu popup_remove_watchlist");
                 Assert.Contains("-- dialog\n   NotFound\n", screen.Replace("\r", ""));
                 Assert.Contains("empty_viewWatched [TextView]: لا توجد وظائف لعرضها.", screen);
             }
@@ -126,17 +105,17 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenJobs(app);
+                app.Open("ahmad", "mainMenuJobs");
                 Assert.StartsWith("== SearchMainActivity", app.Run("type searchView محاسب", "ime searchView"));
-                Assert.Equal("محاسب", HomeTests.Extra(app, "keyword"));
+                Assert.Equal("محاسب", app.Extra("keyword"));
                 app.Run("back");
-                foreach (var item in new[] { "menuProfile ProfileActivity", "menuPrograms ProgramsActivity", "menuJobSearch JobsActivity", "menuContactUs ContactActivity", "menuSetting SettingsActivity", "menuHome MainActivity" })
+                foreach (var item in new[] { "menuProfile ProfileActivity", "menuPrograms ProgramsActivity", "menuJobSearch JobsActivity", "menuContactUs ContactActivity", "menuSetting SettingsActivity" })
                 {
                     var parts = item.Split(' ');
                     Assert.StartsWith("== " + parts[1], app.Run("tap hamburger", "menu " + parts[0]));
-                    app.Device.CurrentActivity.Finish();
-                    Assert.StartsWith("== JobsActivity", app.Run("show"));
+                    Assert.StartsWith("== JobsActivity", app.Run("back"));
                 }
+                Assert.StartsWith("== MainActivity", app.Run("tap hamburger", "menu menuHome"));
             }
         }
 
@@ -145,7 +124,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenJobs(app);
+                app.Open("ahmad", "mainMenuJobs");
                 var screen = app.Run("offline", "tab 2");
                 Assert.Contains("الاتصال بالإنترنت غير متاح", screen);
                 Assert.Contains("jobsListRecyclerView [RecyclerView]: 0 rows", screen);
@@ -155,19 +134,13 @@ namespace CyreNia.Tests
                 Assert.Contains("الاتصال بالإنترنت غير متاح", screen);
 
                 Assert.StartsWith("== SignInActivity", app.Run("dialog positive", "online", "menu menuLogout", "dialog positive"));
-                Assert.Equal(HttpStatusCode.Unauthorized, HomeTests.Ask(app, HttpMethod.Get, "api/watchlist"));
+                Assert.False(app.HasSession("ahmad"));
             }
         }
 
-        /// <summary>
-        /// The screen on top (the job details) finishes with this result, as it does after a change.
-        /// </summary>
-        static void Finish(AppSession app, Result result)
+        static RecyclerView.Adapter Matches(AppSession app)
         {
-            var details = app.Device.CurrentActivity;
-            details.SetResult(result);
-            details.Finish();
-            app.Run("show");
+            return app.Device.Find<RecyclerView>("jobsMatchRecyclerView").GetAdapter();
         }
     }
 }

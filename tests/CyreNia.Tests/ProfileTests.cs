@@ -4,22 +4,16 @@ using Xunit;
 namespace CyreNia.Tests
 {
     /// <summary>
-    /// The member's profile; the drawer does not open it yet, so it is started after sign-in.
+    /// The member's profile, opened from the home screen's drawer.
     /// </summary>
     public class ProfileTests
     {
-        static string OpenProfile(AppSession app, string user)
-        {
-            app.SignIn(user);
-            return app.Run("start ProfileActivity");
-        }
-
         [Fact]
         public void TheProfileShowsThePersonalDataAndPreferences()
         {
             using (var app = new AppSession())
             {
-                var screen = OpenProfile(app, "ahmad");
+                var screen = app.Open("ahmad", "mainMenuProfile");
                 Assert.Contains("profile_first_second_name [TextView]: أحمد محمد\nprofile_last_name [TextView]: عبدالله الغامدي\n"
                     + "profile_user_name [TextView]: ahmad\nprofile_titles [TextView]: مطور برمجيات\nprofile_id_number [TextView]: 1087654321", screen);
                 Assert.Contains("profile_percentage [TextView]: 80 %", screen);
@@ -38,7 +32,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenProfile(app, "ahmad");
+                app.Open("ahmad", "mainMenuProfile");
                 var screen = app.Run("tap profile_licenses_arrow", "start SettingsActivity", "back");
                 Assert.StartsWith("== ProfileActivity", screen);
                 Assert.Contains("profile_licenses_details [LinearLayout]\n    [TextView]: نوع الرخصة\n    [TextView]: رخصة قيادة خاصة", screen);
@@ -51,8 +45,10 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenProfile(app, "sara");
-                var screen = app.Run("tap profile_group_collapsebutton");
+                // Her questionnaire first, then home.
+                app.SignIn("sara");
+                var screen = app.Run("tap terms_signInButton", "tap questionary_agreementButton", "tap 11", "tap questionary_continueButton",
+                    "tap hamburger", "menu mainMenuProfile", "tap profile_group_collapsebutton");
                 Assert.Contains("[TextView]: التمريض", screen);
                 Assert.DoesNotContain("profile_cardview_licenses", screen);
                 Assert.DoesNotContain("رخصة", screen);
@@ -64,7 +60,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenProfile(app, "ahmad");
+                app.Open("ahmad", "mainMenuProfile");
                 var screen = app.Run("tap profile_group_collapsebutton");
                 Assert.Contains("profile_education_details [LinearLayout]\n  [TextView]: المؤهل\n  [TextView]: بكالوريوس\n  [TextView]: التخصص\n  [TextView]: علوم الحاسب", screen);
                 Assert.Contains("profile_experience_details [LinearLayout]\n  [TextView]: المسمى الوظيفي\n  [TextView]: مطور تطبيقات", screen);
@@ -80,7 +76,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                OpenProfile(app, "ahmad");
+                app.Open("ahmad", "mainMenuProfile");
                 var screen = app.Run("tap profile_group_collapsebutton");
                 Assert.Contains("profile_group_collapsebutton [Button]: طي الكل", screen);
                 Assert.Contains("profile_training_arrow [ImageView]: {src=ic_profile_pullup}\nprofile_training_details", screen);

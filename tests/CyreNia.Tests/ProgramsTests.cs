@@ -35,8 +35,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("tap hamburger", "menu mainMenuPrograms");
+                var screen = app.Open("ahmad", "mainMenuPrograms");
                 Assert.Contains("programstitleTextView [TextView]: البرامج", screen);
                 Assert.Equal("برنامج دعم الباحثين عن عمل|برنامج العمل عن بعد|برنامج الالتزام الوظيفي", Rows(screen));
 
@@ -57,8 +56,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 0");
+                app.Open("ahmad", "mainMenuPrograms");
+                var screen = app.Run("item programLayout 0");
                 Assert.Contains("Program_descriptionTextView [TextView]: دعم مالي شهري للباحثين عن عمل خلال فترة البحث.", screen);
                 Assert.Contains("Program_whyTextView [TextView]: يساعدك على التركيز على البحث عن العمل والتدريب.", screen);
                 Assert.Contains("program_attendButton [Button]: التقديم على البرنامج {disabled, bg=home_card_background}", screen);
@@ -87,8 +86,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 2", "ime program_cardview_benefit_first_salary");
+                app.Open("ahmad", "mainMenuPrograms");
+                var screen = app.Run("item programLayout 2", "ime program_cardview_benefit_first_salary");
                 Assert.Contains("هذا الحقل مطلوب.", screen);
                 Assert.Contains("program_cardview_benefit_fourthPayment [TextView]: 0", screen);
 
@@ -113,8 +112,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("tap hamburger", "menu mainMenuPrograms", "item programLayout 1", "tap program_attendButton", "ime apply_program_ibanEditText");
+                app.Open("ahmad", "mainMenuPrograms");
+                var screen = app.Run("item programLayout 1", "tap program_attendButton", "ime apply_program_ibanEditText");
                 Assert.Contains(Alert + "حقل رقم الآيبان مطلوب.", screen);
                 Assert.Contains("apply_program_ibanEditText [EditText]: {bg=edittext_border_red}", screen);
 
@@ -173,8 +172,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                app.Run(new[] { "tap hamburger", "menu mainMenuPrograms", "item programLayout 2", "tap program_attendButton" }.Concat(Form("300000")).ToArray());
+                app.Open("ahmad", "mainMenuPrograms");
+                app.Run(new[] { "item programLayout 2", "tap program_attendButton" }.Concat(Form("300000")).ToArray());
                 var screen = app.Run("tap apply_program_submitButton", "dialog positive");
                 Assert.StartsWith("== ApplyProgramActivity", screen);
                 Assert.Equal("تعذّر إرسال طلبك. يرجى المحاولة مرة أخرى.", app.Device.Toasts.Last());

@@ -13,7 +13,8 @@ namespace CyreNia.Tests
         static string OpenKhalidsSurveys(AppSession app)
         {
             app.SignIn("khalid");
-            return app.Run("type otpEditText " + app.Server.SentCodes.Last().Code, "tap otp_submitButton", "tap terms_signInButton");
+            app.EnterCode();
+            return app.Run("tap terms_signInButton");
         }
 
         /// <summary>

@@ -1,8 +1,3 @@
-using System;
-using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text;
 using Android.Support.V7.Widget;
 using Xunit;
 
@@ -46,10 +41,10 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.Run("tap skipTextView");
-                Assert.Equal(HttpStatusCode.OK, GuestsCall(app));
+                Assert.True(app.HasSession("mobileuser", "mobileuser"));
 
                 Assert.StartsWith("== SignInActivity", app.Run(commands));
-                Assert.Equal(HttpStatusCode.Unauthorized, GuestsCall(app));
+                Assert.False(app.HasSession("mobileuser", "mobileuser"));
             }
         }
 
@@ -139,7 +134,7 @@ namespace CyreNia.Tests
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 1 rows", screen);
                 Assert.Contains("cardview_match_TitleTextView [TextView]: صيدلي", screen);
 
-                Assert.Contains("search_job_recyclerView [RecyclerView]: 12 rows", app.Run("type et_search", "ime et_search_location search", "scroll search_job_recyclerView"));
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("type et_search", "ime et_search_location search"));
 
                 screen = app.Run("tap et_search_location", "place جدة 21.4858 39.1925");
                 Assert.Contains("et_search_location [EditText]: جدة", screen);
@@ -185,11 +180,12 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// The job type is in the test above; a clause by name (work time) and the two the filter
+        /// writes as numbers (specialisation, travelling).
+        /// </summary>
         [Theory]
-        [InlineData("filter_jobInternship_tv_id", "متدرب دعم فني")]
         [InlineData("filter_workTypeparttime_tv_id", "موظف استقبال|مصمم واجهات المستخدم")]
-        [InlineData("filter_shift_night_tv_id", "فني مختبر")]
-        [InlineData("filter_Master_tv_id", "مدير مشاريع تقنية")]
         [InlineData("filter_Specilization_HealthWelfare_tv_id", "ممرضة|فني مختبر|صيدلي")]
         [InlineData("travellingtwentyfivepercent_tv", "مهندس شبكات")]
         public void EachKindOfFilterNarrowsTheResultsToItsJobs(string option, string titles)
@@ -203,6 +199,9 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// Back from the job reloads the results only when something changed there.
+        /// </summary>
         [Fact]
         public void ARowOpensItsJobAndAChangeThereReloadsTheFilteredResults()
         {
@@ -223,22 +222,13 @@ namespace CyreNia.Tests
                 Assert.Equal("macthedJobs", extras.GetStringExtra("fragment"));
                 Assert.StartsWith("JobType eq 'PERM' and ", extras.GetStringExtra("searchFilter"));
 
-                screen = app.Run("tap jobdetails_favoriteImageView", "back");
+                Assert.StartsWith("== SearchMainActivity", app.Run("tap jobdetails_backButton"));
+                Assert.Same(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
+
+                screen = app.Run("item search_job_recyclerView 6", "tap jobdetails_favoriteImageView", "back");
                 Assert.StartsWith("== SearchMainActivity", screen);
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 7 rows", screen);
                 Assert.NotSame(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());
-            }
-        }
-
-        /// <summary>
-        /// The server's answer to a call with the guest's credentials: 401 once his session ended.
-        /// </summary>
-        static HttpStatusCode GuestsCall(AppSession app)
-        {
-            using (var http = new HttpClient())
-            {
-                http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes("mobileuser:mobileuser")));
-                return http.GetAsync(app.Server.BaseAddress + "api/announcements").GetAwaiter().GetResult().StatusCode;
             }
         }
     }

@@ -1,15 +1,9 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using CyreNia.Models;
-using CyreNia.Models.Search;
-using CyreNia.Server;
 using CyreNia.Signin.Login;
-using CyreNia.Views.Search;
+using CyreNia.Web;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CyreNia.Tests
 {
@@ -19,59 +13,41 @@ namespace CyreNia.Tests
     public class ServerTests
     {
         [Fact]
-        public async Task GuestSearchPagesTheJobsNearAPlaceAndNamesTheirCompaniesFromTheBatch()
+        public async Task ABatchIsAnsweredPartByPartIntoItsContainer()
         {
-            using (var server = Serve())
+            using (AppSession.Serve())
             {
-                var login = new LoginScreen();
-                var presenter = new LogInPresenter();
-                presenter.attachView(login);
-                await presenter.Login("mobileuser", "mobileuser", true, EnumGlobal.LoginMode.Guest_Search);
-                Assert.Equal(EnumGlobal.LoginMode.Guest_Search, login.Mode);
-
-                var results = new SearchScreen();
-                var search = new SearchPresenter();
-                search.attachView(results);
-                var riyadh = " and geoLocationLatitude eq '24.7136' and geoLocationLongitude eq '46.6753' and JobType eq '*' and maxResultCount eq '10' and resultOffset eq '{0}'";
-                await search.GetSearchResultsWithQuery("Keyword eq ''" + string.Format(riyadh, 0));
-                Assert.Equal(10, results.Jobs.Count);
-                await search.GetSearchResultsWithQuery("Keyword eq ''" + string.Format(riyadh, 10));
-                Assert.Equal(new[] { "112", "106" }, results.Jobs.Select(j => j.jobPostId));
-                Assert.Equal(new[] { "مستشفى الرعاية التخصصي", "شركة الحلول الرقمية" }, results.Jobs.Select(j => j.CompanyDetails.EstablishmentName));
-
-                await search.GetSearchResultsWithQuery("Keyword eq 'ممرضة' and Gender eq 'M' and maxResultCount eq '10' and resultOffset eq '0'");
-                Assert.Empty(results.Jobs);
+                Assert.Null((await SignIn("sara", AppSession.Password)).Error);
+                var survey = await AWWebClient.Instance.GetSurveyBatch(3);
+                Assert.Equal(new[] { "31", "32" }, survey.SurveyQuestionResultListRoot.SurveyQuestionResultList.SurveyQuestionResult.Select(q => q.questionId));
+                Assert.Equal(new[] { "نعم", "لا" }, survey.SurveyAnswerResultRoot.SurveyAnswerResultList.SurveyAnswerResult.Select(a => a.answerOption));
             }
         }
 
-        [Theory]
-        [InlineData("ahmad", "wrong", "401")]
-        [InlineData("locked", "Test@1234", "LOCKED")]
-        public async Task ARefusedSignInReachesTheScreenAsItsErrorCode(string user, string password, string error)
+        [Fact]
+        public async Task ARefusedSignInReachesThePresentersErrorPath()
         {
-            using (var server = Serve())
+            using (AppSession.Serve())
             {
-                var login = new LoginScreen();
-                var presenter = new LogInPresenter();
-                presenter.attachView(login);
-                await presenter.Login(user, password, false, EnumGlobal.LoginMode.Individual_Login);
-                Assert.Equal(error, login.Error);
-                Assert.Null(login.Mode);
+                var login = await SignIn("ahmad", "wrong");
+                Assert.Equal("401", login.Error);
+                Assert.False(login.Routed);
             }
         }
 
-        static ServerHost Serve()
+        static async Task<LoginScreen> SignIn(string user, string password)
         {
-            var server = ServerHost.Start("http://127.0.0.1:0");
-            Environment.SetEnvironmentVariable("CYRENIA_SERVICE_URL", server.BaseAddress);
-            DebugDataSingleton.Instance.BasicAuth = null;
-            return server;
+            var login = new LoginScreen();
+            var presenter = new LogInPresenter();
+            presenter.attachView(login);
+            await presenter.Login(user, password, false, EnumGlobal.LoginMode.Individual_Login);
+            return login;
         }
 
         class LoginScreen : LoginView
         {
             public string Error;
-            public EnumGlobal.LoginMode? Mode;
+            public bool Routed;
 
             public void ShowError(string errorMessage)
             {
@@ -80,7 +56,7 @@ namespace CyreNia.Tests
 
             public void ShowOnBoarding(bool isHafiz, bool isGuest, EnumGlobal.LoginMode loginMode)
             {
-                Mode = loginMode;
+                Routed = true;
             }
 
             public void FocusPasswordInput()
@@ -88,28 +64,6 @@ namespace CyreNia.Tests
             }
 
             public void HideKeyboard()
-            {
-            }
-
-            public void ShowLoading(bool isLoading)
-            {
-            }
-
-            public void Dispose()
-            {
-            }
-        }
-
-        class SearchScreen : SearchView
-        {
-            public List<AppliedJob> Jobs;
-
-            public void ShowInformation(AppliedJobListRoot searchRoot)
-            {
-                Jobs = searchRoot.AppliedJobListRootItem.Results;
-            }
-
-            public void ShowInformation(SearchRoot searchRoot)
             {
             }
 

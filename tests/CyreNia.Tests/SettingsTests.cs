@@ -3,8 +3,7 @@ using Xunit;
 namespace CyreNia.Tests
 {
     /// <summary>
-    /// Settings, about, contact and complaints; the drawer does not open them yet, so settings and
-    /// contact are started after sign-in.
+    /// Settings, about, contact and complaints, opened from the drawers.
     /// </summary>
     public class SettingsTests
     {
@@ -13,8 +12,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("start SettingsActivity");
+                var screen = app.Open("ahmad", "mainMenuSettings");
                 Assert.Contains("settings_title_TextView [TextView]: الإعدادات\nsettings_linear_reset_pwd [LinearLayout]\n"
                     + "  settings_reset_password_TitleTextView [TextView]: إعادة تعيين كلمة المرور\nsettings_linear_complaints [LinearLayout]\n"
                     + "  settings_complaints_TitleTextView [TextView]: الشكاوى\nsettings_about_TitleTextView [TextView]: حول التطبيق\n"
@@ -35,7 +33,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                var screen = app.Run("tap skipTextView", "start SettingsActivity");
+                var screen = app.Run("tap skipTextView", "tap guestsearch_hamburger_icon", "menu side_ouraccomplishments");
                 Assert.Contains("settings_about_TitleTextView [TextView]: حول التطبيق", screen);
                 Assert.DoesNotContain("settings_reset_password", screen);
                 Assert.DoesNotContain("settings_complaints", screen);
@@ -48,8 +46,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("start SettingsActivity", "tap settings_about_TitleTextView");
+                app.Open("ahmad", "mainMenuSettings");
+                var screen = app.Run("tap settings_about_TitleTextView");
                 Assert.Contains("about_header [TextView]: حول التطبيق\nterms_title [TextView]: الشروط والأحكام\n"
                     + "terms_description [TextView]: باستخدامك هذا التطبيق فإنك توافق على الشروط والأحكام وسياسة الخصوصية الخاصة بالخدمة.", screen);
                 Assert.StartsWith("== SettingsActivity", app.Run("tap back_image_view"));
@@ -61,8 +59,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("start ContactActivity", "tap contact_phonetextView");
+                app.Open("ahmad", "mainMenuContactUs");
+                var screen = app.Run("tap contact_phonetextView");
                 Assert.Contains("-- intent: android.intent.action.DIAL tel:920000000", screen);
                 screen = app.Run("tap contact_emailView");
                 Assert.Contains("-- intent: android.intent.action.VIEW mailto:care@support.example", screen);
@@ -76,8 +74,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("start SettingsActivity", "tap settings_complaints_TitleTextView");
+                app.Open("ahmad", "mainMenuSettings");
+                var screen = app.Run("tap settings_complaints_TitleTextView");
                 Assert.Contains("complaint_Header [TextView]: الشكاوى\ncomplaints_collapseButton [Button]: توسيع الكل\nFavoritesCardrecyclerView [RecyclerView]: 2 rows", screen);
                 Assert.Contains("complaints_cardview_TitleTextView [TextView]: تأخر الرد على طلب التوظيف\n      complaints_cardview_arrowImageView [ImageView]: {src=cardle_right}\n  #1", screen);
 

@@ -14,14 +14,6 @@ namespace CyreNia.Tests
     /// </summary>
     public class SignInTests
     {
-        /// <summary>
-        /// The screen's line of the view with this id name.
-        /// </summary>
-        internal static string Line(string screen, string id)
-        {
-            return screen.Replace("\r", "").Split('\n').First(line => line.TrimStart().StartsWith(id + " ["));
-        }
-
         [Fact]
         public void ContinueAsGuestFromTheIntroSignsInWithTheSharedAccount()
         {
@@ -33,6 +25,12 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// The other routes are the first steps of other tests: a member without IsHafiz to the
+        /// home screen (HomeTests, ahmad), IsHafiz without IsPSORequired to the screen ProcessPSO
+        /// picks (CodeAndTermsTests, sara and noura), an unverified mobile to the mobile number
+        /// screen (CodeAndTermsTests, fahad).
+        /// </summary>
         [Fact]
         public void AMemberWhoMustConfirmACodeIsKeptSignedInAndSentToTheCodeScreen()
         {
@@ -49,30 +47,18 @@ namespace CyreNia.Tests
             }
         }
 
-        [Theory]
-        [InlineData("ahmad", "MainActivity", EnumGlobal.LoginMode.Individual_Login)]
-        [InlineData("sara", "TermsActivity", EnumGlobal.LoginMode.Individual_Login)]
-        [InlineData("fahad", "MobileNumberActivity", EnumGlobal.LoginMode.Individual_Mobile)]
-        public void SignInRoutesEachKindOfMember(string user, string screen, EnumGlobal.LoginMode mode)
-        {
-            using (var app = new AppSession())
-            {
-                Assert.StartsWith("== " + screen, app.SignIn(user));
-                Assert.Equal(mode, DebugDataSingleton.Instance.LoginMode);
-            }
-        }
-
         [Fact]
         public void ABlankUserNameOrPasswordIsRequiredOnItsField()
         {
             using (var app = new AppSession())
             {
-                var screen = app.Run("page 0", "tap signInButton", "type signin_userName \"   \"", "type signin_Password x", "tap signin_signInButton");
-                Assert.EndsWith("{error: هذا الحقل مطلوب.}", Line(screen, "signin_userName"));
-                Assert.DoesNotContain("error", Line(screen, "signin_Password"));
+                app.OpenSignIn();
+                var screen = app.Run("type signin_userName \"   \"", "type signin_Password x", "tap signin_signInButton");
+                Assert.EndsWith("{error: هذا الحقل مطلوب.}", AppSession.Line(screen, "signin_userName"));
+                Assert.DoesNotContain("error", AppSession.Line(screen, "signin_Password"));
                 screen = app.Run("type signin_userName ahmad", "type signin_Password \" \"", "tap signin_signInButton");
                 Assert.StartsWith("== SignInActivity", screen);
-                Assert.EndsWith("{error: هذا الحقل مطلوب.}", Line(screen, "signin_Password"));
+                Assert.EndsWith("{error: هذا الحقل مطلوب.}", AppSession.Line(screen, "signin_Password"));
                 Assert.Null(DebugDataSingleton.Instance.BasicAuth);
             }
         }
@@ -111,7 +97,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.Run("page 0", "tap signInButton", "type signin_Password secret");
+                app.OpenSignIn();
+                app.Run("type signin_Password secret");
                 var screen = app.Run("tap eye");
                 Assert.Contains("signin_Password [EditText]: secret", screen);
                 Assert.Contains("eye [ImageView]: {src=icon22}", screen);
@@ -126,7 +113,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.Run("page 0", "tap signInButton", "tap signin_signUpTextView");
+                app.OpenSignIn();
+                app.Run("tap signin_signUpTextView");
                 Assert.Equal(app.Server.BaseAddress + "signup", Assert.Single(app.Device.ExternalIntents).Data.ToString());
                 Assert.StartsWith("== SearchGuestActivity", app.Run("tap signin_guestTextView"));
                 Assert.Equal(EnumGlobal.LoginMode.Guest_Search, DebugDataSingleton.Instance.LoginMode);
@@ -138,7 +126,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                var screen = app.Run("page 0", "tap signInButton", "tap signin_forgotPasswordTextView");
+                app.OpenSignIn();
+                var screen = app.Run("tap signin_forgotPasswordTextView");
                 Assert.StartsWith("== ForgotPasswordActivity", screen);
                 Assert.Equal(EnumGlobal.LoginMode.Guest_ForgotPassword, DebugDataSingleton.Instance.LoginMode);
                 screen = app.Run("type forgot_username_input ahmad", "tap resetButton");
@@ -154,7 +143,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                var screen = app.Run("page 0", "tap signInButton", "tap signin_forgotPasswordTextView", "tap resetButton");
+                app.OpenSignIn();
+                var screen = app.Run("tap signin_forgotPasswordTextView", "tap resetButton");
                 Assert.Contains("forgot_username_input [EditText]: {error: هذا الحقل مطلوب.}", screen);
                 screen = app.Run("type forgot_username_input أحمد", "tap resetButton");
                 Assert.Contains("{error: تعذّر إعادة تعيين كلمة المرور. تحقق من اسم المستخدم.}", screen);
@@ -171,7 +161,8 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.Run("page 0", "tap signInButton", "tap signin_forgotPasswordTextView");
+                app.OpenSignIn();
+                app.Run("tap signin_forgotPasswordTextView");
                 Assert.NotNull(DebugDataSingleton.Instance.BasicAuth);
                 Assert.StartsWith("== SignInActivity", app.Run("back"));
                 Assert.Null(DebugDataSingleton.Instance.BasicAuth);
