@@ -28,7 +28,7 @@ namespace CyreNia
                         var companies = companyDetails.SelectMany(b => b.companyObjectList.companyList).ToList();
                         foreach (var job in jobs)
                         {
-                            job.CompanyDetails = companies.FirstOrDefault(c => c.EmployerId == job.employerId) ?? job.CompanyDetails;
+                            job.CompanyDetails = companies.FirstOrDefault(c => c.EmployerId == job.employerId);
                         }
                     }
                 }

@@ -1,15 +1,13 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using CyreNia.Models;
 
 namespace CyreNia.Helpers
 {
     /// <summary>
-    /// Turns the server's values into the texts the screens show. Dates come as OData date
-    /// strings ("/Date(1462147200000)/") or ISO dates ("2016-05-02"); a value that is missing or
-    /// does not parse gives an empty text.
+    /// Turns the server's values into the texts the screens show. Dates come as ISO dates
+    /// ("2016-05-02"); a value that is missing or does not parse gives an empty text.
     /// </summary>
     public static class ParserHelper
     {
@@ -55,10 +53,6 @@ namespace CyreNia.Helpers
             }
             var calendar = new UmAlQuraCalendar();
             var day = value.Value.Date;
-            if (day < calendar.MinSupportedDateTime || day > calendar.MaxSupportedDateTime)
-            {
-                return string.Empty;
-            }
             return string.Format(Invariant, "{0:00}/{1:00}/{2}", calendar.GetDayOfMonth(day), calendar.GetMonth(day), calendar.GetYear(day));
         }
 
@@ -81,14 +75,8 @@ namespace CyreNia.Helpers
             {
                 return null;
             }
-            date = date.Trim();
-            var odata = Regex.Match(date, @"^/Date\((-?\d+)");
-            if (odata.Success)
-            {
-                return DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(odata.Groups[1].Value, Invariant)).UtcDateTime;
-            }
             DateTime value;
-            if (DateTime.TryParse(date, Invariant, DateTimeStyles.AllowWhiteSpaces, out value))
+            if (DateTime.TryParse(date.Trim(), Invariant, DateTimeStyles.AllowWhiteSpaces, out value))
             {
                 return value;
             }

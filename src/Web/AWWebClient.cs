@@ -201,7 +201,7 @@ namespace CyreNia.Web
             return ResultAsync<bool>(HttpMethod.Post, "api/programs/applications", applyProgram);
         }
 
-        public async Task<ServiceResponse<AppliedJobListRoot>> GetSearchdJobsList(string keyword, JobTypeEnum jobType, WorkTimeEnum workTime, ShiftTypeEnum shiftType,
+        public Task<ServiceResponse<AppliedJobListRoot>> GetSearchdJobsList(string keyword, JobTypeEnum jobType, WorkTimeEnum workTime, ShiftTypeEnum shiftType,
             TravellingRequiredEnum travellingRequired, TeleWorkingEnum teleWorking, int salaryTo, int salaryFrom, RequiredEducationEnum requiredEducation,
             GenderEnum gender, string location)
         {
@@ -212,8 +212,7 @@ namespace CyreNia.Web
                 { "salaryFrom", salaryFrom }, { "requiredEducation", requiredEducation }, { "gender", gender }, { "location", location }
             };
             var path = "api/jobs/search?" + string.Join("&", query.Select(p => p.Key + "=" + Uri.EscapeDataString(Convert.ToString(p.Value) ?? string.Empty)));
-            var result = await ResultAsync<AppliedJobListRoot>(HttpMethod.Get, path);
-            return new ServiceResponse<AppliedJobListRoot> { Data = result.Result, StatusCode = result.StatusCode };
+            return ResponseAsync<AppliedJobListRoot>(path);
         }
 
         public Task<ServiceResult<AppliedJobListRoot>> GetJobMatchingSearch(string query)
@@ -321,8 +320,8 @@ namespace CyreNia.Web
 
         async Task<ServiceResponse<T>> ResponseAsync<T>(string path)
         {
-            var reply = await SendAsync(HttpMethod.Get, path, null);
-            return new ServiceResponse<T> { Data = Read<T>(reply), StatusCode = reply.Status.ToString() };
+            var result = await ResultAsync<T>(HttpMethod.Get, path);
+            return new ServiceResponse<T> { Data = result.Result, StatusCode = result.StatusCode };
         }
 
         /// <summary>
