@@ -129,17 +129,11 @@ namespace Android.Gms.Maps
 
         internal void Click()
         {
-            MapClick?.Invoke(this, new MapClickEventArgs(Camera?.Target ?? new LatLng(0, 0)));
+            MapClick?.Invoke(this, new MapClickEventArgs());
         }
 
         public class MapClickEventArgs : EventArgs
         {
-            public MapClickEventArgs(LatLng point)
-            {
-                Point = point;
-            }
-
-            public LatLng Point { get; }
         }
     }
 
@@ -208,9 +202,9 @@ namespace Android.Gms.Location.Places.UI
         /// </summary>
         public static IPlace GetPlace(Context context, Intent intent)
         {
-            if (intent == null || !intent.Extras.TryGetValue("place_name", out var name))
+            if (intent == null || !intent.Extras.TryGetValue("place_latitude", out var latitude))
                 return null;
-            return new Place((string)name, new LatLng((double)intent.Extras["place_latitude"], (double)intent.Extras["place_longitude"]));
+            return new Place(new LatLng((double)latitude, (double)intent.Extras["place_longitude"]));
         }
 
         public class IntentBuilder : Java.Lang.Object
@@ -223,13 +217,10 @@ namespace Android.Gms.Location.Places.UI
 
         sealed class Place : Java.Lang.Object, IPlace
         {
-            public Place(string name, LatLng latLng)
+            public Place(LatLng latLng)
             {
-                Name = name;
                 LatLng = latLng;
             }
-
-            public string Name { get; }
 
             public LatLng LatLng { get; }
         }
@@ -245,10 +236,9 @@ namespace Android.Gms.Location.Places.UI
                 Window.Decor.AddView(new TextView(this) { Text = "pick a place: place NAME LAT LON" });
             }
 
-            internal void Pick(string name, double latitude, double longitude)
+            internal void Pick(double latitude, double longitude)
             {
                 var data = new Intent();
-                data.PutExtra("place_name", name);
                 data.PutExtra("place_latitude", latitude);
                 data.PutExtra("place_longitude", longitude);
                 SetResult(Result.Ok, data);
@@ -283,25 +273,24 @@ namespace Android.Gms.Analytics
 
 namespace Android.Gms.Analytics.HitBuilders
 {
+    /// <summary>
+    /// Builds an empty hit: the tracker sends nothing anyway.
+    /// </summary>
     public sealed class ExceptionBuilder : Java.Lang.Object
     {
-        readonly Dictionary<string, string> hit = new Dictionary<string, string> { ["&t"] = "exception" };
-
         public ExceptionBuilder SetDescription(string description)
         {
-            hit["&exd"] = description;
             return this;
         }
 
         public ExceptionBuilder SetFatal(bool fatal)
         {
-            hit["&exf"] = fatal ? "1" : "0";
             return this;
         }
 
         public IDictionary<string, string> Build()
         {
-            return new Dictionary<string, string>(hit);
+            return new Dictionary<string, string>();
         }
     }
 }

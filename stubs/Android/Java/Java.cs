@@ -3,7 +3,6 @@
 // through .NET reflection) and Java.Util.Locale.
 using System;
 using System.Reflection;
-using System.Threading;
 using Android.Runtime;
 
 namespace Java.Lang
@@ -14,23 +13,14 @@ namespace Java.Lang
 
     public class Object : IJavaObject
     {
-        static long lastHandle;
-        IntPtr handle;
         bool disposed;
 
         public Object()
         {
-            handle = new IntPtr(Interlocked.Increment(ref lastHandle));
         }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
-            this.handle = handle != IntPtr.Zero ? handle : new IntPtr(Interlocked.Increment(ref lastHandle));
-        }
-
-        public IntPtr Handle
-        {
-            get { return handle; }
         }
 
         public Class Class
@@ -48,7 +38,6 @@ namespace Java.Lang
                 return;
             disposed = true;
             Dispose(true);
-            handle = IntPtr.Zero;
         }
 
         protected virtual void Dispose(bool disposing)
@@ -92,16 +81,6 @@ namespace Java.Lang
         {
             return value;
         }
-
-        public override bool Equals(object obj)
-        {
-            return obj is String other && other.value == value;
-        }
-
-        public override int GetHashCode()
-        {
-            return value.GetHashCode();
-        }
     }
 
     public sealed class Boolean : Object
@@ -112,11 +91,6 @@ namespace Java.Lang
         }
 
         public bool Value { get; }
-
-        public override string ToString()
-        {
-            return Value ? "true" : "false";
-        }
     }
 
     public sealed class Class : Object
@@ -130,26 +104,14 @@ namespace Java.Lang
 
         public Reflect.Field GetDeclaredField(string name)
         {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var field = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return new Reflect.Field(field);
-            }
-            throw new NoSuchFieldException(name);
+            var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) ?? throw new NoSuchFieldException(name);
+            return new Reflect.Field(field);
         }
     }
 
     public class NoSuchFieldException : System.Exception
     {
         public NoSuchFieldException(string name) : base(name)
-        {
-        }
-    }
-
-    public class IllegalAccessException : System.Exception
-    {
-        public IllegalAccessException(string message) : base(message)
         {
         }
     }
@@ -170,8 +132,6 @@ namespace Java.Lang.Reflect
 
         public int GetInt(Java.Lang.Object obj)
         {
-            if (!field.IsPublic && !Accessible)
-                throw new IllegalAccessException(field.Name + " is private");
             return Convert.ToInt32(field.GetValue(obj));
         }
     }
@@ -184,16 +144,8 @@ namespace Java.Util
         public Locale(string language, string country)
         {
             Language = language;
-            Country = country;
         }
 
         public string Language { get; }
-
-        public string Country { get; }
-
-        public override string ToString()
-        {
-            return Language + "_" + Country;
-        }
     }
 }

@@ -6,8 +6,6 @@ namespace AndroidHUD
 {
     public enum MaskType
     {
-        None = 1,
-        Clear = 2,
         Black = 3
     }
 
@@ -15,13 +13,13 @@ namespace AndroidHUD
     {
         public static AndHUD Shared { get; } = new AndHUD();
 
-        public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black)
+        public void Show(Context context, string status, int progress, MaskType maskType)
         {
             var device = Android.Device.Device.Running;
             device.RunOnUiThread(() => device.ShowHud(context, status));
         }
 
-        public void Dismiss(Context context = null)
+        public void Dismiss(Context context)
         {
             var device = Android.Device.Device.Running;
             device.RunOnUiThread(() => device.Hud = null);

@@ -1,32 +1,23 @@
-// Stand-in for the Calligraphy font library binding (UK.CO.Chrisjenx.Calligraphy): the default
-// font is recorded and contexts are wrapped; fonts are not drawn here.
+// Stand-in for the Calligraphy font library binding (UK.CO.Chrisjenx.Calligraphy): the
+// configuration is accepted and contexts are wrapped; fonts are not drawn here.
 using Android.Content;
 
 namespace UK.CO.Chrisjenx.Calligraphy
 {
     public sealed class CalligraphyConfig : Java.Lang.Object
     {
-        CalligraphyConfig(string fontPath)
+        CalligraphyConfig()
         {
-            FontPath = fontPath;
         }
-
-        internal static CalligraphyConfig Default { get; private set; }
-
-        internal string FontPath { get; }
 
         public static void InitDefault(CalligraphyConfig config)
         {
-            Default = config;
         }
 
         public sealed class Builder : Java.Lang.Object
         {
-            string fontPath;
-
             public Builder SetDefaultFontPath(string defaultFontAssetPath)
             {
-                fontPath = defaultFontAssetPath;
                 return this;
             }
 
@@ -37,7 +28,7 @@ namespace UK.CO.Chrisjenx.Calligraphy
 
             public CalligraphyConfig Build()
             {
-                return new CalligraphyConfig(fontPath);
+                return new CalligraphyConfig();
             }
         }
     }

@@ -20,7 +20,6 @@ namespace HijriDatePicker.Library
         HijriCalendarView.OnDateSetListener listener;
         int minHijriYear;
         int maxHijriYear;
-        Mode mode;
 
         HijriCalendarDialog(Context context) : base(context)
         {
@@ -28,19 +27,17 @@ namespace HijriDatePicker.Library
 
         public enum Language
         {
-            Arabic,
-            English
+            Arabic
         }
 
         public enum Mode
         {
-            Hijri,
-            Gregorian
+            Hijri
         }
 
         internal override IEnumerable<string> ScreenLines()
         {
-            yield return "-- date dialog: " + (mode == Mode.Hijri ? "Hijri " + minHijriYear + "-" + maxHijriYear : "Gregorian");
+            yield return "-- date dialog: Hijri " + minHijriYear + "-" + maxHijriYear;
         }
 
         internal override bool SetDate(int year, int month, int day)
@@ -84,7 +81,6 @@ namespace HijriDatePicker.Library
 
             public Builder setMode(Mode mode)
             {
-                dialog.mode = mode;
                 return this;
             }
 

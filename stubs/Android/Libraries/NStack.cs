@@ -13,7 +13,7 @@ namespace NStackPortable
     {
     }
 
-    public sealed class AppOpenProvider<T> : IAppOpenProvider
+    public sealed class AppOpenProvider<T>
     {
         public Task<AppOpen<T>> Update(string language)
         {

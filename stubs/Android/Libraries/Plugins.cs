@@ -39,17 +39,12 @@ namespace Plugin.Permissions.Abstractions
 {
     public enum Permission
     {
-        Unknown,
         Location
     }
 
     public enum PermissionStatus
     {
-        Denied,
-        Disabled,
-        Granted,
-        Restricted,
-        Unknown
+        Granted
     }
 }
 

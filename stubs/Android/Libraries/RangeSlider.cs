@@ -10,10 +10,6 @@ namespace RangeSlider
 
     public class RangeSliderView : View
     {
-        public RangeSliderView(Context context) : base(context)
-        {
-        }
-
         public RangeSliderView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

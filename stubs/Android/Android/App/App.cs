@@ -197,7 +197,7 @@ namespace Android.App
             return Window.DecorView.FindViewById<T>(id);
         }
 
-        public override void StartActivity(Intent intent)
+        public void StartActivity(Intent intent)
         {
             DeviceEngine.Running.StartActivity(intent, this, -1);
         }
@@ -372,8 +372,6 @@ namespace Android.App
 
     public class DialogFragment : Fragment
     {
-        Dialog dialog;
-
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState)
         {
             return new Dialog(Activity);
@@ -384,8 +382,7 @@ namespace Android.App
             DeviceEngine.Running.Post(() =>
             {
                 manager.Add(this, null, tag);
-                dialog = OnCreateDialog(null);
-                dialog.Show();
+                OnCreateDialog(null).Show();
             });
         }
     }

@@ -61,7 +61,7 @@ namespace Android.App
     {
         internal string Title;
         internal string Message;
-        internal readonly Dictionary<string, (string text, EventHandler<DialogClickEventArgs> handler, int which)> Buttons = new Dictionary<string, (string, EventHandler<DialogClickEventArgs>, int)>();
+        internal readonly Dictionary<string, (string text, EventHandler<DialogClickEventArgs> handler)> Buttons = new Dictionary<string, (string, EventHandler<DialogClickEventArgs>)>();
 
         protected AlertDialog(Context context) : base(context)
         {
@@ -86,7 +86,7 @@ namespace Android.App
         {
             if (!Buttons.TryGetValue(button, out var pressed))
                 return false;
-            pressed.handler?.Invoke(this, new DialogClickEventArgs(pressed.which));
+            pressed.handler?.Invoke(this, new DialogClickEventArgs());
             Dismiss();
             return true;
         }
@@ -118,13 +118,13 @@ namespace Android.App
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
-                dialog.Buttons["positive"] = (text, handler, -1);
+                dialog.Buttons["positive"] = (text, handler);
                 return this;
             }
 
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
-                dialog.Buttons["negative"] = (text, handler, -2);
+                dialog.Buttons["negative"] = (text, handler);
                 return this;
             }
 
@@ -178,11 +178,6 @@ namespace Android.App
 
         public class DateSetEventArgs : EventArgs
         {
-            public DateSetEventArgs(DateTime date)
-            {
-                Date = date;
-            }
-
             public DateTime Date { get; }
         }
     }

@@ -35,11 +35,6 @@ namespace Android.Content
             get { return DeviceEngine.Running.Resources; }
         }
 
-        public AssetManager Assets
-        {
-            get { return Resources.Assets; }
-        }
-
         public virtual Context ApplicationContext
         {
             get { return DeviceEngine.Running.Application; }
@@ -58,11 +53,6 @@ namespace Android.Content
                 default:
                     throw new NotSupportedException("no system service " + name + " on this device");
             }
-        }
-
-        public virtual void StartActivity(Intent intent)
-        {
-            DeviceEngine.Running.StartActivity(intent, null, -1);
         }
     }
 
@@ -146,12 +136,6 @@ namespace Android.Content
             return this;
         }
 
-        public Intent PutExtra(string name, int value)
-        {
-            extras[name] = value;
-            return this;
-        }
-
         public Intent PutExtra(string name, double value)
         {
             extras[name] = value;
@@ -174,12 +158,6 @@ namespace Android.Content
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which)
-        {
-            Which = which;
-        }
-
-        public int Which { get; }
     }
 }
 
@@ -194,20 +172,16 @@ namespace Android.Content.Res
         public Java.Util.Locale Locale { get; set; }
 
         /// <summary>
-        /// Right to left for the Arabic, Hebrew, Persian and Urdu locales.
+        /// Right to left for the Arabic locale.
         /// </summary>
         public LayoutDirection LayoutDirection
         {
-            get
-            {
-                var language = Locale?.Language;
-                return language == "ar" || language == "he" || language == "iw" || language == "fa" || language == "ur" ? LayoutDirection.Rtl : LayoutDirection.Ltr;
-            }
+            get { return Locale?.Language == "ar" ? LayoutDirection.Rtl : LayoutDirection.Ltr; }
         }
     }
 
     /// <summary>
-    /// The app's resources: colours and strings from values/*.xml, drawables by id, the display
+    /// The app's resources: colours from values/*.xml, drawables by id, the display
     /// metrics and the configuration (its locale).
     /// </summary>
     public class Resources : Java.Lang.Object
@@ -236,7 +210,7 @@ namespace Android.Content.Res
         {
             if (DeviceEngine.Running.Table.Name("Drawable", id) == null)
                 throw new InvalidOperationException("no drawable with value 0x" + id.ToString("x"));
-            return new Android.Graphics.Drawables.Drawable(id);
+            return new Android.Graphics.Drawables.Drawable();
         }
     }
 }

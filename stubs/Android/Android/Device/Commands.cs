@@ -61,7 +61,7 @@ namespace Android.Device
                         return () =>
                         {
                             device.Places.Add(new Android.Locations.Address(place, lat, lon));
-                            picker.Pick(place, lat, lon);
+                            picker.Pick(lat, lon);
                         };
                     }
                 case "start":

@@ -50,15 +50,6 @@ namespace Android.Device
 
         internal Application Application { get; private set; }
 
-        /// <summary>
-        /// How long Run waits for the app to become idle.
-        /// </summary>
-        public TimeSpan Timeout
-        {
-            get { return Ui.Limit; }
-            set { Ui.Limit = value; }
-        }
-
         public IList<Intent> ExternalIntents { get; } = new List<Intent>();
 
         public IList<string> Toasts { get; } = new List<string>();
@@ -195,8 +186,8 @@ namespace Android.Device
 
         void Settle()
         {
-            if (!Ui.WaitIdle(Timeout))
-                Ui.Post(_ => notes.Add("-- still busy after " + Timeout.TotalSeconds + " s"), null);
+            if (!Ui.WaitIdle(Ui.Limit))
+                Ui.Post(_ => notes.Add("-- still busy after " + Ui.Limit.TotalSeconds + " s"), null);
             Exception crash;
             lock (crashes)
             {
@@ -209,8 +200,7 @@ namespace Android.Device
 
         void Crash(Exception ex)
         {
-            if (AndroidEnvironment.Raise(ex))
-                return;
+            AndroidEnvironment.Raise(ex);
             lock (crashes)
                 crashes.Add(ex);
         }

@@ -17,14 +17,12 @@ namespace Android.Device
         readonly Dictionary<string, Dictionary<string, int>> byName = new Dictionary<string, Dictionary<string, int>>();
         readonly Dictionary<string, Dictionary<int, string>> byValue = new Dictionary<string, Dictionary<int, string>>();
         readonly Dictionary<string, string> values = new Dictionary<string, string>();
-        int nextId = 0x7f3f0000;
 
         public ResourceTable(Assembly app)
         {
             Directory = Path.GetDirectoryName(app.Location);
-            var designer = app.GetCustomAttribute<ResourceDesignerAttribute>();
-            var type = designer == null ? null : app.GetType(designer.FullName, true);
-            foreach (var kind in type?.GetNestedTypes() ?? Type.EmptyTypes)
+            var type = app.GetType(app.GetCustomAttribute<ResourceDesignerAttribute>().FullName, true);
+            foreach (var kind in type.GetNestedTypes())
             {
                 var names = byName[kind.Name] = new Dictionary<string, int>();
                 var reverse = byValue[kind.Name] = new Dictionary<int, string>();
@@ -35,14 +33,10 @@ namespace Android.Device
                     reverse.TryAdd(value, field.Name);
                 }
             }
-            var valuesDir = Path.Combine(Directory, "Resources", "values");
-            if (System.IO.Directory.Exists(valuesDir))
+            foreach (var file in System.IO.Directory.GetFiles(Path.Combine(Directory, "Resources", "values"), "*.xml"))
             {
-                foreach (var file in System.IO.Directory.GetFiles(valuesDir, "*.xml"))
-                {
-                    foreach (var element in XDocument.Load(file).Root.Elements())
-                        values[element.Name.LocalName + "/" + (string)element.Attribute("name")] = element.Value;
-                }
+                foreach (var element in XDocument.Load(file).Root.Elements())
+                    values[element.Name.LocalName + "/" + (string)element.Attribute("name")] = element.Value;
             }
         }
 
@@ -58,21 +52,7 @@ namespace Android.Device
 
         public int Value(string kind, string name)
         {
-            if (byName.TryGetValue(kind, out var names) && names.TryGetValue(name, out var value))
-                return value;
-            if (kind != "Id")
-                throw new InvalidOperationException("no resource " + kind + "." + name);
-            // An id that a layout or menu declares with @+id and the Resource class lacks gets a
-            // fresh value, as aapt would give it.
-            if (!byName.ContainsKey("Id"))
-            {
-                byName["Id"] = new Dictionary<string, int>();
-                byValue["Id"] = new Dictionary<int, string>();
-            }
-            value = nextId++;
-            byName["Id"][name] = value;
-            byValue["Id"][value] = name;
-            return value;
+            return byName.TryGetValue(kind, out var names) && names.TryGetValue(name, out var value) ? value : throw new InvalidOperationException("no resource " + kind + "." + name);
         }
 
         /// <summary>
@@ -114,30 +94,12 @@ namespace Android.Device
             return ExistingFile(Path.Combine(Directory, "Assets", file));
         }
 
-        /// <summary>
-        /// A literal text, or the value of "@string/x" from values/*.xml.
-        /// </summary>
-        public string Text(string text)
-        {
-            if (text == null || !text.StartsWith("@string/"))
-                return text;
-            return values.TryGetValue("string/" + text.Substring(8), out var value) ? value : throw new InvalidOperationException("no string " + text);
-        }
-
-        public string String(int id)
-        {
-            var name = Name("String", id) ?? throw new InvalidOperationException("no string with value 0x" + id.ToString("x"));
-            return Text("@string/" + name);
-        }
-
         public Android.Graphics.Color Color(int id)
         {
             var name = Name("Color", id) ?? throw new InvalidOperationException("no colour with value 0x" + id.ToString("x"));
             if (!values.TryGetValue("color/" + name, out var text))
                 throw new InvalidOperationException("no colour " + name + " in values/colors.xml");
             var hex = text.Trim().TrimStart('#');
-            if (hex.Length == 3 || hex.Length == 4)
-                hex = string.Concat(hex.Select(c => new string(c, 2)));
             if (hex.Length == 6)
                 hex = "ff" + hex;
             return new Android.Graphics.Color(unchecked((int)uint.Parse(hex, NumberStyles.HexNumber)));

@@ -30,11 +30,6 @@ namespace Android.Device
             get { return Thread.CurrentThread == thread; }
         }
 
-        public override SynchronizationContext CreateCopy()
-        {
-            return this;
-        }
-
         public override void Post(SendOrPostCallback d, object state)
         {
             lock (gate)
@@ -45,11 +40,6 @@ namespace Android.Device
                 lastActivity = DateTime.UtcNow;
                 Monitor.PulseAll(gate);
             }
-        }
-
-        public override void Send(SendOrPostCallback d, object state)
-        {
-            Invoke(() => d(state));
         }
 
         public override void OperationStarted()
@@ -72,9 +62,10 @@ namespace Android.Device
         }
 
         /// <summary>
-        /// How long Invoke waits for the UI thread to take and run an action.
+        /// How long Invoke waits for the UI thread to take and run an action, and the device
+        /// for the app to become idle.
         /// </summary>
-        public TimeSpan Limit { get; set; } = TimeSpan.FromSeconds(30);
+        public TimeSpan Limit { get; } = TimeSpan.FromSeconds(30);
 
         /// <summary>
         /// Runs the action on the UI thread and waits for it; its exception is thrown here.

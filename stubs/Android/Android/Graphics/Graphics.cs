@@ -1,6 +1,5 @@
 // Stand-in for Android.Graphics and Android.Graphics.Drawables: colours, typefaces, bitmaps and
 // drawables are values that the screens pass around; nothing is drawn here.
-using System.IO;
 using Android.Content.Res;
 
 namespace Android.Graphics
@@ -45,16 +44,14 @@ namespace Android.Graphics
     /// </summary>
     public class Typeface : Java.Lang.Object
     {
-        Typeface(string path)
+        Typeface()
         {
-            Path = path;
         }
-
-        internal string Path { get; }
 
         public static Typeface CreateFromAsset(AssetManager mgr, string path)
         {
-            return new Typeface(Android.Device.Device.Running.Table.AssetPath(path));
+            Android.Device.Device.Running.Table.AssetPath(path);
+            return new Typeface();
         }
     }
 
@@ -81,18 +78,12 @@ namespace Android.Graphics.Drawables
 {
     public class Drawable : Java.Lang.Object
     {
-        internal Drawable(int resource)
+        internal Drawable()
         {
-            Resource = resource;
         }
-
-        internal int Resource { get; }
     }
 
     public class StateListDrawable : Drawable
     {
-        public StateListDrawable() : base(0)
-        {
-        }
     }
 }

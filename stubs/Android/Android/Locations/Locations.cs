@@ -47,11 +47,6 @@ namespace Android.Locations
         public double Latitude { get; }
 
         public double Longitude { get; }
-
-        public string GetAddressLine(int index)
-        {
-            return index == 0 ? Locality : null;
-        }
     }
 
     public sealed class Geocoder : Java.Lang.Object

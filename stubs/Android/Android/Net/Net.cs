@@ -10,15 +10,6 @@ namespace Android.Net
             this.text = text;
         }
 
-        public string Scheme
-        {
-            get
-            {
-                var colon = text.IndexOf(':');
-                return colon < 0 ? null : text.Substring(0, colon);
-            }
-        }
-
         public static Uri Parse(string uriString)
         {
             return new Uri(uriString);

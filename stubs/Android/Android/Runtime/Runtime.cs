@@ -11,7 +11,6 @@ namespace Android.Runtime
 
     public interface IJavaObject : IDisposable
     {
-        IntPtr Handle { get; }
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -27,23 +26,19 @@ namespace Android.Runtime
         }
 
         public Exception Exception { get; }
-
-        public bool Handled { get; set; }
     }
 
     /// <summary>
-    /// The device raises UnhandledExceptionRaiser for an exception that escapes the UI thread;
-    /// unless a handler sets Handled, the device reports it as a crash.
+    /// The device raises UnhandledExceptionRaiser for an exception that escapes the UI thread,
+    /// then reports it as a crash.
     /// </summary>
     public static class AndroidEnvironment
     {
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
-        internal static bool Raise(Exception e)
+        internal static void Raise(Exception e)
         {
-            var args = new RaiseThrowableEventArgs(e);
-            UnhandledExceptionRaiser?.Invoke(null, args);
-            return args.Handled;
+            UnhandledExceptionRaiser?.Invoke(null, new RaiseThrowableEventArgs(e));
         }
 
         internal static void Reset()

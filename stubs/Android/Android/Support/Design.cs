@@ -21,10 +21,6 @@ namespace Android.Support.Design.Widget
         ViewPager pager;
         int selected = -1;
 
-        public TabLayout(Context context) : base(context)
-        {
-        }
-
         public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -95,10 +91,6 @@ namespace Android.Support.Design.Widget
     {
         readonly Menu menu = new Menu();
 
-        public NavigationView(Context context) : base(context)
-        {
-        }
-
         public NavigationView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -122,18 +114,15 @@ namespace Android.Support.Design.Widget
 
         internal void Select(int itemId)
         {
-            NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(true, menu.Items.First(i => i.ItemId == itemId)));
+            NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(menu.Items.First(i => i.ItemId == itemId)));
         }
 
         public class NavigationItemSelectedEventArgs : EventArgs
         {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem)
+            public NavigationItemSelectedEventArgs(IMenuItem menuItem)
             {
-                Handled = handled;
                 MenuItem = menuItem;
             }
-
-            public bool Handled { get; set; }
 
             public IMenuItem MenuItem { get; }
         }

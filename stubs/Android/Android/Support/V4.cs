@@ -163,14 +163,10 @@ namespace Android.Support.V4.View
     public class ViewPager : ViewGroup
     {
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
-        readonly List<(Java.Lang.Object key, View view)> pages = new List<(Java.Lang.Object, View)>();
+        readonly List<View> pages = new List<View>();
         PagerAdapter adapter;
         int current;
         bool populatePosted;
-
-        public ViewPager(Context context) : base(context)
-        {
-        }
 
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -218,11 +214,6 @@ namespace Android.Support.V4.View
             listeners.Add(listener);
         }
 
-        internal int PageCount
-        {
-            get { return adapter?.Count ?? 0; }
-        }
-
         void Populate()
         {
             populatePosted = false;
@@ -233,7 +224,7 @@ namespace Android.Support.V4.View
             for (int i = 0; i < adapter.Count; i++)
             {
                 var key = adapter.InstantiateItem(this, i);
-                pages.Add((key, Children.FirstOrDefault(c => adapter.IsViewFromObject(c, key))));
+                pages.Add(Children.FirstOrDefault(c => adapter.IsViewFromObject(c, key)));
             }
         }
 
@@ -246,7 +237,7 @@ namespace Android.Support.V4.View
         {
             get
             {
-                var page = current < pages.Count ? pages[current].view : null;
+                var page = current < pages.Count ? pages[current] : null;
                 return page == null ? Enumerable.Empty<View>() : new[] { page };
             }
         }
@@ -281,10 +272,6 @@ namespace Android.Support.V4.Widget
     /// </summary>
     public class DrawerLayout : ViewGroup
     {
-        public DrawerLayout(Context context) : base(context)
-        {
-        }
-
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

@@ -24,10 +24,6 @@ namespace Android.Support.V7.Widget
         bool layoutPosted;
         internal int firstVisible;
 
-        public RecyclerView(Context context) : base(context)
-        {
-        }
-
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -87,7 +83,7 @@ namespace Android.Support.V7.Widget
                 return;
             for (int i = 0; i < adapter.ItemCount; i++)
             {
-                var holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(i));
+                var holder = adapter.OnCreateViewHolder(this, 0);
                 holder.LayoutPosition = i;
                 adapter.OnBindViewHolder(holder, i);
                 rows.Add(holder);
@@ -123,11 +119,6 @@ namespace Android.Support.V7.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-
-            public virtual int GetItemViewType(int position)
-            {
-                return 0;
-            }
         }
 
         public abstract class ViewHolder : Java.Lang.Object
@@ -180,10 +171,6 @@ namespace Android.Support.V7.Widget
 
     public class CardView : Android.Widget.FrameLayout
     {
-        public CardView(Context context) : base(context)
-        {
-        }
-
         public CardView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }

@@ -2,7 +2,6 @@
 // private mMax field that ValidationHelper reads by reflection), spannable text for field errors,
 // and the TextChanged event arguments.
 using System;
-using System.Collections.Generic;
 
 namespace Android.Text
 {
@@ -17,7 +16,6 @@ namespace Android.Text
 
     public enum SpanTypes
     {
-        ExclusiveExclusive = 33
     }
 
     public interface IInputFilter : Android.Runtime.IJavaObject
@@ -60,21 +58,6 @@ namespace Android.Text
 
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(IEnumerable<char> text, int start, int before, int after)
-        {
-            Text = text;
-            Start = start;
-            BeforeCount = before;
-            AfterCount = after;
-        }
-
-        public IEnumerable<char> Text { get; }
-
-        public int Start { get; }
-
-        public int BeforeCount { get; }
-
-        public int AfterCount { get; }
     }
 }
 

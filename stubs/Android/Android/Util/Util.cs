@@ -1,7 +1,5 @@
 // Stand-in for Android.Util: the attribute set that views are inflated with, display metrics,
 // text size units and the log (written nowhere).
-using System.Collections.Generic;
-
 namespace Android.Util
 {
     public enum ComplexUnitType
@@ -18,17 +16,11 @@ namespace Android.Util
     /// </summary>
     internal sealed class AttributeSet : Java.Lang.Object, IAttributeSet
     {
-        public AttributeSet(Dictionary<string, string> values)
-        {
-            Values = values;
-        }
-
-        public Dictionary<string, string> Values { get; }
     }
 
     public class DisplayMetrics : Java.Lang.Object
     {
-        public float Density { get; set; } = 2f;
+        public float Density { get; } = 2f;
     }
 
     public static class Log

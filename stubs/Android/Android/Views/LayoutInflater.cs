@@ -1,13 +1,13 @@
 // Stand-in for Android.Views.LayoutInflater: builds the views of Resources/layout/<name>.axml
-// (next to the app assembly) by element name, with the attributes that CONTRACTS.md lists;
-// <include> and <fragment> are supported.
+// (next to the app assembly) by element name, each through its (Context, IAttributeSet)
+// constructor. It honours android:id, android:text, android:hint, android:visibility,
+// android:checked and app:menu (on a NavigationView); other attributes are ignored.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Android.Content;
-using Android.Text;
 using Android.Util;
 using Android.Widget;
 using DeviceEngine = Android.Device.Device;
@@ -30,11 +30,6 @@ namespace Android.Views
         public static LayoutInflater From(Context context)
         {
             return new LayoutInflater(context);
-        }
-
-        public View Inflate(int resource, ViewGroup root)
-        {
-            return Inflate(resource, root, root != null);
         }
 
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
@@ -63,26 +58,14 @@ namespace Android.Views
             var table = DeviceEngine.Running.Table;
             var name = element.Name.LocalName;
             var id = (string)element.Attribute(AndroidNs + "id");
-            View view;
-            if (name == "include")
+            var type = FindType(name);
+            var constructor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) }) ?? throw new InflateException(type.FullName + " has no (Context, IAttributeSet) constructor");
+            var view = (View)constructor.Invoke(new object[] { context, new AttributeSet() });
+            Apply(view, element);
+            if (view is ViewGroup group)
             {
-                view = Inflate(table.Reference((string)element.Attribute("layout"), "Layout"), null, false);
-            }
-            else if (name == "fragment")
-            {
-                var fragmentName = (string)element.Attribute(AndroidNs + "name") ?? (string)element.Attribute("class");
-                view = AddFragment(Activator.CreateInstance(FindType(fragmentName)));
-            }
-            else
-            {
-                var attributes = element.Attributes().ToDictionary(a => a.Name.ToString(), a => a.Value);
-                view = Construct(FindType(name), new AttributeSet(attributes));
-                Apply(view, element);
-                if (view is ViewGroup group)
-                {
-                    foreach (var child in element.Elements())
-                        group.AddView(Create(child));
-                }
+                foreach (var child in element.Elements())
+                    group.AddView(Create(child));
             }
             if (id != null)
                 view.Id = table.IdFromReference(id);
@@ -92,37 +75,16 @@ namespace Android.Views
             return view;
         }
 
-        View Construct(Type type, IAttributeSet attrs)
-        {
-            var withAttrs = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
-            if (withAttrs != null)
-                return (View)withAttrs.Invoke(new object[] { context, attrs });
-            var plain = type.GetConstructor(new[] { typeof(Context) }) ?? throw new InflateException(type.FullName + " has no (Context) or (Context, IAttributeSet) constructor");
-            return (View)plain.Invoke(new object[] { context });
-        }
-
-        View AddFragment(object fragment)
-        {
-            var activity = context as Android.App.Activity ?? throw new InflateException("a <fragment> needs an activity to inflate in");
-            if (fragment is Android.Support.V4.App.Fragment support)
-                return ((Android.Support.V4.App.FragmentActivity)activity).SupportFragmentManager.Add(support, null, null);
-            return activity.FragmentManager.Add((Android.App.Fragment)fragment, null, null);
-        }
-
         static void Apply(View view, XElement element)
         {
             var table = DeviceEngine.Running.Table;
             string Attr(string name) => (string)element.Attribute(AndroidNs + name);
-            if (Attr("enabled") != null)
-                view.Enabled = Attr("enabled") == "true";
             if (view is TextView textView)
             {
                 if (Attr("text") != null)
-                    textView.Text = table.Text(Attr("text"));
+                    textView.Text = Attr("text");
                 if (Attr("hint") != null)
-                    textView.Hint = table.Text(Attr("hint"));
-                if (Attr("maxLength") != null)
-                    textView.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(int.Parse(Attr("maxLength"))) });
+                    textView.Hint = Attr("hint");
             }
             if (view is CompoundButton button && Attr("checked") != null)
                 button.Checked = Attr("checked") == "true";
@@ -153,7 +115,7 @@ namespace Android.Views
                             return types[name] = type;
                     }
                 }
-                throw new InflateException("no view or fragment class for element <" + name + ">");
+                throw new InflateException("no view class for element <" + name + ">");
             }
         }
     }

@@ -62,10 +62,6 @@ namespace Android.Views
         public MotionEventActions Action { get; }
     }
 
-    public sealed class KeyEvent : Java.Lang.Object
-    {
-    }
-
     public class View : Java.Lang.Object
     {
         public View(Context context)
@@ -210,7 +206,7 @@ namespace Android.Views
         internal void PerformLongClick()
         {
             if (Enabled)
-                LongClick?.Invoke(this, new LongClickEventArgs(true));
+                LongClick?.Invoke(this, new LongClickEventArgs());
         }
 
         /// <summary>
@@ -228,12 +224,6 @@ namespace Android.Views
 
         public class LongClickEventArgs : EventArgs
         {
-            public LongClickEventArgs(bool handled)
-            {
-                Handled = handled;
-            }
-
-            public bool Handled { get; set; }
         }
 
         public class TouchEventArgs : EventArgs
@@ -435,7 +425,7 @@ namespace Android.Views
             {
                 var id = (string)element.Attribute(LayoutInflater.AndroidNs + "id");
                 var title = (string)element.Attribute(LayoutInflater.AndroidNs + "title");
-                items.Add(new MenuItem(id == null ? 0 : table.IdFromReference(id), table.Text(title)));
+                items.Add(new MenuItem(id == null ? 0 : table.IdFromReference(id), title));
             }
         }
     }
@@ -452,8 +442,6 @@ namespace Android.Views
 
         public string Title { get; private set; }
 
-        public bool Checkable { get; private set; }
-
         public IMenuItem SetTitle(string title)
         {
             Title = title;
@@ -462,7 +450,6 @@ namespace Android.Views
 
         public IMenuItem SetCheckable(bool checkable)
         {
-            Checkable = checkable;
             return this;
         }
     }

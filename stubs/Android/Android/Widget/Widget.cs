@@ -54,7 +54,7 @@ namespace Android.Widget
                 foreach (var filter in filters.OfType<InputFilterLengthFilter>())
                     text = filter.Filter(text);
                 if (old != text)
-                    TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
+                    TextChanged?.Invoke(this, new TextChangedEventArgs());
             }
         }
 
@@ -143,7 +143,7 @@ namespace Android.Widget
         internal void PerformEditorAction(ImeAction? action)
         {
             var id = action ?? (ImeOptions != ImeAction.Unspecified ? ImeOptions : ImeAction.Done);
-            EditorAction?.Invoke(this, new EditorActionEventArgs(false, id, null));
+            EditorAction?.Invoke(this, new EditorActionEventArgs(id));
         }
 
         internal override string Describe()
@@ -166,18 +166,12 @@ namespace Android.Widget
 
         public class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
+            public EditorActionEventArgs(ImeAction actionId)
             {
-                Handled = handled;
                 ActionId = actionId;
-                Event = e;
             }
 
-            public bool Handled { get; set; }
-
             public ImeAction ActionId { get; }
-
-            public KeyEvent Event { get; }
         }
     }
 
@@ -255,10 +249,6 @@ namespace Android.Widget
 
     public class RadioButton : CompoundButton
     {
-        public RadioButton(Context context) : base(context)
-        {
-        }
-
         public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -351,28 +341,6 @@ namespace Android.Widget
         }
     }
 
-    public class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
-    public class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context)
-        {
-        }
-
-        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
     public class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context)
@@ -397,8 +365,6 @@ namespace Android.Widget
             }
 
             public float Weight { get; set; }
-
-            public GravityFlags Gravity { get; set; }
         }
     }
 
@@ -458,10 +424,6 @@ namespace Android.Widget
         {
         }
 
-        public SeekBar(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
         public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
 
         public override int Progress
@@ -475,19 +437,16 @@ namespace Android.Widget
             var old = base.Progress;
             base.Progress = value;
             if (old != base.Progress)
-                ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, base.Progress, fromUser));
+                ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(base.Progress, fromUser));
         }
 
         public class ProgressChangedEventArgs : EventArgs
         {
-            public ProgressChangedEventArgs(SeekBar seekBar, int progress, bool fromUser)
+            public ProgressChangedEventArgs(int progress, bool fromUser)
             {
-                SeekBar = seekBar;
                 Progress = progress;
                 FromUser = fromUser;
             }
-
-            public SeekBar SeekBar { get; }
 
             public int Progress { get; }
 
@@ -530,21 +489,12 @@ namespace Android.Widget
 
         public class ItemSelectedEventArgs : EventArgs
         {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
+            public ItemSelectedEventArgs(int position)
             {
-                Parent = parent;
-                View = view;
                 Position = position;
-                Id = id;
             }
 
-            public AdapterView Parent { get; }
-
-            public View View { get; }
-
             public int Position { get; }
-
-            public long Id { get; }
         }
     }
 
@@ -599,7 +549,7 @@ namespace Android.Widget
                 if (adapter != null && adapter.Count > 0 && reported != position)
                 {
                     reported = position;
-                    ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, null, position, position));
+                    ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position));
                 }
             });
         }
@@ -656,20 +606,11 @@ namespace Android.Widget
 
         public void Show()
         {
-            DeviceEngine.Running.ShowPopup(context, menu, item => MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(true, item)));
+            DeviceEngine.Running.ShowPopup(context, menu, item => MenuItemClick?.Invoke(this, new MenuItemClickEventArgs()));
         }
 
         public class MenuItemClickEventArgs : EventArgs
         {
-            public MenuItemClickEventArgs(bool handled, IMenuItem item)
-            {
-                Handled = handled;
-                Item = item;
-            }
-
-            public bool Handled { get; set; }
-
-            public IMenuItem Item { get; }
         }
     }
 }
