@@ -230,7 +230,7 @@ namespace Android.Gms.Location.Places.UI
         /// </summary>
         internal sealed class PlacePickerActivity : Activity
         {
-            protected override void OnCreate(Bundle savedInstanceState)
+            protected internal override void OnCreate(Bundle savedInstanceState)
             {
                 base.OnCreate(savedInstanceState);
                 Window.Decor.AddView(new TextView(this) { Text = "pick a place: place NAME LAT LON" });

@@ -138,32 +138,32 @@ namespace Android.App
         /// </summary>
         internal Android.Device.ActivityRecord Record { get; set; }
 
-        protected virtual void OnCreate(Bundle savedInstanceState)
+        protected internal virtual void OnCreate(Bundle savedInstanceState)
         {
             Application.Dispatch(c => c.OnActivityCreated(this, savedInstanceState));
         }
 
-        protected virtual void OnStart()
+        internal void OnStart()
         {
             Application.Dispatch(c => c.OnActivityStarted(this));
         }
 
-        protected virtual void OnResume()
+        protected internal virtual void OnResume()
         {
             Application.Dispatch(c => c.OnActivityResumed(this));
         }
 
-        protected virtual void OnPause()
+        protected internal virtual void OnPause()
         {
             Application.Dispatch(c => c.OnActivityPaused(this));
         }
 
-        protected virtual void OnStop()
+        internal void OnStop()
         {
             Application.Dispatch(c => c.OnActivityStopped(this));
         }
 
-        protected virtual void OnDestroy()
+        protected internal virtual void OnDestroy()
         {
             Application.Dispatch(c => c.OnActivityDestroyed(this));
         }
@@ -173,7 +173,7 @@ namespace Android.App
             Finish();
         }
 
-        protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
+        protected internal virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
         }
 
@@ -202,7 +202,7 @@ namespace Android.App
             DeviceEngine.Running.StartActivity(intent, this, -1);
         }
 
-        public virtual void StartActivityForResult(Intent intent, int requestCode)
+        public void StartActivityForResult(Intent intent, int requestCode)
         {
             DeviceEngine.Running.StartActivity(intent, this, requestCode);
         }
@@ -218,7 +218,7 @@ namespace Android.App
             Record.ResultData = data;
         }
 
-        public virtual void Finish()
+        public void Finish()
         {
             DeviceEngine.Running.Finish(this);
         }
@@ -226,47 +226,6 @@ namespace Android.App
         public void RunOnUiThread(Action action)
         {
             (Record?.Device ?? DeviceEngine.Running).RunOnUiThread(action);
-        }
-
-        internal void PerformAttach(Context baseContext)
-        {
-            AttachBaseContext(baseContext);
-        }
-
-        internal void PerformCreate()
-        {
-            OnCreate(null);
-        }
-
-        internal void PerformStart()
-        {
-            OnStart();
-        }
-
-        internal void PerformResume()
-        {
-            OnResume();
-        }
-
-        internal void PerformPause()
-        {
-            OnPause();
-        }
-
-        internal void PerformStop()
-        {
-            OnStop();
-        }
-
-        internal void PerformDestroy()
-        {
-            OnDestroy();
-            Record.DestroyFragments();
-        }
-
-        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data)
-        {
-            OnActivityResult(requestCode, resultCode, data);
         }
     }
 
@@ -279,17 +238,9 @@ namespace Android.App
 
         public View View { get; internal set; }
 
-        public virtual void OnCreate(Bundle savedInstanceState)
-        {
-        }
-
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             return null;
-        }
-
-        public virtual void OnDestroy()
-        {
         }
 
         internal string Tag { get; set; }
@@ -318,19 +269,17 @@ namespace Android.App
         }
 
         /// <summary>
-        /// Adds the fragment: OnCreate, then OnCreateView into the container (if any).
+        /// Adds the fragment (once), then puts its OnCreateView into the container (if any).
         /// </summary>
-        internal View Add(Fragment fragment, ViewGroup container, string tag)
+        internal void Add(Fragment fragment, ViewGroup container, string tag)
         {
             fragment.Activity = activity;
             fragment.Tag = tag;
-            fragments.Add(fragment);
-            activity.Record.AddFragment(fragment.OnDestroy);
-            fragment.OnCreate(null);
+            if (!fragments.Contains(fragment))
+                fragments.Add(fragment);
             fragment.View = fragment.OnCreateView(LayoutInflater.From(activity), container, null);
             if (fragment.View != null && container != null)
                 container.AddView(fragment.View);
-            return fragment.View;
         }
 
         internal Activity Activity

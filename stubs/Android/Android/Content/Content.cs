@@ -30,17 +30,17 @@ namespace Android.Content
         {
         }
 
-        public virtual Resources Resources
+        public Resources Resources
         {
             get { return DeviceEngine.Running.Resources; }
         }
 
-        public virtual Context ApplicationContext
+        public Context ApplicationContext
         {
             get { return DeviceEngine.Running.Application; }
         }
 
-        public virtual Java.Lang.Object GetSystemService(string name)
+        public Java.Lang.Object GetSystemService(string name)
         {
             switch (name)
             {
@@ -69,7 +69,7 @@ namespace Android.Content
 
         public Context BaseContext { get; private set; }
 
-        protected virtual void AttachBaseContext(Context @base)
+        protected internal virtual void AttachBaseContext(Context @base)
         {
             BaseContext = @base;
         }

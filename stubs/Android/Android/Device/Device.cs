@@ -89,6 +89,11 @@ namespace Android.Device
         }
 
         /// <summary>
+        /// The first of Toasts that the last command showed.
+        /// </summary>
+        internal int FirstToast { get; private set; }
+
+        /// <summary>
         /// Creates the app's [Application] class as Android does, calls OnCreate, starts the
         /// MainLauncher activity and waits until idle. A running device is shut down first.
         /// </summary>
@@ -146,6 +151,7 @@ namespace Android.Device
             Ui.Invoke(() =>
             {
                 notes.Clear();
+                FirstToast = Toasts.Count;
                 action = Commands.Parse(this, command);
             });
             Ui.Invoke(() =>
@@ -216,12 +222,6 @@ namespace Android.Device
                 action();
             else
                 Post(action);
-        }
-
-        internal void ShowToast(string text)
-        {
-            Toasts.Add(text);
-            notes.Add("-- toast: " + text);
         }
 
         internal void ShowDialog(Dialog dialog)
@@ -305,13 +305,13 @@ namespace Android.Device
             if (below != null)
                 Pause(below);
             stack.Add(created);
-            activity.PerformAttach(Application);
+            activity.AttachBaseContext(Application);
             created.State = ActivityState.Created;
-            activity.PerformCreate();
+            activity.OnCreate(null);
             Resume(created);
             if (below != null && below.State == ActivityState.Paused && Top == created)
             {
-                below.Activity.PerformStop();
+                below.Activity.OnStop();
                 below.State = ActivityState.Stopped;
             }
         }
@@ -353,7 +353,7 @@ namespace Android.Device
             if (record.State != ActivityState.Resumed)
                 return;
             record.State = ActivityState.Paused;
-            record.Activity.PerformPause();
+            record.Activity.OnPause();
         }
 
         void Resume(ActivityRecord record)
@@ -363,15 +363,15 @@ namespace Android.Device
             if (record.State != ActivityState.Paused)
             {
                 record.State = ActivityState.Started;
-                record.Activity.PerformStart();
+                record.Activity.OnStart();
             }
             foreach (var result in record.PendingResults.ToList())
             {
                 record.PendingResults.Remove(result);
-                record.Activity.PerformActivityResult(result.requestCode, result.resultCode, result.data);
+                record.Activity.OnActivityResult(result.requestCode, result.resultCode, result.data);
             }
             record.State = ActivityState.Resumed;
-            record.Activity.PerformResume();
+            record.Activity.OnResume();
         }
 
         void Destroy(ActivityRecord record)
@@ -380,7 +380,7 @@ namespace Android.Device
             if (record.State == ActivityState.Paused || record.State == ActivityState.Started)
             {
                 record.State = ActivityState.Stopped;
-                record.Activity.PerformStop();
+                record.Activity.OnStop();
             }
             if (record.State == ActivityState.Destroyed)
                 return;
@@ -390,7 +390,8 @@ namespace Android.Device
                 Popup = null;
             if (Hud?.owner == record.Activity)
                 Hud = null;
-            record.Activity.PerformDestroy();
+            record.Activity.OnDestroy();
+            record.DestroyFragments();
         }
 
         /// <summary>

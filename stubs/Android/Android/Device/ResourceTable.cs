@@ -65,13 +65,8 @@ namespace Android.Device
         }
 
         /// <summary>
-        /// "@+id/x", "@id/x" or "@android:id/x" to the id's value.
+        /// "@+id/x", "@id/x", "@menu/x"... to the value of the resource of that kind.
         /// </summary>
-        public int IdFromReference(string reference)
-        {
-            return Value("Id", reference.Substring(reference.IndexOf('/') + 1));
-        }
-
         public int Reference(string reference, string kind)
         {
             return Value(kind, reference.Substring(reference.IndexOf('/') + 1));

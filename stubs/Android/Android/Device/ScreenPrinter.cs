@@ -33,11 +33,11 @@ namespace Android.Device
                 foreach (var item in device.Popup.Value.menu.Items)
                     text.AppendLine("   " + (device.Table.Name("Id", item.ItemId) ?? "") + ": " + item.Title);
             }
-            foreach (var toast in device.Notes.Where(n => n.StartsWith("-- toast")))
-                text.AppendLine(toast);
+            foreach (var toast in device.Toasts.Skip(device.FirstToast))
+                text.AppendLine("-- toast: " + toast);
             if (device.Hud != null && device.Hud.Value.owner == activity)
                 text.AppendLine("-- loading: " + device.Hud.Value.text);
-            foreach (var note in device.Notes.Where(n => !n.StartsWith("-- toast")))
+            foreach (var note in device.Notes)
                 text.AppendLine(note);
             return text.ToString();
         }
@@ -92,8 +92,7 @@ namespace Android.Device
             if (view.Visibility != ViewStates.Visible)
                 yield break;
             yield return view;
-            var children = view is RecyclerView list ? list.Rows.Select(r => r.ItemView) : view.ScreenChildren;
-            foreach (var child in children.ToList())
+            foreach (var child in view.ScreenChildren.ToList())
             {
                 foreach (var visible in Visible(child))
                     yield return visible;

@@ -87,9 +87,10 @@ namespace Android.Support.V4.App
         }
 
         /// <summary>
-        /// Adds the fragment: OnCreate, then OnCreateView into the container (if any).
+        /// Adds the fragment (once: OnCreate, and OnDestroy with the activity), then puts its
+        /// OnCreateView into the container (if any).
         /// </summary>
-        internal View Add(Fragment fragment, ViewGroup container, string tag)
+        internal void Add(Fragment fragment, ViewGroup container)
         {
             fragment.Activity = activity;
             if (!fragments.Contains(fragment))
@@ -101,7 +102,6 @@ namespace Android.Support.V4.App
             fragment.View = fragment.OnCreateView(LayoutInflater.From(activity), container, null);
             if (fragment.View != null && container != null)
                 container.AddView(fragment.View);
-            return fragment.View;
         }
     }
 
@@ -119,7 +119,7 @@ namespace Android.Support.V4.App
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             var fragment = GetItem(position);
-            manager.Add(fragment, container, null);
+            manager.Add(fragment, container);
             return fragment;
         }
 

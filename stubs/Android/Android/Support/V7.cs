@@ -107,11 +107,6 @@ namespace Android.Support.V7.Widget
             return adapter == null ? null : rows.Count + " rows";
         }
 
-        internal override IEnumerable<View> ScreenChildren
-        {
-            get { return rows.Select(r => r.ItemView); }
-        }
-
         public abstract class Adapter : Java.Lang.Object
         {
             public abstract int ItemCount { get; }

@@ -68,7 +68,7 @@ namespace Android.Views
                     group.AddView(Create(child));
             }
             if (id != null)
-                view.Id = table.IdFromReference(id);
+                view.Id = table.Reference(id, "Id");
             var visibility = (string)element.Attribute(AndroidNs + "visibility");
             if (visibility != null)
                 view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;

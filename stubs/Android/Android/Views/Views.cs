@@ -262,7 +262,7 @@ namespace Android.Views
             return index >= 0 && index < children.Count ? children[index] : null;
         }
 
-        public virtual void AddView(View child)
+        public void AddView(View child)
         {
             if (child.Parent != null)
                 throw new InvalidOperationException("The specified child already has a parent.");
@@ -425,7 +425,7 @@ namespace Android.Views
             {
                 var id = (string)element.Attribute(LayoutInflater.AndroidNs + "id");
                 var title = (string)element.Attribute(LayoutInflater.AndroidNs + "title");
-                items.Add(new MenuItem(id == null ? 0 : table.IdFromReference(id), title));
+                items.Add(new MenuItem(id == null ? 0 : table.Reference(id, "Id"), title));
             }
         }
     }

@@ -583,7 +583,7 @@ namespace Android.Widget
 
         public void Show()
         {
-            DeviceEngine.Running.ShowToast(text);
+            DeviceEngine.Running.Toasts.Add(text);
         }
     }
 
