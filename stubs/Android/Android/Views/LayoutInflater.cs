@@ -1,14 +1,14 @@
 // Stand-in for Android.Views.LayoutInflater: builds the views of Resources/layout/<name>.axml
 // (next to the app assembly) by element name, each through its (Context, IAttributeSet)
-// constructor. It honours android:id, android:text, android:hint, android:visibility,
-// android:checked and app:menu (on a NavigationView); other attributes are ignored.
+// constructor. It honours android:id, android:text, android:hint, android:imeOptions,
+// android:visibility, android:checked and app:menu (on a NavigationView); other attributes are
+// ignored.
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Linq;
 using Android.Content;
 using Android.Util;
+using Android.Views.InputMethods;
 using Android.Widget;
 using DeviceEngine = Android.Device.Device;
 
@@ -18,7 +18,6 @@ namespace Android.Views
     {
         internal static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
         internal static readonly XNamespace AppNs = "http://schemas.android.com/apk/res-auto";
-        static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
         readonly Context context;
 
@@ -85,6 +84,8 @@ namespace Android.Views
                     textView.Text = Attr("text");
                 if (Attr("hint") != null)
                     textView.Hint = Attr("hint");
+                if (Attr("imeOptions") != null)
+                    textView.ImeOptions = Enum.Parse<ImeAction>(Attr("imeOptions").Replace("action", ""), true);
             }
             if (view is CompoundButton button && Attr("checked") != null)
                 button.Checked = Attr("checked") == "true";
@@ -94,29 +95,22 @@ namespace Android.Views
         }
 
         /// <summary>
-        /// A C# full name in the loaded assemblies, else a dotted Java name with each segment
-        /// capitalised, else a bare name in Android.Widget, then Android.Views.
+        /// A C# full name, else a dotted Java name with each segment capitalised, else a bare
+        /// name in Android.Widget, then Android.Views: each in the running app's assembly, then in
+        /// this stand-in's.
         /// </summary>
         static Type FindType(string name)
         {
-            lock (types)
+            var candidates = name.Contains('.')
+                ? new[] { name, string.Join(".", name.Split('.').Select(s => s.Length == 0 ? s : char.ToUpperInvariant(s[0]) + s.Substring(1))) }
+                : new[] { "Android.Widget." + name, "Android.Views." + name };
+            foreach (var candidate in candidates)
             {
-                if (types.TryGetValue(name, out var known))
-                    return known;
-                var candidates = name.Contains('.')
-                    ? new[] { name, string.Join(".", name.Split('.').Select(s => s.Length == 0 ? s : char.ToUpperInvariant(s[0]) + s.Substring(1))) }
-                    : new[] { "Android.Widget." + name, "Android.Views." + name };
-                foreach (var candidate in candidates)
-                {
-                    foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
-                    {
-                        var type = assembly.GetType(candidate);
-                        if (type != null)
-                            return types[name] = type;
-                    }
-                }
-                throw new InflateException("no view class for element <" + name + ">");
+                var type = DeviceEngine.Running.App.GetType(candidate) ?? typeof(LayoutInflater).Assembly.GetType(candidate);
+                if (type != null)
+                    return type;
             }
+            throw new InflateException("no view class for element <" + name + ">");
         }
     }
 
