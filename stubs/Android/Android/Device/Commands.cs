@@ -107,7 +107,7 @@ namespace Android.Device
                             };
                         }
                         CheckUncovered(device);
-                        var navigation = All(device.CurrentActivity?.Window.DecorView).OfType<NavigationView>().FirstOrDefault(n => n.MenuItems.Any(i => i.ItemId == id))
+                        var navigation = ScreenPrinter.Visible(device.CurrentActivity).OfType<NavigationView>().FirstOrDefault(n => n.MenuItems.Any(i => i.ItemId == id))
                             ?? throw new CommandException("no menu on screen has the item " + Arg(1));
                         return () => navigation.Select(id);
                     }
@@ -251,21 +251,6 @@ namespace Android.Device
             var id = int.TryParse(target, out var number) ? number : device.Table.KnownId(target);
             return visible.FirstOrDefault(v => v.Id == id && wanted != null && wanted.IsInstanceOfType(v)) ?? visible.FirstOrDefault(v => v.Id == id)
                 ?? throw new CommandException("no visible view " + target);
-        }
-
-        static IEnumerable<View> All(View view)
-        {
-            if (view == null)
-                yield break;
-            yield return view;
-            if (view is ViewGroup group)
-            {
-                foreach (var child in group.Children.ToList())
-                {
-                    foreach (var inner in All(child))
-                        yield return inner;
-                }
-            }
         }
 
         static List<(string text, int start)> Split(string line)
