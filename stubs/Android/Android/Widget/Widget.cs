@@ -49,12 +49,10 @@ namespace Android.Widget
             get { return text; }
             set
             {
-                var old = text;
                 text = value ?? "";
                 foreach (var filter in filters.OfType<InputFilterLengthFilter>())
                     text = filter.Filter(text);
-                if (old != text)
-                    TextChanged?.Invoke(this, new TextChangedEventArgs());
+                TextChanged?.Invoke(this, new TextChangedEventArgs());
             }
         }
 
