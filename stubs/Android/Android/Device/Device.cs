@@ -50,15 +50,6 @@ namespace Android.Device
 
         internal Application Application { get; private set; }
 
-        /// <summary>
-        /// How long Run waits for the app to become idle.
-        /// </summary>
-        public TimeSpan Timeout
-        {
-            get { return Ui.Limit; }
-            set { Ui.Limit = value; }
-        }
-
         public IList<Intent> ExternalIntents { get; } = new List<Intent>();
 
         public IList<string> Toasts { get; } = new List<string>();
@@ -96,6 +87,11 @@ namespace Android.Device
         {
             get { return notes; }
         }
+
+        /// <summary>
+        /// The first of Toasts that the last command showed.
+        /// </summary>
+        internal int FirstToast { get; private set; }
 
         /// <summary>
         /// Creates the app's [Application] class as Android does, calls OnCreate, starts the
@@ -155,6 +151,7 @@ namespace Android.Device
             Ui.Invoke(() =>
             {
                 notes.Clear();
+                FirstToast = Toasts.Count;
                 action = Commands.Parse(this, command);
             });
             Ui.Invoke(() =>
@@ -195,8 +192,8 @@ namespace Android.Device
 
         void Settle()
         {
-            if (!Ui.WaitIdle(Timeout))
-                Ui.Post(_ => notes.Add("-- still busy after " + Timeout.TotalSeconds + " s"), null);
+            if (!Ui.WaitIdle(Ui.Limit))
+                Ui.Post(_ => notes.Add("-- still busy after " + Ui.Limit.TotalSeconds + " s"), null);
             Exception crash;
             lock (crashes)
             {
@@ -209,8 +206,7 @@ namespace Android.Device
 
         void Crash(Exception ex)
         {
-            if (AndroidEnvironment.Raise(ex))
-                return;
+            AndroidEnvironment.Raise(ex);
             lock (crashes)
                 crashes.Add(ex);
         }
@@ -226,12 +222,6 @@ namespace Android.Device
                 action();
             else
                 Post(action);
-        }
-
-        internal void ShowToast(string text)
-        {
-            Toasts.Add(text);
-            notes.Add("-- toast: " + text);
         }
 
         internal void ShowDialog(Dialog dialog)
@@ -315,13 +305,13 @@ namespace Android.Device
             if (below != null)
                 Pause(below);
             stack.Add(created);
-            activity.PerformAttach(Application);
+            activity.AttachBaseContext(Application);
             created.State = ActivityState.Created;
-            activity.PerformCreate();
+            activity.OnCreate(null);
             Resume(created);
             if (below != null && below.State == ActivityState.Paused && Top == created)
             {
-                below.Activity.PerformStop();
+                below.Activity.OnStop();
                 below.State = ActivityState.Stopped;
             }
         }
@@ -363,7 +353,7 @@ namespace Android.Device
             if (record.State != ActivityState.Resumed)
                 return;
             record.State = ActivityState.Paused;
-            record.Activity.PerformPause();
+            record.Activity.OnPause();
         }
 
         void Resume(ActivityRecord record)
@@ -373,15 +363,15 @@ namespace Android.Device
             if (record.State != ActivityState.Paused)
             {
                 record.State = ActivityState.Started;
-                record.Activity.PerformStart();
+                record.Activity.OnStart();
             }
             foreach (var result in record.PendingResults.ToList())
             {
                 record.PendingResults.Remove(result);
-                record.Activity.PerformActivityResult(result.requestCode, result.resultCode, result.data);
+                record.Activity.OnActivityResult(result.requestCode, result.resultCode, result.data);
             }
             record.State = ActivityState.Resumed;
-            record.Activity.PerformResume();
+            record.Activity.OnResume();
         }
 
         void Destroy(ActivityRecord record)
@@ -390,7 +380,7 @@ namespace Android.Device
             if (record.State == ActivityState.Paused || record.State == ActivityState.Started)
             {
                 record.State = ActivityState.Stopped;
-                record.Activity.PerformStop();
+                record.Activity.OnStop();
             }
             if (record.State == ActivityState.Destroyed)
                 return;
@@ -400,7 +390,8 @@ namespace Android.Device
                 Popup = null;
             if (Hud?.owner == record.Activity)
                 Hud = null;
-            record.Activity.PerformDestroy();
+            record.Activity.OnDestroy();
+            record.DestroyFragments();
         }
 
         /// <summary>

@@ -24,10 +24,6 @@ namespace Android.Support.V7.Widget
         bool layoutPosted;
         internal int firstVisible;
 
-        public RecyclerView(Context context) : base(context)
-        {
-        }
-
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
@@ -87,7 +83,7 @@ namespace Android.Support.V7.Widget
                 return;
             for (int i = 0; i < adapter.ItemCount; i++)
             {
-                var holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(i));
+                var holder = adapter.OnCreateViewHolder(this, 0);
                 holder.LayoutPosition = i;
                 adapter.OnBindViewHolder(holder, i);
                 rows.Add(holder);
@@ -111,11 +107,6 @@ namespace Android.Support.V7.Widget
             return adapter == null ? null : rows.Count + " rows";
         }
 
-        internal override IEnumerable<View> ScreenChildren
-        {
-            get { return rows.Select(r => r.ItemView); }
-        }
-
         public abstract class Adapter : Java.Lang.Object
         {
             public abstract int ItemCount { get; }
@@ -123,11 +114,6 @@ namespace Android.Support.V7.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-
-            public virtual int GetItemViewType(int position)
-            {
-                return 0;
-            }
         }
 
         public abstract class ViewHolder : Java.Lang.Object
@@ -180,10 +166,6 @@ namespace Android.Support.V7.Widget
 
     public class CardView : Android.Widget.FrameLayout
     {
-        public CardView(Context context) : base(context)
-        {
-        }
-
         public CardView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
