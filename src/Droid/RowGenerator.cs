@@ -19,11 +19,18 @@ namespace CyreNia.Droid
         }
 
         /// <summary>
+        /// Whether the member holds a driving licence and its category, then the licences' rows.
         /// The caller binds licences only for a member with a licence category.
         /// </summary>
         public List<LinearLayout> getLicenses(List<Dictionary<string, string>> results, string haveLicense, string drivingLicenseCategoryId)
         {
-            return GetRows(results);
+            var rows = new List<LinearLayout>
+            {
+                new linearRow(activity, "رخصة القيادة", haveLicense).getLLROW(),
+                new linearRow(activity, "فئة رخصة القيادة", drivingLicenseCategoryId).getLLROW()
+            };
+            rows.AddRange(GetRows(results));
+            return rows;
         }
 
         public List<LinearLayout> getEducation(List<Dictionary<string, string>> results)

@@ -418,7 +418,7 @@ namespace CyreNia.Models
 
     public class IndividualWatchListEntryDto
     {
-        public JobDetailsDto jobDetailsDto { get; set; }
+        public JobDetailsDto jobDetailsDto { get; set; } = new JobDetailsDto();
     }
 
     public class AddToWatchListRoot

@@ -35,7 +35,8 @@ namespace CyreNia.Tests
                 app.Open("ahmad", "mainMenuProfile");
                 var screen = app.Run("tap profile_licenses_arrow", "start SettingsActivity", "back");
                 Assert.StartsWith("== ProfileActivity", screen);
-                Assert.Contains("profile_licenses_details [LinearLayout]\n    [TextView]: نوع الرخصة\n    [TextView]: رخصة قيادة خاصة", screen);
+                Assert.Contains("profile_licenses_details [LinearLayout]\n    [TextView]: رخصة القيادة\n    [TextView]: نعم\n    [TextView]: فئة رخصة القيادة\n"
+                    + "    [TextView]: خاصة\n    [TextView]: نوع الرخصة\n    [TextView]: رخصة قيادة خاصة", screen);
                 Assert.Single(Regex.Matches(screen, "رخصة قيادة خاصة"));
             }
         }

@@ -736,7 +736,6 @@ namespace CyreNia.Droid.Views.JobDetails
                         var AddToWatchListParameter = new AddToWatchList();
                         var individualWatchListEntryDto = new IndividualWatchListEntryDto();
                         AddToWatchListParameter.individualWatchListEntryDto = individualWatchListEntryDto;
-                        individualWatchListEntryDto.jobDetailsDto = new JobDetailsDto();
                         AddToWatchListParameter.individualWatchListEntryDto.jobDetailsDto.jobId = jobDetails1.JobPostId;
                         await JobDetailsPresenter.AddJobToWatchList(AddToWatchListParameter);
                     }

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
-using CyreNia.Models;
 using CyreNia.Common;
 using CyreNia.Droid.Helpers;
 using CyreNia.Droid.Views.Common;
