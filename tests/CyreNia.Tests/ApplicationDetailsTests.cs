@@ -21,12 +21,14 @@ namespace CyreNia.Tests
                 var screen = app.Run("tab 1", "item recyclerView 0", "tap application_post_collapseButton");
                 Assert.StartsWith("== ApplicationPostActivity", screen);
                 Assert.Contains("jobTitleTextView [TextView]: مطور تطبيقات جوال", screen);
+                // Posted on the seed's 2026-12-10.
+                Assert.Contains("postedDateTextView [TextView]: منذ " + (DateTime.Today - new DateTime(2026, 12, 10)).Days + " يوم", screen);
                 Assert.Contains("jobdetails_cardview_about_applicationStatusTextView [TextView]: مدعو للمقابلة", screen);
                 Assert.Contains("jobdetails_cardview_about_JobIdTextView [TextView]: 9001", screen);
                 Assert.Contains("jobdetails_cardview_about_SalaryTextView [TextView]: 5000 - 5999 ريال", screen);
                 Assert.Contains("jobdetails_cardview_about_SectorTextView [TextView]: المعلومات والاتصالات", screen);
                 Assert.Contains("jobdetails_cardview_about_ExperienceTextView [TextView]: من سنة إلى 3 سنوات", screen);
-                Assert.Contains("jobdetails_cardview_about_AppliedDateTextView [TextView]: 07/08/1448", screen);
+                Assert.Contains("jobdetails_cardview_about_AppliedDateTextView [TextView]: 01/07/1448", screen);
                 Assert.Contains("jobdetails_cardview_about_DesiredStartTextView [TextView]: 23/08/1448", screen);
                 Assert.Contains("[TextView]: تمت دعوتك لمقابلة في مقر الشركة، يرجى إحضار الهوية.", screen);
                 Assert.Contains("application_coverletter_file_ContentTextView [TextView]: cover_letter.pdf", screen);

@@ -15,8 +15,11 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("type mainSearchView مطور", "ime mainSearchView search", "item search_job_recyclerView 0");
+                var row = AppSession.Line(app.Run("type mainSearchView مطور", "ime mainSearchView search"), "cardview_match_DateTextView");
+                var screen = app.Run("item search_job_recyclerView 0");
                 Assert.StartsWith("== JobDetailsActivity", screen);
+                // Posted as long ago as its row says.
+                Assert.EndsWith(row.Substring(row.IndexOf(':')), AppSession.Line(screen, "jobdetails_job_posted_date"));
                 Assert.Contains("jobdetails_job_title_text [TextView]: مطور تطبيقات جوال", screen);
                 Assert.Contains("jobdetails_job_company_text [TextView]: شركة الحلول الرقمية", screen);
                 Assert.Contains("jobdetails_about_Sector_value [TextView]: المعلومات والاتصالات", screen);

@@ -41,18 +41,43 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// Each member's profile binds all of its rows (issue 21).
+        /// </summary>
         [Fact]
-        public void AWomansLicenceCardIsHidden()
+        public void AWomansProfileShowsHerDataAndHidesTheLicenceCard()
         {
             using (var app = new AppSession())
             {
-                // Her questionnaire first, then home.
-                app.SignIn("sara");
-                var screen = app.Run("tap terms_signInButton", "tap questionary_agreementButton", "tap 11", "tap questionary_continueButton",
-                    "tap hamburger", "menu mainMenuProfile", "tap profile_group_collapsebutton");
-                Assert.Contains("[TextView]: التمريض", screen);
+                // Her terms first, then home.
+                app.SignIn("noura");
+                var screen = app.Run("tap terms_agreementButton", "tap terms_signInButton", "tap hamburger", "menu mainMenuProfile", "tap profile_group_collapsebutton");
+                Assert.Contains("profile_date_of_birth [TextView]: 25/01/1999", screen);
+                Assert.Contains("profile_mobile [TextView]: +966505678901", screen);
+                Assert.Contains("profile_email [TextView]: noura@mail.example", screen);
+                Assert.Contains("profile_address [TextView]: 1507، شارع الثمامة، حي الصحافة، الرياض، 13315", screen);
+                Assert.Contains("profile_shift_type [TextView]: نهاري", screen);
+                Assert.Contains("profile_about_Me [TextView]: مصممة جرافيك بخبرة سنتين.", screen);
                 Assert.DoesNotContain("profile_cardview_licenses", screen);
                 Assert.DoesNotContain("رخصة", screen);
+            }
+        }
+
+        [Fact]
+        public void AManWithoutALicenceCategoryHasNoLicenceRows()
+        {
+            using (var app = new AppSession())
+            {
+                // His mobile number confirmed first, then home.
+                app.SignIn("fahad");
+                app.EnterMobile("598765432");
+                app.EnterCode();
+                var screen = app.Run("tap hamburger", "menu mainMenuProfile", "tap profile_group_collapsebutton");
+                Assert.Contains("profile_date_of_birth [TextView]: 05/02/2000", screen);
+                Assert.Contains("profile_mobile [TextView]: +966598765432", screen);
+                Assert.Contains("profile_email [TextView]: fahad@mail.example", screen);
+                Assert.Contains("profile_teleworking [TextView]: نعم", screen);
+                Assert.Contains("profile_licenses_details [LinearLayout]\nprofile_training_header", screen.Replace("  ", ""));
             }
         }
 
