@@ -21,7 +21,8 @@
 //   POST   api/password/otp/verify        {Otp} -> no body; 200 when right, 400 when wrong
 //   GET    api/announcements              -> AnnouncementsRoot
 //   GET    api/obligations                -> ObligationsListRoot
-//   GET    api/obligations/container      -> ObligationContainer
+//   GET    api/obligations/container      -> ObligationContainer; 204 with no body when
+//                                          nothing is pending
 //   POST   api/surveys/responses          SurveyResponse -> no body; stores the answers, or the
 //                                          acceptance of the terms when it has none
 //   GET    api/programs                   -> ProgramsRoot

@@ -76,6 +76,15 @@ namespace CyreNia.Tests
         }
 
         /// <summary>
+        /// From the home screen: logs out through the drawer and signs in again.
+        /// </summary>
+        public string SignInAgain(string user)
+        {
+            Run("tap hamburger", "menu mainMenuLogout", "dialog positive");
+            return Run("type signin_userName " + user, "type signin_Password " + Password, "tap signin_signInButton");
+        }
+
+        /// <summary>
         /// Signs in and opens the home screen's drawer item.
         /// </summary>
         public string Open(string user, string menuId)

@@ -120,6 +120,8 @@ namespace CyreNia.Tests
                 Assert.Equal(2, app.Server.SentCodes.Count);
                 Assert.StartsWith("== TermsActivity", app.EnterCode());
                 Assert.NotNull(TmpObject.ObligationContainer);
+                // His obligation comes with its survey.
+                Assert.Contains("[TextView]: هل أنت راضٍ عن الوظائف المقترحة لك؟", app.Run("tap terms_signInButton"));
             }
         }
 
@@ -140,36 +142,51 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// noura has only the website terms pending; once accepted, nothing is (issue 20).
+        /// </summary>
         [Fact]
-        public void ContinueWaitsForTheAgreement()
-        {
-            using (var app = new AppSession())
-            {
-                app.SignIn("majed");
-                app.EnterMobile("598765431");
-                app.EnterCode();
-                var screen = app.Run("tap terms_signInButton");
-                Assert.StartsWith("== TermsActivity", screen);
-                screen = app.Run("tap terms_agreementButton");
-                Assert.EndsWith("{bg=roundgreen_background}", Line(screen, "terms_signInButton"));
-                Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_agreementButton"));
-                screen = app.Run("tap terms_agreementButton", "tap terms_signInButton");
-                Assert.StartsWith("== TermsActivity", screen);
-                Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_signInButton"));
-                Assert.StartsWith("== QuestionaryActivity", app.Run("tap terms_agreementButton", "tap terms_signInButton"));
-            }
-        }
-
-        [Fact]
-        public void WithNothingButTheTermsPendingTheAcceptanceIsSentAndHomeOpens()
+        public void ContinueWaitsForTheAgreementThenSendsItAndHomeOpensNowAndAtTheNextSignIn()
         {
             using (var app = new AppSession())
             {
                 var screen = app.SignIn("noura");
                 Assert.StartsWith("== TermsActivity", screen);
                 Assert.DoesNotContain("program_terms_subTitle", screen);
+                Assert.StartsWith("== TermsActivity", app.Run("tap terms_signInButton"));
+                screen = app.Run("tap terms_agreementButton");
+                Assert.EndsWith("{bg=roundgreen_background}", Line(screen, "terms_signInButton"));
+                Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_agreementButton"));
+                screen = app.Run("tap terms_agreementButton", "tap terms_signInButton");
+                Assert.StartsWith("== TermsActivity", screen);
+                Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_signInButton"));
                 Assert.StartsWith("== MainActivity", app.Run("tap terms_agreementButton", "tap terms_signInButton"));
                 Assert.Equal(new[] { "TNC-3" }, app.Server.Account("noura").AcceptedTerms);
+                Assert.StartsWith("== MainActivity", app.SignInAgain("noura"));
+            }
+        }
+
+        /// <summary>
+        /// majed's obligation leads through its survey, after which nothing is pending (issue 20).
+        /// </summary>
+        [Fact]
+        public void AnObligationIsAcceptedWithItsSurveysAnswersAndNotAskedAgain()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("majed");
+                app.EnterMobile("598765431");
+                var screen = app.EnterCode();
+                Assert.StartsWith("== TermsActivity", screen);
+                Assert.DoesNotContain("terms_agreementButton", screen);
+                screen = app.Run("tap terms_signInButton");
+                Assert.StartsWith("== QuestionaryActivity", screen);
+                Assert.Contains("questionary_Obligations [TextView]: تحديث بيانات البحث عن عمل كل ثلاثة أشهر", screen);
+                Assert.StartsWith("== MainActivity", app.Run("tap questionary_agreementButton", "tap 11", "tap questionary_continueButton"));
+                var majed = app.Server.Account("majed");
+                Assert.Empty(majed.Obligations);
+                Assert.Empty(majed.Surveys);
+                Assert.StartsWith("== MainActivity", app.SignInAgain("majed"));
             }
         }
 

@@ -73,8 +73,11 @@ namespace CyreNia.Tests
                 screen = app.Run("tap 12", "tap questionary_continueButton");
                 Assert.StartsWith("== MainActivity", screen);
                 Assert.Equal("31=312", Stored(app, "khalid", "3"));
-                // The empty survey was skipped without an answer.
+                // The empty survey was skipped without an answer and keeps him pending no more:
+                // after his code, home.
                 Assert.Equal(new[] { "2" }, app.Server.Account("khalid").Surveys);
+                Assert.StartsWith("== OtpActivity", app.SignInAgain("khalid"));
+                Assert.StartsWith("== MainActivity", app.EnterCode());
             }
         }
 
