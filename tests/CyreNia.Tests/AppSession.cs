@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using Android.Device;
 using CyreNia.Models;
 using CyreNia.Server;
@@ -104,6 +105,19 @@ namespace CyreNia.Tests
         public string EnterCode()
         {
             return Run("type otpEditText " + Server.SentCodes.Last().Code, "tap otp_submitButton");
+        }
+
+        /// <summary>
+        /// The screen once it meets the condition, read again until a generous deadline (CI
+        /// machines are shared and busy); the last one read when the deadline passes.
+        /// </summary>
+        public string WaitFor(Func<string, bool> condition)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(60);
+            string screen;
+            while (!condition(screen = Device.Screen()) && DateTime.UtcNow < deadline)
+                Thread.Sleep(50);
+            return screen;
         }
 
         public string Extra(string name)

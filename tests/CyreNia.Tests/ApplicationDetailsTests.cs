@@ -86,7 +86,7 @@ namespace CyreNia.Tests
         /// <summary>
         /// A scheduled interview whose date has passed allows feedback; the server keeps the
         /// request, so the application then shows it and allows no other. One still to come does
-        /// not (the seed's interview is on 2027-01-20).
+        /// not (the seed's interview on 2070-01-20).
         /// </summary>
         [Fact]
         public void FeedbackIsAskedOnceAfterTheInterviewAndTheServerKeepsIt()
@@ -95,8 +95,7 @@ namespace CyreNia.Tests
             {
                 app.SignIn("ahmad");
                 var screen = app.Run("tab 1", "item recyclerView 3");
-                var upcoming = DateTime.Today <= new DateTime(2027, 1, 20);
-                Assert.Equal(upcoming, screen.Contains("application_post_feedbackButton [Button]: طلب ملاحظات {disabled, bg=roundedbutton_bkg_gray}"));
+                Assert.Contains("application_post_feedbackButton [Button]: طلب ملاحظات {disabled, bg=roundedbutton_bkg_gray}", screen);
 
                 screen = app.Run("back", "item recyclerView 1", "tap application_post_feedbackButton");
                 Assert.StartsWith("== MainActivity", screen);

@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
+using System.Text.RegularExpressions;
+using System.Timers;
 using CyreNia.Common;
 using CyreNia.Droid.Views.Otp;
 using CyreNia.Models;
@@ -66,17 +67,30 @@ namespace CyreNia.Tests
                 Assert.Contains("otp_resendErrorTextView [TextView]: يرجى الانتظار حتى انتهاء الوقت قبل طلب رمز جديد.", screen);
                 Assert.Single(app.Server.SentCodes);
 
-                // Two seconds left, so the screen's own ticks end the countdown.
-                typeof(OtpActivity).GetField("timeSpanStartTime", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .SetValue(app.Device.CurrentActivity, TimeSpan.FromSeconds(2));
-                Thread.Sleep(2500);
-                Assert.Contains("otp_time_CountDown [TextView]: 00:00", app.Device.Screen());
+                // Two seconds left, so the screen's own ticks end the countdown. The time is
+                // shortened on the timer's own thread right after one of its ticks, so the write
+                // can't race a tick.
+                var otp = app.Device.CurrentActivity;
+                var timer = (Timer)Field("timer").GetValue(otp);
+                ElapsedEventHandler shorten = null;
+                shorten = (sender, e) =>
+                {
+                    timer.Elapsed -= shorten;
+                    Field("timeSpanStartTime").SetValue(otp, TimeSpan.FromSeconds(2));
+                };
+                timer.Elapsed += shorten;
+                Assert.Contains("otp_time_CountDown [TextView]: 00:00", app.WaitFor(s => s.Contains("otp_time_CountDown [TextView]: 00:00")));
                 screen = app.Run("tap resendButton");
                 Assert.DoesNotContain("otp_resendErrorTextView", screen);
                 Assert.Equal(2, app.Server.SentCodes.Count);
-                Thread.Sleep(1500);
-                Assert.Matches(@"otp_time_CountDown \[TextView\]: 02:5[0-9]", app.Device.Screen());
+                var running = new Regex(@"otp_time_CountDown \[TextView\]: 02:5[0-9]");
+                Assert.Matches(running, app.WaitFor(running.IsMatch));
             }
+        }
+
+        static FieldInfo Field(string name)
+        {
+            return typeof(OtpActivity).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
         }
 
         [Fact]

@@ -1,9 +1,10 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Loader;
-using System.Threading;
 using Android.Device;
 using CyreNia.Common;
+using CyreNia.Droid.Views.Intro;
 using Xunit;
 
 namespace CyreNia.Tests
@@ -45,12 +46,11 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                Thread.Sleep(5600);
-                Assert.Contains("viewPager [ViewPager]: page 0 of 2", app.Device.Screen());
-                Thread.Sleep(5200);
-                var screen = app.Device.Screen();
+                var screen = app.WaitFor(s => s.Contains("viewPager [ViewPager]: page 0 of 2"));
                 Assert.Contains("viewPager [ViewPager]: page 0 of 2", screen);
                 Assert.Contains("fragment0circle [View]", screen);
+                // The move stopped the timer: no other follows.
+                Assert.Null(typeof(IntroActivity).GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.Device.CurrentActivity));
             }
         }
 

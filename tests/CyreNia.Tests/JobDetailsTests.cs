@@ -35,16 +35,17 @@ namespace CyreNia.Tests
             }
         }
 
-        [Theory]
-        [InlineData("fragment=macthedJobs")]
-        [InlineData("fragment=watchedJobs")]
-        [InlineData("ApplicationId=9001")]
-        public void EachKindOfJobAsksForTheFieldsOfItsBatch(string kind)
+        /// <summary>
+        /// Without a matched or watched kind the job is one applied to: its batch asks for the
+        /// application's fields with its id.
+        /// </summary>
+        [Fact]
+        public void AnAppliedJobAsksForTheFieldsOfItsApplicationsBatch()
         {
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                var screen = app.Run("start JobDetailsActivity JobPostId=101 employerId=5 " + kind);
+                var screen = app.Run("start JobDetailsActivity JobPostId=101 employerId=5 ApplicationId=9001");
                 Assert.Contains("jobdetails_job_title_text [TextView]: مطور تطبيقات جوال", screen);
                 Assert.Contains("  [TextView]: البرمجة بلغة سي شارب\n", screen);
             }

@@ -56,7 +56,9 @@ namespace CyreNia.Tests
                 var screen = app.Run("type signin_userName \"   \"", "type signin_Password x", "tap signin_signInButton");
                 Assert.EndsWith("{error: هذا الحقل مطلوب.}", AppSession.Line(screen, "signin_userName"));
                 Assert.DoesNotContain("error", AppSession.Line(screen, "signin_Password"));
-                screen = app.Run("type signin_userName ahmad", "type signin_Password \" \"", "tap signin_signInButton");
+                // Typing clears the field's error.
+                Assert.EndsWith("[EditText]: ahmad", AppSession.Line(app.Run("type signin_userName ahmad"), "signin_userName"));
+                screen = app.Run("type signin_Password \" \"", "tap signin_signInButton");
                 Assert.StartsWith("== SignInActivity", screen);
                 Assert.EndsWith("{error: هذا الحقل مطلوب.}", AppSession.Line(screen, "signin_Password"));
                 Assert.Null(DebugDataSingleton.Instance.BasicAuth);

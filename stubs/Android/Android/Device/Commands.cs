@@ -141,7 +141,7 @@ namespace Android.Device
                         return () =>
                         {
                             view.RequestFocus();
-                            view.Text = text;
+                            view.Type(text);
                         };
                     }
                 case "ime":

@@ -30,6 +30,7 @@ namespace Android.Widget
     public class TextView : View
     {
         string text = "";
+        bool errorSet;
         IInputFilter[] filters = new IInputFilter[0];
 
         public TextView(Context context) : base(context)
@@ -122,6 +123,19 @@ namespace Android.Widget
         public void SetError(Java.Lang.ICharSequence error, Drawable icon)
         {
             Error = error?.ToString();
+            errorSet = true;
+        }
+
+        /// <summary>
+        /// Text typed on the keyboard: as on Android, the change clears an error that no
+        /// text-changed handler set again.
+        /// </summary>
+        internal void Type(string typed)
+        {
+            errorSet = false;
+            Text = typed;
+            if (!errorSet)
+                Error = null;
         }
 
         public IInputFilter[] GetFilters()
