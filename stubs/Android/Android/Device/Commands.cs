@@ -1,4 +1,4 @@
-// Part of the device: the commands of DESIGN.md, "The device". Parse runs on the UI thread,
+// Part of the device: the commands of the README, "Run". Parse runs on the UI thread,
 // checks the command and finds its view, and returns the action that touches the app.
 using System;
 using System.Collections.Generic;

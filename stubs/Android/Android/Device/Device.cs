@@ -1,7 +1,7 @@
 // The device (no Android counterpart; the part of Android that starts an app and its
 // activities and delivers touches). Device.Boot creates the [Application] class and opens the
 // MainLauncher activity; Run takes one command line, runs it on the UI thread, waits until the
-// app is idle and returns the screen. See CONTRACTS.md, "The device".
+// app is idle and returns the screen. Its commands: the README, "Run".
 using System;
 using System.Collections.Generic;
 using System.Linq;
