@@ -153,8 +153,7 @@ namespace CyreNia
         /// </summary>
         public enum Gender
         {
-            Female = 1,
-            Male = 2
+            Female = 1
         }
     }
 }

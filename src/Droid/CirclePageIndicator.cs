@@ -6,8 +6,8 @@ using Android.Views;
 namespace CyreNia.Droid
 {
     /// <summary>
-    /// One circle a page of its ViewPager, the current page's filled. With snap on, the filled
-    /// circle moves when a page is selected rather than while the pager scrolls.
+    /// Follows its ViewPager's current page, the page whose circle is filled; with snap on, it
+    /// moves when a page is selected rather than while the pager scrolls.
     /// </summary>
     public class CirclePageIndicator : View, PageIndicator
     {

@@ -51,7 +51,10 @@ namespace CyreNia.Models
         /// </summary>
         public string matchScore { get; set; }
 
-        public string MatchScore { get; set; }
+        public string MatchScore
+        {
+            get { return matchScore; }
+        }
 
         public CompanyInfo CompanyDetails { get; set; }
 

@@ -151,14 +151,14 @@ namespace CyreNia.Web
             return (await SendAsync(HttpMethod.Post, "api/password/otp/verify", Json(new { Otp = otp }))).Status.ToString();
         }
 
-        public Task<ServiceResponse<AnnouncementsRoot>> GetAnnouncements()
+        public Task<ServiceResult<AnnouncementsRoot>> GetAnnouncements()
         {
-            return ResponseAsync<AnnouncementsRoot>("api/announcements");
+            return ResultAsync<AnnouncementsRoot>(HttpMethod.Get, "api/announcements");
         }
 
-        public Task<ServiceResponse<ObligationsListRoot>> GetObligations()
+        public Task<ServiceResult<ObligationsListRoot>> GetObligations()
         {
-            return ResponseAsync<ObligationsListRoot>("api/obligations");
+            return ResultAsync<ObligationsListRoot>(HttpMethod.Get, "api/obligations");
         }
 
         public Task<ServiceResult<ObligationContainer>> GetObligationContainer()
@@ -182,9 +182,9 @@ namespace CyreNia.Web
             return (await BatchAsync<SurveyContainer>(BatchRequest.GenerateSurveyBatchHeader(surveyID))).Result;
         }
 
-        public Task<ServiceResponse<ProgramsRoot>> GetPrograms()
+        public Task<ServiceResult<ProgramsRoot>> GetPrograms()
         {
-            return ResponseAsync<ProgramsRoot>("api/programs");
+            return ResultAsync<ProgramsRoot>(HttpMethod.Get, "api/programs");
         }
 
         public Task<ServiceResult<ProgramStatusRoot>> GetAllPrograms()
@@ -202,7 +202,7 @@ namespace CyreNia.Web
             return ResultAsync<bool>(HttpMethod.Post, "api/programs/applications", applyProgram);
         }
 
-        public Task<ServiceResponse<AppliedJobListRoot>> GetSearchdJobsList(string keyword, JobTypeEnum jobType, WorkTimeEnum workTime, ShiftTypeEnum shiftType,
+        public Task<ServiceResult<AppliedJobListRoot>> GetSearchdJobsList(string keyword, JobTypeEnum jobType, WorkTimeEnum workTime, ShiftTypeEnum shiftType,
             TravellingRequiredEnum travellingRequired, TeleWorkingEnum teleWorking, int salaryTo, int salaryFrom, RequiredEducationEnum requiredEducation,
             GenderEnum gender, string location)
         {
@@ -213,7 +213,7 @@ namespace CyreNia.Web
                 { "salaryFrom", salaryFrom }, { "requiredEducation", requiredEducation }, { "gender", gender }, { "location", location }
             };
             var path = "api/jobs/search?" + string.Join("&", query.Select(p => p.Key + "=" + Uri.EscapeDataString(Convert.ToString(p.Value) ?? string.Empty)));
-            return ResponseAsync<AppliedJobListRoot>(path);
+            return ResultAsync<AppliedJobListRoot>(HttpMethod.Get, path);
         }
 
         public Task<ServiceResult<AppliedJobListRoot>> GetJobMatchingSearch(string query)
@@ -304,25 +304,19 @@ namespace CyreNia.Web
 
         public Task<ServiceResult<ProfileBatchDetail>> GetProfileBatch()
         {
-            return BatchAsync<ProfileBatchDetail>(BatchRequest.GenerateProfileBatchHeader(new[] { "ProfileBatchDetailList" }));
+            return BatchAsync<ProfileBatchDetail>(BatchRequest.Generate(new[] { "ProfileBatchDetailList" }));
         }
 
         public Task<ServiceResult<ProfileBatchDetailContainer>> GetProfileDetailsBatch()
         {
             var parts = Enumerable.Range(2, 6).Select(part => "ProfileBatchDetail_" + part);
-            return BatchAsync<ProfileBatchDetailContainer>(BatchRequest.GenerateProfileBatchHeader(parts));
+            return BatchAsync<ProfileBatchDetailContainer>(BatchRequest.Generate(parts));
         }
 
         async Task<ServiceResult<T>> ResultAsync<T>(HttpMethod method, string path, object body = null, string credentials = null)
         {
             var reply = await SendAsync(method, path, body == null ? null : Json(body), credentials);
             return new ServiceResult<T> { Result = Read<T>(reply), StatusCode = reply.Status.ToString() };
-        }
-
-        async Task<ServiceResponse<T>> ResponseAsync<T>(string path)
-        {
-            var result = await ResultAsync<T>(HttpMethod.Get, path);
-            return new ServiceResponse<T> { Data = result.Result, StatusCode = result.StatusCode };
         }
 
         /// <summary>

@@ -46,15 +46,10 @@ namespace CyreNia.Web
         }
 
         /// <summary>
-        /// Parts of the signed-in member's profile: ProfileBatchDetailList (the personal details)
-        /// or ProfileBatchDetail_2 to ProfileBatchDetail_7.
+        /// A batch of the requests, one "EntitySet(keys)" each; for the member's profile the parts
+        /// are ProfileBatchDetailList (the personal details) or ProfileBatchDetail_2 to _7.
         /// </summary>
-        public static string GenerateProfileBatchHeader(IEnumerable<string> parts)
-        {
-            return Generate(parts);
-        }
-
-        static string Generate(IEnumerable<string> requests)
+        internal static string Generate(IEnumerable<string> requests)
         {
             var boundary = "batch_" + Guid.NewGuid().ToString("N");
             var body = new StringBuilder();

@@ -1756,8 +1756,8 @@ namespace CyreNia.Droid.Views.Questionary
             catch (Exception ex) { throw ex; }
         }
         /// <summary>
-        /// The Tag holds the question's id and its first option's id until a pick replaces that with
-        /// the picked option's id, found by its position.
+        /// The Tag holds the question's id and its first option's id; a pick takes the picked
+        /// option's id from its position.
         /// </summary>
         private Spinner VerticalDropDown(int id, List<SurveyAnswerResult> surveyAnswer, int rankCount)
         {
