@@ -23,8 +23,8 @@
 //   GET    api/obligations                -> ObligationsListRoot
 //   GET    api/obligations/container      -> ObligationContainer; 204 with no body when
 //                                          nothing is pending
-//   POST   api/surveys/responses          SurveyResponse -> no body; stores the answers, or the
-//                                          acceptance of the terms when it has none
+//   POST   api/surveys/responses          SurveyResponse -> no body; stores the answers, if any,
+//                                          and the acceptance of the terms
 //   GET    api/programs                   -> ProgramsRoot
 //   GET    api/programs/status            -> ProgramStatusRoot (the member's statuses)
 //   GET    api/programs/{id}/canapply?code=... -> true or false
