@@ -32,7 +32,7 @@ namespace CyreNia.Device
                     continue;
                 if (Console.IsInputRedirected)
                     Console.WriteLine("> " + line);
-                if (line == "quit")
+                if (line.Equals("quit", StringComparison.OrdinalIgnoreCase))
                     break;
                 try
                 {

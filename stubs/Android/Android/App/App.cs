@@ -207,11 +207,6 @@ namespace Android.App
             DeviceEngine.Running.StartActivity(intent, this, requestCode);
         }
 
-        public void SetResult(Result resultCode)
-        {
-            SetResult(resultCode, null);
-        }
-
         public void SetResult(Result resultCode, Intent data)
         {
             Record.ResultCode = resultCode;

@@ -73,7 +73,7 @@ namespace Android.App
             if (!string.IsNullOrEmpty(Message))
                 yield return "   " + Message.Replace("\n", " / ");
             var buttons = new List<string>();
-            foreach (var name in new[] { "positive", "negative", "neutral" })
+            foreach (var name in new[] { "positive", "negative" })
             {
                 if (Buttons.TryGetValue(name, out var button))
                     buttons.Add("[" + name + "] " + button.text);
@@ -147,28 +147,13 @@ namespace Android.App
         }
     }
 
+    /// <summary>
+    /// Made by the filter's DatePickerFragment, which nothing in the app shows.
+    /// </summary>
     public class DatePickerDialog : AlertDialog
     {
-        readonly IOnDateSetListener listener;
-        DateTime date;
-
         public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int monthOfYear, int dayOfMonth) : base(context)
         {
-            this.listener = listener;
-            date = new DateTime(year, monthOfYear + 1, dayOfMonth);
-        }
-
-        internal override IEnumerable<string> ScreenLines()
-        {
-            yield return "-- date dialog: " + date.ToString("yyyy-MM-dd");
-        }
-
-        internal override bool SetDate(int year, int month, int day)
-        {
-            date = new DateTime(year, month, day);
-            listener?.OnDateSet(new DatePicker(Context), year, month - 1, day);
-            Dismiss();
-            return true;
         }
 
         public interface IOnDateSetListener : Android.Runtime.IJavaObject

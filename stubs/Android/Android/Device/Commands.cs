@@ -19,7 +19,7 @@ namespace Android.Device
     internal static class Commands
     {
         public const string Help = "commands: tap ID|\"text\", longtap ID|\"text\"|LIST N, type ID text, ime ID [done|go|search|next], check ID, select ID N, "
-            + "item LIST N [ID], scroll LIST, tab N, page N [ID], menu ID, dialog positive|negative|neutral, date Y M D, slide ID left|right N, "
+            + "item LIST N [ID], scroll LIST, tab N, page N [ID], menu ID, dialog positive|negative, date Y M D, slide ID left|right N, "
             + "place NAME LAT LON, location LAT LON [NAME], offline, online, start ActivityName [key=value...], back, show, quit";
 
         public static Action Parse(Device device, string line)
@@ -33,7 +33,6 @@ namespace Android.Device
             switch (name)
             {
                 case "show":
-                case "quit":
                     return () => { };
                 case "back":
                     return device.Back;
@@ -126,12 +125,7 @@ namespace Android.Device
                     {
                         var view = FindView<View>(device, Arg(1));
                         if (view is RecyclerView rows && words.Count > 2)
-                        {
-                            var position = Integer(Arg(2));
-                            if (position < 0 || position >= rows.Rows.Count)
-                                throw new CommandException(Arg(1) + " has no row " + position + " (it shows " + rows.Rows.Count + ")");
-                            view = rows.Rows[position].ItemView;
-                        }
+                            view = Row(rows, Arg(1), Integer(Arg(2)));
                         return view.PerformLongClick;
                     }
                 case "type":
@@ -169,11 +163,7 @@ namespace Android.Device
                     }
                 case "item":
                     {
-                        var list = FindView<RecyclerView>(device, Arg(1));
-                        var position = Integer(Arg(2));
-                        if (position < 0 || position >= list.Rows.Count)
-                            throw new CommandException(Arg(1) + " has no row " + position + " (it shows " + list.Rows.Count + ")");
-                        var row = list.Rows[position].ItemView;
+                        var row = Row(FindView<RecyclerView>(device, Arg(1)), Arg(1), Integer(Arg(2)));
                         var target = words.Count > 3 ? FindIn(device, row, Arg(3)) : row;
                         return target.Tap;
                     }
@@ -234,6 +224,13 @@ namespace Android.Device
         /// The first visible view with this id name, or (for "text") with this text; where views
         /// share an id, the first of the wanted kind (a T, or an EditText to type in).
         /// </summary>
+        static View Row(RecyclerView list, string name, int position)
+        {
+            if (position < 0 || position >= list.Rows.Count)
+                throw new CommandException(name + " has no row " + position + " (it shows " + list.Rows.Count + ")");
+            return list.Rows[position].ItemView;
+        }
+
         static T FindView<T>(Device device, string target, Type wanted = null) where T : View
         {
             var found = FindIn(device, device.CurrentActivity.Window.DecorView, target, wanted ?? typeof(T));

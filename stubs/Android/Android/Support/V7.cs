@@ -84,7 +84,7 @@ namespace Android.Support.V7.Widget
             for (int i = 0; i < adapter.ItemCount; i++)
             {
                 var holder = adapter.OnCreateViewHolder(this, 0);
-                holder.LayoutPosition = i;
+                holder.Position = i;
                 adapter.OnBindViewHolder(holder, i);
                 rows.Add(holder);
                 AddView(holder.ItemView);
@@ -125,13 +125,7 @@ namespace Android.Support.V7.Widget
 
             public View ItemView { get; }
 
-            public int LayoutPosition { get; internal set; } = -1;
-
-            [Obsolete("deprecated")]
-            public int Position
-            {
-                get { return LayoutPosition; }
-            }
+            public int Position { get; internal set; } = -1;
         }
 
         public abstract class LayoutManager : Java.Lang.Object

@@ -147,8 +147,8 @@ namespace Android.Views
 
         public void ClearFocus()
         {
-            if (Root is Window.DecorFrame decor && decor.Focused != null && decor.Focused.IsInside(this))
-                decor.Focused = null;
+            if (HasFocus)
+                ((Window.DecorFrame)Root).Focused = null;
         }
 
         public View FindViewById(int id)
