@@ -38,7 +38,7 @@ namespace CyreNia.Tests
         /// A fresh server on a free port for the app's client, and the app's process-wide state
         /// as a new process has it.
         /// </summary>
-        public static ServerHost Serve()
+        static ServerHost Serve()
         {
             var server = ServerHost.Start("http://127.0.0.1:0");
             Environment.SetEnvironmentVariable("CYRENIA_SERVICE_URL", server.BaseAddress);
@@ -73,7 +73,7 @@ namespace CyreNia.Tests
         public string SignIn(string user, string password = Password)
         {
             OpenSignIn();
-            return Run("type signin_userName " + user, "type signin_Password " + password, "tap signin_signInButton");
+            return EnterCredentials(user, password);
         }
 
         /// <summary>
@@ -82,7 +82,12 @@ namespace CyreNia.Tests
         public string SignInAgain(string user)
         {
             Run("tap hamburger", "menu mainMenuLogout", "dialog positive");
-            return Run("type signin_userName " + user, "type signin_Password " + Password, "tap signin_signInButton");
+            return EnterCredentials(user, Password);
+        }
+
+        string EnterCredentials(string user, string password)
+        {
+            return Run("type signin_userName " + user, "type signin_Password " + password, "tap signin_signInButton");
         }
 
         /// <summary>
@@ -109,7 +114,7 @@ namespace CyreNia.Tests
 
         /// <summary>
         /// The screen once it meets the condition, read again until a generous deadline (CI
-        /// machines are shared and busy); the last one read when the deadline passes.
+        /// machines are shared and busy); past the deadline the test fails with the last one read.
         /// </summary>
         public string WaitFor(Func<string, bool> condition)
         {
@@ -117,6 +122,7 @@ namespace CyreNia.Tests
             string screen;
             while (!condition(screen = Device.Screen()) && DateTime.UtcNow < deadline)
                 Thread.Sleep(50);
+            Assert.True(condition(screen), screen);
             return screen;
         }
 

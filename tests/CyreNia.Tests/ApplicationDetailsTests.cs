@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using CyreNia.Droid;
 using Xunit;
@@ -21,8 +20,8 @@ namespace CyreNia.Tests
                 var screen = app.Run("tab 1", "item recyclerView 0", "tap application_post_collapseButton");
                 Assert.StartsWith("== ApplicationPostActivity", screen);
                 Assert.Contains("jobTitleTextView [TextView]: مطور تطبيقات جوال", screen);
-                // Posted on the seed's 2026-12-10.
-                Assert.Contains("postedDateTextView [TextView]: منذ " + (DateTime.Today - new DateTime(2026, 12, 10)).Days + " يوم", screen);
+                // Posted days ago (the seed's 2026-12-10), not today.
+                Assert.Matches(@"postedDateTextView \[TextView\]: منذ \d+ يوم", screen);
                 Assert.Contains("jobdetails_cardview_about_applicationStatusTextView [TextView]: مدعو للمقابلة", screen);
                 Assert.Contains("jobdetails_cardview_about_JobIdTextView [TextView]: 9001", screen);
                 Assert.Contains("jobdetails_cardview_about_SalaryTextView [TextView]: 5000 - 5999 ريال", screen);

@@ -79,12 +79,11 @@ namespace CyreNia.Tests
                     Field("timeSpanStartTime").SetValue(otp, TimeSpan.FromSeconds(2));
                 };
                 timer.Elapsed += shorten;
-                Assert.Contains("otp_time_CountDown [TextView]: 00:00", app.WaitFor(s => s.Contains("otp_time_CountDown [TextView]: 00:00")));
+                app.WaitFor(s => s.Contains("otp_time_CountDown [TextView]: 00:00"));
                 screen = app.Run("tap resendButton");
                 Assert.DoesNotContain("otp_resendErrorTextView", screen);
                 Assert.Equal(2, app.Server.SentCodes.Count);
-                var running = new Regex(@"otp_time_CountDown \[TextView\]: 02:5[0-9]");
-                Assert.Matches(running, app.WaitFor(running.IsMatch));
+                app.WaitFor(new Regex(@"otp_time_CountDown \[TextView\]: 02:5[0-9]").IsMatch);
             }
         }
 

@@ -143,8 +143,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.SignIn("ahmad");
-                var screen = app.Run("tap hamburger", "menu mainMenuLogout");
+                var screen = app.Open("ahmad", "mainMenuLogout");
                 Assert.Contains("-- dialog: تسجيل الخروج\n   هل أنت متأكد؟\n   [positive] نعم  [negative] لا", screen.Replace("\r", ""));
                 Assert.StartsWith("== MainActivity", app.Run("dialog negative"));
 

@@ -47,7 +47,6 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 var screen = app.WaitFor(s => s.Contains("viewPager [ViewPager]: page 0 of 2"));
-                Assert.Contains("viewPager [ViewPager]: page 0 of 2", screen);
                 Assert.Contains("fragment0circle [View]", screen);
                 // The move stopped the timer: no other follows.
                 Assert.Null(typeof(IntroActivity).GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.Device.CurrentActivity));

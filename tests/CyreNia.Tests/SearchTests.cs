@@ -214,13 +214,12 @@ namespace CyreNia.Tests
                 var adapter = app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter();
                 var screen = app.Run("item search_job_recyclerView 6");
                 Assert.StartsWith("== JobDetailsActivity", screen);
-                var extras = app.Device.CurrentActivity.Intent;
-                Assert.Equal("106", extras.GetStringExtra("JobPostId"));
-                Assert.Equal("5", extras.GetStringExtra("employerId"));
-                Assert.Equal("true", extras.GetStringExtra("IndividualWatchlistStatus"));
-                Assert.Equal("7001", extras.GetStringExtra("WatchListID"));
-                Assert.Equal("macthedJobs", extras.GetStringExtra("fragment"));
-                Assert.StartsWith("JobType eq 'PERM' and ", extras.GetStringExtra("searchFilter"));
+                Assert.Equal("106", app.Extra("JobPostId"));
+                Assert.Equal("5", app.Extra("employerId"));
+                Assert.Equal("true", app.Extra("IndividualWatchlistStatus"));
+                Assert.Equal("7001", app.Extra("WatchListID"));
+                Assert.Equal("macthedJobs", app.Extra("fragment"));
+                Assert.StartsWith("JobType eq 'PERM' and ", app.Extra("searchFilter"));
 
                 Assert.StartsWith("== SearchMainActivity", app.Run("tap jobdetails_backButton"));
                 Assert.Same(adapter, app.Device.Find<RecyclerView>("search_job_recyclerView").GetAdapter());

@@ -52,8 +52,7 @@ namespace CyreNia.Tests
         {
             using (var app = new AppSession())
             {
-                app.OpenSignIn();
-                var screen = app.Run("type signin_userName \"   \"", "type signin_Password x", "tap signin_signInButton");
+                var screen = app.SignIn("\"   \"", "x");
                 Assert.EndsWith("{error: هذا الحقل مطلوب.}", AppSession.Line(screen, "signin_userName"));
                 Assert.DoesNotContain("error", AppSession.Line(screen, "signin_Password"));
                 // Typing clears the field's error.
