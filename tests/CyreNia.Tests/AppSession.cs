@@ -85,7 +85,7 @@ namespace CyreNia.Tests
             return EnterCredentials(user, Password);
         }
 
-        string EnterCredentials(string user, string password)
+        public string EnterCredentials(string user, string password)
         {
             return Run("type signin_userName " + user, "type signin_Password " + password, "tap signin_signInButton");
         }

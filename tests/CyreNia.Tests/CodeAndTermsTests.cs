@@ -133,8 +133,12 @@ namespace CyreNia.Tests
                 Assert.Equal(2, app.Server.SentCodes.Count);
                 Assert.StartsWith("== TermsActivity", app.EnterCode());
                 Assert.NotNull(TmpObject.ObligationContainer);
-                // His obligation comes with its survey.
+                // His obligation comes with its survey; once answered, his next sign-in goes home
+                // with no code (issue 26).
                 Assert.Contains("[TextView]: هل أنت راضٍ عن الوظائف المقترحة لك؟", app.Run("tap terms_signInButton"));
+                Assert.StartsWith("== MainActivity", app.Run("tap questionary_agreementButton", "tap 11", "tap questionary_continueButton"));
+                Assert.StartsWith("== MainActivity", app.SignInAgain("omar"));
+                Assert.Equal(2, app.Server.SentCodes.Count);
             }
         }
 

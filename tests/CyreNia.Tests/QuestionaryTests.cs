@@ -73,11 +73,23 @@ namespace CyreNia.Tests
                 screen = app.Run("tap 12", "tap questionary_continueButton");
                 Assert.StartsWith("== MainActivity", screen);
                 Assert.Equal("31=312", Stored(app, "khalid", "3"));
-                // The empty survey was skipped without an answer and keeps him pending no more:
-                // after his code, home.
+                // The empty survey was skipped without an answer and keeps him pending no more,
+                // and his obligation was accepted: home with no code (issue 26).
                 Assert.Equal(new[] { "2" }, app.Server.Account("khalid").Surveys);
-                Assert.StartsWith("== OtpActivity", app.SignInAgain("khalid"));
-                Assert.StartsWith("== MainActivity", app.EnterCode());
+                Assert.StartsWith("== MainActivity", app.SignInAgain("khalid"));
+                Assert.Single(app.Server.SentCodes);
+            }
+        }
+
+        [Fact]
+        public void LoggingOutOfTheFirstSurveyLeavesTheObligationsCodeForTheNextSignIn()
+        {
+            using (var app = new AppSession())
+            {
+                OpenKhalidsSurveys(app);
+                Assert.StartsWith("== SignInActivity", app.Run("back", "dialog positive"));
+                Assert.StartsWith("== OtpActivity", app.EnterCredentials("khalid", AppSession.Password));
+                Assert.Equal(2, app.Server.SentCodes.Count);
             }
         }
 
