@@ -7,10 +7,10 @@ namespace CyreNia.Views.Onboarding.Onboarding1
     public class Onboarding1Presenter : BasePresenter<Onboarding1View>
     {
         /// <summary>
-        /// Same obligations request as the second onboarding screen; async void, so a rethrown
-        /// exception is not observable by the caller.
+        /// Same obligations request as the second onboarding screen; a failure is rethrown to the
+        /// caller that awaits the task.
         /// </summary>
-        public async void GetInformations()
+        public async System.Threading.Tasks.Task GetInformations()
         {
             View.ShowLoading(true);
             try

@@ -7,10 +7,9 @@ namespace CyreNia.Views.Onboarding.Onboarding2
     public class Onboarding2Presenter : BasePresenter<Onboarding2View>
     {
         /// <summary>
-        /// Async void: an exception rethrown here cannot be awaited by the caller and surfaces on
-        /// the synchronization context.
+        /// A failure hides the indicator and is rethrown to the caller that awaits the task.
         /// </summary>
-        public async void GetInformations()
+        public async System.Threading.Tasks.Task GetInformations()
         {
             View.ShowLoading(true);
             try
