@@ -20,6 +20,7 @@ namespace CyreNia.Common {
 		public void detachView() {
 			if(view != null){
 				view.Dispose ();
+				view = default(T);
 			}
 		}
 		public bool isViewAttached() {
