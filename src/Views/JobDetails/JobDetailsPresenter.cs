@@ -75,8 +75,8 @@ namespace CyreNia.Views.JobDetails
 				if (resultees.StatusCode == "200")
 				{
 					// Runs before the null and empty check below, so a missing
-					// AppliedJobListRootItem throws here rather than reaching the else branch.
-					var queryString1 = BatchRequest.GenerateCompanyHeaderStringForBatch("CompanyInfoSet", resultees.Result.AppliedJobListRootItem.Results);
+					// AppliedJobListRootItem is taken here as no jobs and reaches the else branch.
+					var queryString1 = BatchRequest.GenerateCompanyHeaderStringForBatch("CompanyInfoSet", resultees.Result.AppliedJobListRootItem?.Results ?? new List<AppliedJob>());
 					var companyDetails = await AWWebClient.Instance.ExecuteCompanyBatchAsync(queryString1, "COMPANY");
 					if (companyDetails != null && companyDetails.Count > 0)
 					{
@@ -159,8 +159,8 @@ namespace CyreNia.Views.JobDetails
             try
             {
                 var applyJobResult = await AWWebClient.Instance.ApplyForJob(applyJob);
-                // Only the first entry of the reply is checked; an empty list throws and the view
-                // gets no ApplyJobAction call.
+                // Only the first entry of the reply is checked; an empty list throws and the catch
+                // gives the view the status, still false.
                 if (applyJobResult.Result.ApplyJobList.ApplyJob[0].Code == 0)
                 {
                     applyJob.IndividualApplicationDetails.ApplicationID = applyJobResult.Result.ApplyJobList.ApplyJob[0].IndividualApplicationId;
@@ -176,6 +176,7 @@ namespace CyreNia.Views.JobDetails
 			catch (Exception ex)
 			{
 				View.ShowLoading(false);
+				View.ApplyJobAction(status);
 			}
 		}
 
