@@ -216,7 +216,8 @@ namespace CyreNia.Server
 
     /// <summary>
     /// A job post. Type, Time, Shift, Tele, Travel (MBL_n), Gender (M, F, ANY), Education and
-    /// Spec (MAJI_n) are the codes the search filters on; the salaries are SAL codes.
+    /// Spec (MAJI_n) are the codes the search filters on; Spec2 (MAJII_n) and Spec3 (MAJIII_n), if
+    /// any, narrow Spec; the salaries are SAL codes.
     /// </summary>
     public class Job
     {
@@ -235,6 +236,7 @@ namespace CyreNia.Server
         public string Education;
         public string Spec;
         public string Spec2;
+        public string Spec3;
         public string Experience;
         public string SalaryFrom;
         public string SalaryTo;

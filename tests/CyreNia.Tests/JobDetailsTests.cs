@@ -23,6 +23,8 @@ namespace CyreNia.Tests
                 Assert.Contains("jobdetails_job_title_text [TextView]: مطور تطبيقات جوال", screen);
                 Assert.Contains("jobdetails_job_company_text [TextView]: شركة الحلول الرقمية", screen);
                 Assert.Contains("jobdetails_about_Sector_value [TextView]: المعلومات والاتصالات", screen);
+                // Its three levels of specialisation, the third one too.
+                Assert.Contains("specialisation_value [TextView]: تقنية المعلومات والاتصالات / تقنية المعلومات والاتصالات / تطوير البرمجيات والتطبيقات وتحليلها", screen);
                 Assert.Contains("jobdetails_benefits_SalaryFrom_value [TextView]: 5000 - 5999 ريال", screen);
                 Assert.Contains("jobdetails_contact_email_value [TextView]: hr@digital.example", screen);
                 Assert.Contains("  [TextView]: المهارات\n  [TextView]: البرمجة بلغة سي شارب\n  [ProgressBar]: 100/100\n", screen);

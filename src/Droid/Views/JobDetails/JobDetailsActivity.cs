@@ -1320,9 +1320,10 @@ namespace CyreNia.Droid.Views.JobDetails
                 var majorThreeSpecialisation = string.Empty;
                 var specialisation = new StringBuilder();
 
-                // Each non-empty code must match an enum member name exactly. Enum.Parse is
-                // case-sensitive and throws otherwise, and that failure is rethrown into
-                // ShowInformation's handler. Each level is written on its own line.
+                // Each non-empty first- or second-level code must match an enum member name
+                // exactly. Enum.Parse is case-sensitive and throws otherwise, and that failure is
+                // rethrown into ShowInformation's handler. The third level has no enum and is
+                // looked up by its code. Each level is written on its own line.
                 if (!string.IsNullOrEmpty(majorFirstCode))
                 {
                     majorFirstSpecialisation = LocalizationHelper.GetString(Convert.ToString((SpecialisationMajorFirstEnum)Enum.Parse(typeof(SpecialisationMajorFirstEnum), majorFirstCode)));
@@ -1338,7 +1339,7 @@ namespace CyreNia.Droid.Views.JobDetails
 
                 if (!string.IsNullOrEmpty(majorThreeCode))
                 {
-                    majorThreeSpecialisation = LocalizationHelper.GetString(Convert.ToString((SpecialisationMajorFirstEnum)Enum.Parse(typeof(SpecialisationMajorFirstEnum), majorThreeCode)));
+                    majorThreeSpecialisation = LocalizationHelper.GetString(majorThreeCode);
                     specialisation.AppendLine(majorThreeSpecialisation);
                 }
                 return Convert.ToString(specialisation);
