@@ -7,23 +7,32 @@ using System.Text.RegularExpressions;
 namespace CyreNia.Server
 {
     /// <summary>
-    /// The job search: the clauses of the search screens' $filter ("Keyword eq '...' and JobType eq
-    /// 'PERM' and ..."), each field kept with the values it was given (several values of one field
-    /// are alternatives), then filtered, sorted newest first and paged; and the match score of a
-    /// member for a job.
+    /// The job search: the clauses of the search screens' $filter ("Keyword eq '...' and (JobType eq
+    /// 'PERM' or JobType eq 'CONTR') and ..."), each field kept with the values it allows, then
+    /// filtered, sorted newest first and paged; and the match score of a member for a job.
     /// </summary>
     public static class JobSearch
     {
         static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
 
         /// <summary>
-        /// The "Name eq 'value'" clauses of a $filter, by name.
+        /// The "Name eq 'value'" clauses of a $filter, by name. Clauses joined by "or" are
+        /// alternatives; a field given again in another "and" clause keeps only the values both
+        /// allow ('*' allows any), so "JobType eq 'PERM' and JobType eq 'CONTR'" allows none.
         /// </summary>
         public static Dictionary<string, List<string>> ParseFilter(string filter)
         {
-            return Regex.Matches(filter, @"(\w+)\s+eq\s+'((?:[^']|'')*)'").Cast<Match>()
-                .GroupBy(m => m.Groups[1].Value, m => m.Groups[2].Value.Replace("''", "'"))
-                .ToDictionary(g => g.Key, g => g.ToList());
+            var groups = new List<KeyValuePair<string, List<string>>>();
+            foreach (Match m in Regex.Matches(filter, @"(\bor\s+)?(\w+)\s+eq\s+'((?:[^']|'')*)'"))
+            {
+                var value = m.Groups[3].Value.Replace("''", "'");
+                if (m.Groups[1].Success && groups.Count > 0)
+                    groups[groups.Count - 1].Value.Add(value);
+                else
+                    groups.Add(new KeyValuePair<string, List<string>>(m.Groups[2].Value, new List<string> { value }));
+            }
+            return groups.GroupBy(g => g.Key, g => g.Value).ToDictionary(g => g.Key,
+                g => g.Aggregate((a, b) => a.Contains("*") ? b : b.Contains("*") ? a : a.Intersect(b).ToList()));
         }
 
         /// <summary>
@@ -169,8 +178,8 @@ namespace CyreNia.Server
             {
                 return jobs;
             }
-            var codes = values.Select(code).Where(c => c != null).ToList();
-            return codes.Count == 0 ? jobs : jobs.Where(j => codes.Contains(field(j)));
+            var codes = values.Select(code).ToList();
+            return codes.Contains(null) ? jobs : jobs.Where(j => codes.Contains(field(j)));
         }
 
         static string Text(Store store, Job job)

@@ -181,18 +181,23 @@ namespace CyreNia.Tests
         }
 
         /// <summary>
-        /// The job type is in the test above; a clause by name (work time) and the two the filter
-        /// writes as numbers (specialisation, travelling).
+        /// The job type is in the test above; a clause by name (work time), two values of one
+        /// field (the jobs of either) and the two the filter writes as numbers (specialisation,
+        /// travelling).
         /// </summary>
         [Theory]
         [InlineData("filter_workTypeparttime_tv_id", "موظف استقبال|مصمم واجهات المستخدم")]
+        [InlineData("filter_jobMiniJobs_tv_id filter_jobInternship_tv_id", "موظف استقبال|متدرب دعم فني")]
         [InlineData("filter_Specilization_HealthWelfare_tv_id", "ممرضة|فني مختبر|صيدلي")]
         [InlineData("travellingtwentyfivepercent_tv", "مهندس شبكات")]
-        public void EachKindOfFilterNarrowsTheResultsToItsJobs(string option, string titles)
+        public void EachKindOfFilterNarrowsTheResultsToItsJobs(string options, string titles)
         {
             using (var app = new AppSession())
             {
-                var screen = app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain", "tap " + option, "tap filter_myPostsBtn");
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain");
+                foreach (var option in options.Split(' '))
+                    app.Run("tap " + option);
+                var screen = app.Run("tap filter_myPostsBtn");
                 Assert.Contains("search_job_recyclerView [RecyclerView]: " + titles.Split('|').Length + " rows", screen);
                 foreach (var title in titles.Split('|'))
                     Assert.Contains("cardview_match_TitleTextView [TextView]: " + title + "\n", screen);

@@ -10,6 +10,7 @@ using System;
 using CyreNia.Views.Filter;
 using Android.Views;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace CyreNia.Droid.Views.Filter
 {
@@ -358,9 +359,8 @@ namespace CyreNia.Droid.Views.Filter
                 {
                     foreach (JobTypeEnum job in FilterOptionsHolder.SelectedJobTypes)
                     {
-                        // Each selected value becomes its own clause, and all clauses are joined
-                        // with "and". Two job types therefore require both to match, for example
-                        // "JobType eq 'PERM' and JobType eq 'CONTR'".
+                        // Each selected value becomes its own clause; the clauses of one category
+                        // are grouped with "or" below, so two job types match either.
                         filterInfoString = string.Format("JobType eq '{0}' and ", job);
                         filterInfoStringBuilder.Append(filterInfoString);
                     }
@@ -463,7 +463,10 @@ namespace CyreNia.Droid.Views.Filter
                 filterInfoStringBuilder.Remove(filterInfoStringBuilder.Length - 4, 4);
             }
 
-            string str = filterInfoStringBuilder.ToString();
+            // The values of one category are alternatives: its clauses, written one after another,
+            // become one group joined with "or", for example "(JobType eq 'PERM' or JobType eq
+            // 'CONTR')".
+            string str = Regex.Replace(filterInfoStringBuilder.ToString(), @"\b(\w+) eq '[^']*'(?: and \1 eq '[^']*')+", m => "(" + m.Value.Replace(" and ", " or ") + ")");
 
             // The filter string goes back to the calling screen under the "SearchFilter" key with
             // Result.Ok. The back button finishes without setting this result.
