@@ -93,6 +93,19 @@ namespace CyreNia.Tests
         }
 
         [Fact]
+        public void AMembersResultsOpenedWithoutAKeywordAreThoseOfHisPlace()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                var screen = app.Run("start SearchMainActivity");
+                Assert.Contains("et_search_location [EditText]: الرياض", screen);
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", screen);
+                Assert.DoesNotContain("مندوب مبيعات", screen);
+            }
+        }
+
+        [Fact]
         public void NoMatchShowsNoJobsAndScrollingToTheEndLoadsTheNextPageOfTen()
         {
             using (var app = new AppSession())
@@ -133,6 +146,8 @@ namespace CyreNia.Tests
                 var screen = app.Run("type et_search صيدلي", "ime et_search search");
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 1 rows", screen);
                 Assert.Contains("cardview_match_TitleTextView [TextView]: صيدلي", screen);
+                // Quotes are part of the keyword, which no job holds whole.
+                Assert.Contains("empty_view [TextView]: لا توجد وظائف لعرضها.", app.Run("type et_search صيدلي 'أول'", "ime et_search search"));
 
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("type et_search", "ime et_search_location search"));
 

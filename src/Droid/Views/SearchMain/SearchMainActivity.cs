@@ -323,7 +323,7 @@ namespace CyreNia.Droid.Views.SearchMain
         /// This builds an OData-like filter: an optional keyword, then coordinates whenever the
         /// location field is non-empty. When neither the picker nor an intent has set coordinates,
         /// it falls back to the stored debug-profile position. User text is inserted between quotes
-        /// without escaping.
+        /// with each quote in it doubled, as OData escapes it.
         /// </summary>
         private string makeQuery()
         {
@@ -335,7 +335,7 @@ namespace CyreNia.Droid.Views.SearchMain
             // clause, even though validateInput trims.
             if (search_keyword != "")
             {
-                strBuilder.Append($"Keyword eq '{search_keyword}'");
+                strBuilder.Append($"Keyword eq '{search_keyword.Replace("'", "''")}'");
             }
             if (search_location != "" && search_keyword != "")
             {
@@ -425,11 +425,11 @@ namespace CyreNia.Droid.Views.SearchMain
                     search_locationEditText.Text = DebugDataSingleton.Instance.Employment_Pref_Location;
                 }
                 StringBuilder strBuilder = new StringBuilder();
-                // GetStringExtra returns null when the extra is missing, and null != "" holds. A
-                // missing keyword still appends "Keyword eq ''" and sets the field to null.
-                if (keyword != "")
+                // GetStringExtra returns null when the extra is missing; a missing keyword counts
+                // as an empty one, so the place alone is searched.
+                if (!string.IsNullOrEmpty(keyword))
                 {
-                    strBuilder.Append($"Keyword eq '{keyword}'");
+                    strBuilder.Append($"Keyword eq '{keyword.Replace("'", "''")}'");
                     searchFieldEt.Text = keyword;
                 }
                 // Intent or profile coordinates are parsed into the nullable fields so that later
@@ -456,7 +456,7 @@ namespace CyreNia.Droid.Views.SearchMain
                 // Here location may be null when it is absent from the intent for a non-guest
                 // profile. null != "" holds, so a coordinates clause is added even without a place
                 // name.
-                if (location != "" && keyword == "")
+                if (location != "" && string.IsNullOrEmpty(keyword))
                 {
                     strBuilder.Append($"geoLocationLatitude eq '{latitude}' and geoLocationLongitude eq '{longitude}'");
                     search_locationEditText.Text = location;
