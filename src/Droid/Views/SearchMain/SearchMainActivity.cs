@@ -366,9 +366,9 @@ namespace CyreNia.Droid.Views.SearchMain
         public async Task InitiateSearch(int maxresultCount, int resultOffSet)
         {
             String search_query = makeQuery();
-            // This clause starts with " and ", so an empty base query yields a string that begins
-            // with "and". The length check below is therefore always true.
-            search_query += $" and JobType eq '*' and maxResultCount eq '10' and resultOffset eq '{resultOffSet}'";
+            // This clause is joined with " and " only to a base query, so with both fields empty
+            // the query starts with it. The length check below is therefore always true.
+            search_query += (search_query.Length > 0 ? " and " : "") + $"JobType eq '*' and maxResultCount eq '10' and resultOffset eq '{resultOffSet}'";
 
             // initialFilter is set only after a filter-screen result. It is then joined to every
             // later page and fresh search until the activity is recreated.
@@ -462,9 +462,8 @@ namespace CyreNia.Droid.Views.SearchMain
                     search_locationEditText.Text = location;
                 }
 
-                // The paging clause starts with " and ". When neither keyword nor location
-                // applies, the query begins with "and".
-                strBuilder.Append(" and JobType eq '*' and maxResultCount eq '10' and resultOffset eq '0'");
+                // The paging clause is joined with " and " only to a keyword or location clause.
+                strBuilder.Append((strBuilder.Length > 0 ? " and " : "") + "JobType eq '*' and maxResultCount eq '10' and resultOffset eq '0'");
                 if (strBuilder.Length > 0 && IsNetworkAvailable(true))
                     await searchPresenter.GetSearchResultsWithQuery(Convert.ToString(strBuilder));
             }
