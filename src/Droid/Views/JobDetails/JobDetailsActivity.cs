@@ -417,7 +417,8 @@ namespace CyreNia.Droid.Views.JobDetails
             cardview_job_PostedDateTitle.Dispose();
             cardview_job_PostedDateTitle = null;
 
-            _map.Dispose();
+            // The map is set only once OnMapReady has run.
+            _map?.Dispose();
             _map = null;
             backImageView.Dispose();
             backImageView = null;
