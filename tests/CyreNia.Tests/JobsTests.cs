@@ -79,6 +79,17 @@ namespace CyreNia.Tests
         }
 
         [Fact]
+        public void TheWatchListFillsItsOwnScreenAfterTheDrawerOpenedAnotherJobsScreen()
+        {
+            using (var app = new AppSession())
+            {
+                app.Open("ahmad", "mainMenuJobs");
+                app.Run("tap hamburger", "menu menuJobSearch", "back");
+                Assert.Contains("jobsListRecyclerView [RecyclerView]: 2 rows", app.Run("tab 2"));
+            }
+        }
+
+        [Fact]
         public void ALongPressRemovesTheJobOnTheServerAndShowsItsAnswer()
         {
             using (var app = new AppSession())

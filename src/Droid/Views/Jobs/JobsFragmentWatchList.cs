@@ -23,11 +23,7 @@ namespace CyreNia.Droid.Views.Jobs
         /// events.
         /// </summary>
         private string selectedWatchListId;
-        /// <summary>
-        /// Static, so it points at the view from the most recently created instance of this
-        /// fragment.
-        /// </summary>
-        public static RecyclerView recyclerViewWatched;
+        RecyclerView recyclerViewWatched;
         RecyclerView.LayoutManager layoutManager;
         WatchListAdapter watchListAdapter;
         IList<JobDetailsDtoItem> watchedJobList;
