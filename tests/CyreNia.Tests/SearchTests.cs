@@ -195,6 +195,17 @@ namespace CyreNia.Tests
             }
         }
 
+        [Fact]
+        public void AStartDateKeptWhenItsDialogIsClosedWithoutAPickStillFilters()
+        {
+            using (var app = new AppSession())
+            {
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain", "tap filter_startdateval_tv", "date 1448 8 15");
+                Assert.Contains("filter_startdateval_tv [TextView]: 1448/8/15 {selected}", app.Run("tap filter_startdateval_tv", "back"));
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 4 rows", app.Run("tap filter_myPostsBtn"));
+            }
+        }
+
         /// <summary>
         /// The job type is in the test above; a clause by name (work time), two values of one
         /// field (the jobs of either) and the two the filter writes as numbers (specialisation,

@@ -290,13 +290,11 @@ namespace CyreNia.Droid.Views.Filter
         }
 
         /// <summary>
-        /// The field is cleared before the dialog opens. If the user dismisses the dialog without
-        /// picking, no StartDate clause is sent, even though the text view may still show the
-        /// earlier date.
+        /// The field keeps its date while the dialog is open. If the user dismisses the dialog
+        /// without picking, the earlier date the text view shows is still sent.
         /// </summary>
         void Filter_Startdate_TextView_Click(object sender, EventArgs e)
         {
-            selectedStartDate = "";
             new HijriCalendarDialog.Builder(this)
           .setOnDateSetListener(this)
          .setMinMaxHijriYear(1430, 1450)
