@@ -312,10 +312,8 @@ namespace CyreNia.Droid.Views.Filter
         {
             selectedStartDate = year + "/" + month + "/" + day;
             filter_startdate_textView.Text = selectedStartDate;
-            // The selection flips rather than being set to true. Picking a second date while the
-            // field is already selected therefore clears its checkmark, even though the new date
-            // is still stored.
-            setFilterSelected(filter_startdate_textView, !filter_startdate_textView.Selected);
+            // A picked date always shows its checkmark, a second pick too.
+            setFilterSelected(filter_startdate_textView, true);
             // The start-date view matches no branch in setupApiFilterInfo, so this call changes no
             // stored choice. The date travels only through selectedStartDate.
             setupApiFilterInfo(filter_startdate_textView);
