@@ -1627,7 +1627,7 @@ namespace CyreNia.Droid.Views.JobDetails
                             txtHavelicense.SetTextColor(Resources.GetColor(Resource.Color.Grey));
                             txtHavelicense.TextAlignment = TextAlignment.ViewStart;
                             txtHavelicense.Gravity = GravityFlags.Start;
-                            txtName.TextSize = 13;
+                            txtHavelicense.TextSize = 13;
                             LinearLayout.LayoutParams layoutparamtxtHavelicense = new LinearLayout.LayoutParams(0, LinearLayout.LayoutParams.WrapContent, 1f);
                             txtName.LayoutParameters = layoutparamtxtName;
                             txtHavelicense.LayoutParameters = layoutparamtxtHavelicense;
@@ -1705,7 +1705,7 @@ namespace CyreNia.Droid.Views.JobDetails
                         txtName.Text = item.Name;
                         txtName.SetTypeface(Typeface.CreateFromAsset(Resources.Assets, Common.Constants.Fontpath), TypefaceStyle.Normal);
                         LinearLayout.LayoutParams layoutparamtxtName = new LinearLayout.LayoutParams(0, LinearLayout.LayoutParams.WrapContent, 1f);
-                        TxtAttachmentIcon.TextSize = 13;
+                        txtName.TextSize = 13;
                         txtName.SetTextColor(Resources.GetColor(Resource.Color.Grey));
                         txtName.TextAlignment = TextAlignment.ViewStart;
                         txtName.Gravity = GravityFlags.Start;
@@ -1786,11 +1786,10 @@ namespace CyreNia.Droid.Views.JobDetails
             }
             else
             {
-                // When the add fails, the icon goes back to unselected. The id becomes an empty
-                // string rather than "0". Because of this, the next tap takes the delete branch,
-                // and that branch does nothing because the parse yields 0.
+                // When the add fails, the icon goes back to unselected and the id to "0", so the
+                // next tap adds the job again.
                 individualWatchlistStatus = false;
-                watchListID = string.Empty;
+                watchListID = "0";
                 jobdetails_favoriteImageView.SetImageResource(Resource.Drawable.jobDetailsFavIconUnSelect);
             }
         }
