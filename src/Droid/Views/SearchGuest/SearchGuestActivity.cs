@@ -156,7 +156,9 @@ namespace CyreNia.Droid.Views.SearchGuest
 
         /// <summary>
         /// Only the first result is looked at, since just the location permission is asked for
-        /// here; an empty result array does nothing.
+        /// here; an empty result array does nothing. A refusal is not asked again at once (after
+        /// "never ask again" that would loop): the place is typed or picked, and the screen asks
+        /// again when it next opens.
         /// </summary>
         public override async void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
@@ -165,11 +167,6 @@ namespace CyreNia.Droid.Views.SearchGuest
                 if (grantResults[0] == Permission.Granted)
                 {
                     await GetCurrentLocation();
-                }
-                else
-                {
-                    // A refusal asks again at once.
-                    CrossPermissions.Current.RequestPermissionsAsync(Plugin.Permissions.Abstractions.Permission.Location);
                 }
             }
         }
