@@ -10,7 +10,7 @@ namespace CyreNia.Droid.Views.Common
 {
     /// <summary>
     /// Only the AppliedJobListRoot constructor sets jobResult, and binding and ItemCount read
-    /// jobResult alone, so a list built from a SearchRoot has nothing to show.
+    /// jobResult alone, so a list built from a SearchRoot shows no rows.
     /// </summary>
     public class SearchListAdapter : RecyclerView.Adapter
     {
@@ -56,6 +56,12 @@ namespace CyreNia.Droid.Views.Common
 
                     viewHolder.LocationTextView.Text = ParserHelper.ParseObjectToString(jobResult.AppliedJobListRootItem.Results[position].CompanyDetails.Country);
                 }
+                else
+                {
+                    // A recycled holder must not keep an earlier job's company and place.
+                    viewHolder.CompanyTextView.Text = string.Empty;
+                    viewHolder.LocationTextView.Text = string.Empty;
+                }
                 // An individual ID of "0" hides the match score but keeps its space, because
                 // Invisible, unlike Gone, still takes up the layout.
                 if (DebugDataSingleton.Instance.NesIndividualID == "0")
@@ -79,7 +85,7 @@ namespace CyreNia.Droid.Views.Common
             }
         }
 
-        public override int ItemCount => jobResult.AppliedJobListRootItem.Results.Count;
+        public override int ItemCount => jobResult == null ? 0 : jobResult.AppliedJobListRootItem.Results.Count;
 
         private void OnClick(int position)
         {
