@@ -50,9 +50,15 @@ namespace CyreNia.Droid.Views.Common
 
                     viewHolder.LocationTextView.Text = ParserHelper.ParseObjectToString(matchedJobList[position].CompanyDetails.Country);
                 }
+                else
+                {
+                    // A recycled holder must not keep an earlier job's company and place.
+                    viewHolder.CompanyTextView.Text = string.Empty;
+                    viewHolder.LocationTextView.Text = string.Empty;
+                }
 
-                // With an empty score the bar and the score text keep the values of a recycled
-                // holder.
+                // With an empty score the bar and the score text are cleared, not left with the
+                // values of a recycled holder.
                 if (!String.IsNullOrEmpty(matchedJobList[position].matchScore))
                 {
                     // Convert.ToInt32 rounds to the nearest even number, for example "87.5"
@@ -60,6 +66,11 @@ namespace CyreNia.Droid.Views.Common
                     viewHolder.ProgressBar.Progress = Convert.ToInt32(Convert.ToDouble(matchedJobList[position].matchScore));
 
                     viewHolder.ProgressTextView.Text = decimal.Parse(matchedJobList[position].matchScore).ToString("0.##");
+                }
+                else
+                {
+                    viewHolder.ProgressBar.Progress = 0;
+                    viewHolder.ProgressTextView.Text = string.Empty;
                 }
 
                 viewHolder.cardview_match_matchScoreTextView.Text = App.Translation.global.matchmatchScoreText;
