@@ -43,17 +43,26 @@ namespace CyreNia.Droid.Views.Common
             viewHolder.JobStatusTextView_info.Text = App.Translation.global.jobStatusTitleView;
 
             viewHolder.JobTitleTextView.Text = AppliedJobListRoot[position].jobPostTitle;
-            // JobDetails and CompanyDetails are optional, and when one is missing its fields keep
-            // the text from an earlier bind of a recycled holder.
+            // JobDetails and CompanyDetails are optional, and when one is missing its fields are
+            // cleared, so a recycled holder keeps no text from an earlier bind.
             if (AppliedJobListRoot[position].JobDetails != null)
             {
                 viewHolder.JobStatusTextView.Text = AppliedJobListRoot[position].JobDetails.Status;
+            }
+            else
+            {
+                viewHolder.JobStatusTextView.Text = string.Empty;
             }
             viewHolder.JobApplicationStatusTextView.Text = AppliedJobListRoot[position].applicationStatus;
             if (AppliedJobListRoot[position].CompanyDetails != null)
             {
                 viewHolder.JobLocationTextView.Text = AppliedJobListRoot[position].CompanyDetails.Country;
                 viewHolder.JobCompanyDetailsTextView.Text = AppliedJobListRoot[position].CompanyDetails.EstablishmentName;
+            }
+            else
+            {
+                viewHolder.JobLocationTextView.Text = string.Empty;
+                viewHolder.JobCompanyDetailsTextView.Text = string.Empty;
             }
         }
 
