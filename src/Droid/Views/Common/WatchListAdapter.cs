@@ -44,12 +44,17 @@ namespace CyreNia.Droid.Views.Common
                 var date = CommonHelper.GetDateDifference(watchedJobPost[position].jobDetailsDto.insertedDate);
 				vholder.TitleTextView.Text = watchedJobPost[position].jobDetailsDto.jobTitle;
                 vholder.DateTextView.Text =  date; 
-				// A recycled holder is not cleared when company details or score are missing, so
-				// it can still show another post's values.
+				// A recycled holder is cleared when company details or score are missing, so it
+				// shows no other post's values.
 				if (watchedJobPost[position].jobDetailsDto.CompanyDetails != null)
 				{
 					vholder.CompanyTextView.Text = CyreNia.Helpers.ParserHelper.ParseString(watchedJobPost[position].jobDetailsDto.CompanyDetails.EstablishmentName);
 					vholder.LocationTextView.Text = CyreNia.Helpers.ParserHelper.ParseObjectToString(watchedJobPost[position].jobDetailsDto.CompanyDetails.Country);
+				}
+				else
+				{
+					vholder.CompanyTextView.Text = string.Empty;
+					vholder.LocationTextView.Text = string.Empty;
 				}
 				if (watchedJobPost[position].jobDetailsDto.matchScore != null)
 				{
@@ -59,6 +64,11 @@ namespace CyreNia.Droid.Views.Common
 					// The "0.##" format drops trailing zeros, so "75.50" reads as "75.5" and
 					// "80.00" as "80".
 					vholder.ProgressTextView.Text = decimal.Parse(watchedJobPost[position].jobDetailsDto.matchScore).ToString("0.##"); 
+				}
+				else
+				{
+					vholder.ProgressBar.Progress = 0;
+					vholder.ProgressTextView.Text = string.Empty;
 				}
 
 				vholder.ApplicationStatus.Text = watchedJobPost[position].jobDetailsDto.IndividualApplicationStatus;
