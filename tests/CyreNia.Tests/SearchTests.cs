@@ -137,6 +137,21 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// Opened from the guest's drawer with neither keyword nor place: the filter still holds
+        /// for the next page (the ten permanent jobs are all there are).
+        /// </summary>
+        [Fact]
+        public void AFilterWithNoKeywordNorPlaceHoldsForTheNextPage()
+        {
+            using (var app = new AppSession())
+            {
+                app.Run("tap skipTextView", "tap guestsearch_hamburger_icon", "menu side_menu_searchforjobs", "tap image_filter_searchMain", "tap filter_jobpermanent_tv_id");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("tap filter_myPostsBtn"));
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("scroll search_job_recyclerView"));
+            }
+        }
+
         [Fact]
         public void ANewKeywordOrPlaceOnTheResultsSearchesAgain()
         {

@@ -563,13 +563,14 @@ namespace CyreNia.Droid.Views.SearchMain
                 }
 
                 String search_query = data.GetStringExtra("SearchFilter");
-                // The filter is merged with the base query only when it comes from the filter
-                // screen (200). A result from the details screen (300) sends its SearchFilter
-                // extra as it stands.
-                if (basicSearchquery != string.Empty && search_query != string.Empty && requestCode == 200)
+                // The filter is kept for the later pages, and merged with the base query if any,
+                // only when it comes from the filter screen (200). A result from the details
+                // screen (300) sends its SearchFilter extra as it stands.
+                if (search_query != string.Empty && requestCode == 200)
                 {
                     initialFilter = search_query;
-                    search_query = search_query + " and " + basicSearchquery;
+                    if (basicSearchquery != string.Empty)
+                        search_query = search_query + " and " + basicSearchquery;
                     filters = search_query;
                 }
                 // When the returned filter is null or blank, the search falls back to the
