@@ -93,6 +93,19 @@ namespace CyreNia.Tests
         }
 
         [Fact]
+        public void AMembersResultsOpenedWithoutAKeywordAreThoseOfHisPlace()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                var screen = app.Run("start SearchMainActivity");
+                Assert.Contains("et_search_location [EditText]: الرياض", screen);
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", screen);
+                Assert.DoesNotContain("مندوب مبيعات", screen);
+            }
+        }
+
+        [Fact]
         public void NoMatchShowsNoJobsAndScrollingToTheEndLoadsTheNextPageOfTen()
         {
             using (var app = new AppSession())
@@ -124,6 +137,21 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// Opened from the guest's drawer with neither keyword nor place: the filter still holds
+        /// for the next page (the ten permanent jobs are all there are).
+        /// </summary>
+        [Fact]
+        public void AFilterWithNoKeywordNorPlaceHoldsForTheNextPage()
+        {
+            using (var app = new AppSession())
+            {
+                app.Run("tap skipTextView", "tap guestsearch_hamburger_icon", "menu side_menu_searchforjobs", "tap image_filter_searchMain", "tap filter_jobpermanent_tv_id");
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("tap filter_myPostsBtn"));
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("scroll search_job_recyclerView"));
+            }
+        }
+
         [Fact]
         public void ANewKeywordOrPlaceOnTheResultsSearchesAgain()
         {
@@ -133,6 +161,8 @@ namespace CyreNia.Tests
                 var screen = app.Run("type et_search صيدلي", "ime et_search search");
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 1 rows", screen);
                 Assert.Contains("cardview_match_TitleTextView [TextView]: صيدلي", screen);
+                // Quotes are part of the keyword, which no job holds whole.
+                Assert.Contains("empty_view [TextView]: لا توجد وظائف لعرضها.", app.Run("type et_search صيدلي 'أول'", "ime et_search search"));
 
                 Assert.Contains("search_job_recyclerView [RecyclerView]: 10 rows", app.Run("type et_search", "ime et_search_location search"));
 
@@ -180,19 +210,35 @@ namespace CyreNia.Tests
             }
         }
 
-        /// <summary>
-        /// The job type is in the test above; a clause by name (work time) and the two the filter
-        /// writes as numbers (specialisation, travelling).
-        /// </summary>
-        [Theory]
-        [InlineData("filter_workTypeparttime_tv_id", "موظف استقبال|مصمم واجهات المستخدم")]
-        [InlineData("filter_Specilization_HealthWelfare_tv_id", "ممرضة|فني مختبر|صيدلي")]
-        [InlineData("travellingtwentyfivepercent_tv", "مهندس شبكات")]
-        public void EachKindOfFilterNarrowsTheResultsToItsJobs(string option, string titles)
+        [Fact]
+        public void AStartDateKeptWhenItsDialogIsClosedWithoutAPickStillFilters()
         {
             using (var app = new AppSession())
             {
-                var screen = app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain", "tap " + option, "tap filter_myPostsBtn");
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain", "tap filter_startdateval_tv", "date 1448 8 15");
+                Assert.Contains("filter_startdateval_tv [TextView]: 1448/8/15 {selected}", app.Run("tap filter_startdateval_tv", "back"));
+                Assert.Contains("search_job_recyclerView [RecyclerView]: 4 rows", app.Run("tap filter_myPostsBtn"));
+            }
+        }
+
+        /// <summary>
+        /// The job type is in the test above; a clause by name (work time), two values of one
+        /// field (the jobs of either) and the two the filter writes as numbers (specialisation,
+        /// travelling).
+        /// </summary>
+        [Theory]
+        [InlineData("filter_workTypeparttime_tv_id", "موظف استقبال|مصمم واجهات المستخدم")]
+        [InlineData("filter_jobMiniJobs_tv_id filter_jobInternship_tv_id", "موظف استقبال|متدرب دعم فني")]
+        [InlineData("filter_Specilization_HealthWelfare_tv_id", "ممرضة|فني مختبر|صيدلي")]
+        [InlineData("travellingtwentyfivepercent_tv", "مهندس شبكات")]
+        public void EachKindOfFilterNarrowsTheResultsToItsJobs(string options, string titles)
+        {
+            using (var app = new AppSession())
+            {
+                app.Run(Riyadh, "tap skipTextView", "tap guest_search_button", "tap image_filter_searchMain");
+                foreach (var option in options.Split(' '))
+                    app.Run("tap " + option);
+                var screen = app.Run("tap filter_myPostsBtn");
                 Assert.Contains("search_job_recyclerView [RecyclerView]: " + titles.Split('|').Length + " rows", screen);
                 foreach (var title in titles.Split('|'))
                     Assert.Contains("cardview_match_TitleTextView [TextView]: " + title + "\n", screen);

@@ -10,6 +10,7 @@ using System;
 using CyreNia.Views.Filter;
 using Android.Views;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace CyreNia.Droid.Views.Filter
 {
@@ -289,13 +290,11 @@ namespace CyreNia.Droid.Views.Filter
         }
 
         /// <summary>
-        /// The field is cleared before the dialog opens. If the user dismisses the dialog without
-        /// picking, no StartDate clause is sent, even though the text view may still show the
-        /// earlier date.
+        /// The field keeps its date while the dialog is open. If the user dismisses the dialog
+        /// without picking, the earlier date the text view shows is still sent.
         /// </summary>
         void Filter_Startdate_TextView_Click(object sender, EventArgs e)
         {
-            selectedStartDate = "";
             new HijriCalendarDialog.Builder(this)
           .setOnDateSetListener(this)
          .setMinMaxHijriYear(1430, 1450)
@@ -313,10 +312,8 @@ namespace CyreNia.Droid.Views.Filter
         {
             selectedStartDate = year + "/" + month + "/" + day;
             filter_startdate_textView.Text = selectedStartDate;
-            // The selection flips rather than being set to true. Picking a second date while the
-            // field is already selected therefore clears its checkmark, even though the new date
-            // is still stored.
-            setFilterSelected(filter_startdate_textView, !filter_startdate_textView.Selected);
+            // A picked date always shows its checkmark, a second pick too.
+            setFilterSelected(filter_startdate_textView, true);
             // The start-date view matches no branch in setupApiFilterInfo, so this call changes no
             // stored choice. The date travels only through selectedStartDate.
             setupApiFilterInfo(filter_startdate_textView);
@@ -358,9 +355,8 @@ namespace CyreNia.Droid.Views.Filter
                 {
                     foreach (JobTypeEnum job in FilterOptionsHolder.SelectedJobTypes)
                     {
-                        // Each selected value becomes its own clause, and all clauses are joined
-                        // with "and". Two job types therefore require both to match, for example
-                        // "JobType eq 'PERM' and JobType eq 'CONTR'".
+                        // Each selected value becomes its own clause; the clauses of one category
+                        // are grouped with "or" below, so two job types match either.
                         filterInfoString = string.Format("JobType eq '{0}' and ", job);
                         filterInfoStringBuilder.Append(filterInfoString);
                     }
@@ -463,7 +459,10 @@ namespace CyreNia.Droid.Views.Filter
                 filterInfoStringBuilder.Remove(filterInfoStringBuilder.Length - 4, 4);
             }
 
-            string str = filterInfoStringBuilder.ToString();
+            // The values of one category are alternatives: its clauses, written one after another,
+            // become one group joined with "or", for example "(JobType eq 'PERM' or JobType eq
+            // 'CONTR')".
+            string str = Regex.Replace(filterInfoStringBuilder.ToString(), @"\b(\w+) eq '[^']*'(?: and \1 eq '[^']*')+", m => "(" + m.Value.Replace(" and ", " or ") + ")");
 
             // The filter string goes back to the calling screen under the "SearchFilter" key with
             // Result.Ok. The back button finishes without setting this result.

@@ -417,7 +417,8 @@ namespace CyreNia.Droid.Views.JobDetails
             cardview_job_PostedDateTitle.Dispose();
             cardview_job_PostedDateTitle = null;
 
-            _map.Dispose();
+            // The map is set only once OnMapReady has run.
+            _map?.Dispose();
             _map = null;
             backImageView.Dispose();
             backImageView = null;
@@ -1320,9 +1321,10 @@ namespace CyreNia.Droid.Views.JobDetails
                 var majorThreeSpecialisation = string.Empty;
                 var specialisation = new StringBuilder();
 
-                // Each non-empty code must match an enum member name exactly. Enum.Parse is
-                // case-sensitive and throws otherwise, and that failure is rethrown into
-                // ShowInformation's handler. Each level is written on its own line.
+                // Each non-empty first- or second-level code must match an enum member name
+                // exactly. Enum.Parse is case-sensitive and throws otherwise, and that failure is
+                // rethrown into ShowInformation's handler. The third level has no enum and is
+                // looked up by its code. Each level is written on its own line.
                 if (!string.IsNullOrEmpty(majorFirstCode))
                 {
                     majorFirstSpecialisation = LocalizationHelper.GetString(Convert.ToString((SpecialisationMajorFirstEnum)Enum.Parse(typeof(SpecialisationMajorFirstEnum), majorFirstCode)));
@@ -1338,7 +1340,7 @@ namespace CyreNia.Droid.Views.JobDetails
 
                 if (!string.IsNullOrEmpty(majorThreeCode))
                 {
-                    majorThreeSpecialisation = LocalizationHelper.GetString(Convert.ToString((SpecialisationMajorFirstEnum)Enum.Parse(typeof(SpecialisationMajorFirstEnum), majorThreeCode)));
+                    majorThreeSpecialisation = LocalizationHelper.GetString(majorThreeCode);
                     specialisation.AppendLine(majorThreeSpecialisation);
                 }
                 return Convert.ToString(specialisation);
@@ -1625,7 +1627,7 @@ namespace CyreNia.Droid.Views.JobDetails
                             txtHavelicense.SetTextColor(Resources.GetColor(Resource.Color.Grey));
                             txtHavelicense.TextAlignment = TextAlignment.ViewStart;
                             txtHavelicense.Gravity = GravityFlags.Start;
-                            txtName.TextSize = 13;
+                            txtHavelicense.TextSize = 13;
                             LinearLayout.LayoutParams layoutparamtxtHavelicense = new LinearLayout.LayoutParams(0, LinearLayout.LayoutParams.WrapContent, 1f);
                             txtName.LayoutParameters = layoutparamtxtName;
                             txtHavelicense.LayoutParameters = layoutparamtxtHavelicense;
@@ -1703,7 +1705,7 @@ namespace CyreNia.Droid.Views.JobDetails
                         txtName.Text = item.Name;
                         txtName.SetTypeface(Typeface.CreateFromAsset(Resources.Assets, Common.Constants.Fontpath), TypefaceStyle.Normal);
                         LinearLayout.LayoutParams layoutparamtxtName = new LinearLayout.LayoutParams(0, LinearLayout.LayoutParams.WrapContent, 1f);
-                        TxtAttachmentIcon.TextSize = 13;
+                        txtName.TextSize = 13;
                         txtName.SetTextColor(Resources.GetColor(Resource.Color.Grey));
                         txtName.TextAlignment = TextAlignment.ViewStart;
                         txtName.Gravity = GravityFlags.Start;
@@ -1784,11 +1786,10 @@ namespace CyreNia.Droid.Views.JobDetails
             }
             else
             {
-                // When the add fails, the icon goes back to unselected. The id becomes an empty
-                // string rather than "0". Because of this, the next tap takes the delete branch,
-                // and that branch does nothing because the parse yields 0.
+                // When the add fails, the icon goes back to unselected and the id to "0", so the
+                // next tap adds the job again.
                 individualWatchlistStatus = false;
-                watchListID = string.Empty;
+                watchListID = "0";
                 jobdetails_favoriteImageView.SetImageResource(Resource.Drawable.jobDetailsFavIconUnSelect);
             }
         }

@@ -323,7 +323,7 @@ namespace CyreNia.Droid.Views.SearchMain
         /// This builds an OData-like filter: an optional keyword, then coordinates whenever the
         /// location field is non-empty. When neither the picker nor an intent has set coordinates,
         /// it falls back to the stored debug-profile position. User text is inserted between quotes
-        /// without escaping.
+        /// with each quote in it doubled, as OData escapes it.
         /// </summary>
         private string makeQuery()
         {
@@ -335,7 +335,7 @@ namespace CyreNia.Droid.Views.SearchMain
             // clause, even though validateInput trims.
             if (search_keyword != "")
             {
-                strBuilder.Append($"Keyword eq '{search_keyword}'");
+                strBuilder.Append($"Keyword eq '{search_keyword.Replace("'", "''")}'");
             }
             if (search_location != "" && search_keyword != "")
             {
@@ -366,9 +366,9 @@ namespace CyreNia.Droid.Views.SearchMain
         public async Task InitiateSearch(int maxresultCount, int resultOffSet)
         {
             String search_query = makeQuery();
-            // This clause starts with " and ", so an empty base query yields a string that begins
-            // with "and". The length check below is therefore always true.
-            search_query += $" and JobType eq '*' and maxResultCount eq '10' and resultOffset eq '{resultOffSet}'";
+            // This clause is joined with " and " only to a base query, so with both fields empty
+            // the query starts with it. The length check below is therefore always true.
+            search_query += (search_query.Length > 0 ? " and " : "") + $"JobType eq '*' and maxResultCount eq '10' and resultOffset eq '{resultOffSet}'";
 
             // initialFilter is set only after a filter-screen result. It is then joined to every
             // later page and fresh search until the activity is recreated.
@@ -425,11 +425,11 @@ namespace CyreNia.Droid.Views.SearchMain
                     search_locationEditText.Text = DebugDataSingleton.Instance.Employment_Pref_Location;
                 }
                 StringBuilder strBuilder = new StringBuilder();
-                // GetStringExtra returns null when the extra is missing, and null != "" holds. A
-                // missing keyword still appends "Keyword eq ''" and sets the field to null.
-                if (keyword != "")
+                // GetStringExtra returns null when the extra is missing; a missing keyword counts
+                // as an empty one, so the place alone is searched.
+                if (!string.IsNullOrEmpty(keyword))
                 {
-                    strBuilder.Append($"Keyword eq '{keyword}'");
+                    strBuilder.Append($"Keyword eq '{keyword.Replace("'", "''")}'");
                     searchFieldEt.Text = keyword;
                 }
                 // Intent or profile coordinates are parsed into the nullable fields so that later
@@ -456,15 +456,14 @@ namespace CyreNia.Droid.Views.SearchMain
                 // Here location may be null when it is absent from the intent for a non-guest
                 // profile. null != "" holds, so a coordinates clause is added even without a place
                 // name.
-                if (location != "" && keyword == "")
+                if (location != "" && string.IsNullOrEmpty(keyword))
                 {
                     strBuilder.Append($"geoLocationLatitude eq '{latitude}' and geoLocationLongitude eq '{longitude}'");
                     search_locationEditText.Text = location;
                 }
 
-                // The paging clause starts with " and ". When neither keyword nor location
-                // applies, the query begins with "and".
-                strBuilder.Append(" and JobType eq '*' and maxResultCount eq '10' and resultOffset eq '0'");
+                // The paging clause is joined with " and " only to a keyword or location clause.
+                strBuilder.Append((strBuilder.Length > 0 ? " and " : "") + "JobType eq '*' and maxResultCount eq '10' and resultOffset eq '0'");
                 if (strBuilder.Length > 0 && IsNetworkAvailable(true))
                     await searchPresenter.GetSearchResultsWithQuery(Convert.ToString(strBuilder));
             }
@@ -564,13 +563,14 @@ namespace CyreNia.Droid.Views.SearchMain
                 }
 
                 String search_query = data.GetStringExtra("SearchFilter");
-                // The filter is merged with the base query only when it comes from the filter
-                // screen (200). A result from the details screen (300) sends its SearchFilter
-                // extra as it stands.
-                if (basicSearchquery != string.Empty && search_query != string.Empty && requestCode == 200)
+                // The filter is kept for the later pages, and merged with the base query if any,
+                // only when it comes from the filter screen (200). A result from the details
+                // screen (300) sends its SearchFilter extra as it stands.
+                if (search_query != string.Empty && requestCode == 200)
                 {
                     initialFilter = search_query;
-                    search_query = search_query + " and " + basicSearchquery;
+                    if (basicSearchquery != string.Empty)
+                        search_query = search_query + " and " + basicSearchquery;
                     filters = search_query;
                 }
                 // When the returned filter is null or blank, the search falls back to the
