@@ -68,5 +68,10 @@ namespace Plugin.Permissions
         {
             return Task.FromResult(permissions.ToDictionary(p => p, p => PermissionStatus.Granted));
         }
+
+        public Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission)
+        {
+            return Task.FromResult(false);
+        }
     }
 }

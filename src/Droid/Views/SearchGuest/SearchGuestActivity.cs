@@ -156,9 +156,7 @@ namespace CyreNia.Droid.Views.SearchGuest
 
         /// <summary>
         /// Only the first result is looked at, since just the location permission is asked for
-        /// here; an empty result array does nothing. A refusal is not asked again at once (after
-        /// "never ask again" that would loop): the place is typed or picked, and the screen asks
-        /// again when it next opens.
+        /// here; an empty result array does nothing.
         /// </summary>
         public override async void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
@@ -167,6 +165,12 @@ namespace CyreNia.Droid.Views.SearchGuest
                 if (grantResults[0] == Permission.Granted)
                 {
                     await GetCurrentLocation();
+                }
+                else if (await CrossPermissions.Current.ShouldShowRequestPermissionRationaleAsync(Plugin.Permissions.Abstractions.Permission.Location))
+                {
+                    // A refusal asks again at once, unless the user chose never to be asked
+                    // again (asking then would be refused at once, again and again).
+                    CrossPermissions.Current.RequestPermissionsAsync(Plugin.Permissions.Abstractions.Permission.Location);
                 }
             }
         }
