@@ -210,10 +210,10 @@ namespace CyreNia.Droid
             {
                 if (isMobileVerified)
                 {
-                    // The OTP screen opens only when the status code string equals
-                    // "InternalServerError"; any other status, even when verified, shows the
-                    // invalid-code message.
-                    if (individualRoot.StatusCode == HttpStatusCode.InternalServerError.ToString())
+                    // The OTP screen opens only when the server answers OK, once it has sent
+                    // the code; any other status, even when verified, shows the invalid-code
+                    // message.
+                    if (individualRoot.StatusCode == HttpStatusCode.OK.ToString())
                     {
                         CyreNia.Models.DebugDataSingleton.Instance.LoginMode = EnumGlobal.LoginMode.Individual_Mobile;
                         Intent i = new Intent(this, typeof(OtpActivity));

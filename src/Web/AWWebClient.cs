@@ -6,10 +6,9 @@
 //   POST   api/login                      (Basic user:password, no body)  -> LoginRoot;
 //                                          401 wrong credentials, 423 locked account
 //   POST   api/logout                     -> no body; ends the session
-//   POST   api/mobile                     {MobileNumber} -> IndividualMobileRoot; 500 once a code
-//                                          is sent to the number (the screens read a sent code as
-//                                          InternalServerError), 400 with Code other than "0" and
-//                                          a Message when the number is refused
+//   POST   api/mobile                     {MobileNumber} -> IndividualMobileRoot, Code "0" once a
+//                                          code is sent to the number; 400 with Code other than
+//                                          "0" and a Message when the number is refused
 //   POST   api/mobile/verify              {MobileNumber, Otp} -> IndividualMobileRoot, Code "0"
 //                                          when the code is right, else Code and Message
 //   POST   api/otp                        {StepNumber, RequestType: "OTPRequest", Otp: ""}
