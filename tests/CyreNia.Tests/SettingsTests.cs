@@ -98,5 +98,19 @@ namespace CyreNia.Tests
                 Assert.Contains("5002", screen);
             }
         }
+
+        [Fact]
+        public void ComplaintsThatCannotBeLoadedLeaveTheScreenOpen()
+        {
+            using (var app = new AppSession())
+            {
+                app.Open("ahmad", "mainMenuSettings");
+                // The server is gone while the phone still reports a connection.
+                app.Server.Dispose();
+                var screen = app.Run("tap settings_complaints_TitleTextView");
+                Assert.StartsWith("== ComplaintsActivity", screen);
+                Assert.Contains("complaint_Header [TextView]: الشكاوى", screen);
+            }
+        }
     }
 }

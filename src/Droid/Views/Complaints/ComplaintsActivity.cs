@@ -120,8 +120,8 @@ namespace CyreNia.Droid.Views.Complaints
 
 
         /// <summary>
-        /// Async void runs unobserved, so an exception rethrown from here is not caught by any
-        /// caller.
+        /// Async void runs unobserved, so a failed load is handed to the exception helper here and
+        /// the list keeps its previous contents.
         /// </summary>
         public async void LoadComplaints()
         {
@@ -134,7 +134,7 @@ namespace CyreNia.Droid.Views.Complaints
             }
             catch (Exception ex)
             {
-                throw ex;
+                ApplicationExceptionHelper.HandleException(ex);
             }
         }
 
