@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using CyreNia.Models;
 using Xunit;
 
 namespace CyreNia.Tests
@@ -38,6 +39,21 @@ namespace CyreNia.Tests
                 Assert.Contains("profile_licenses_details [LinearLayout]\n    [TextView]: رخصة القيادة\n    [TextView]: نعم\n    [TextView]: فئة رخصة القيادة\n"
                     + "    [TextView]: خاصة\n    [TextView]: نوع الرخصة\n    [TextView]: رخصة قيادة خاصة", screen);
                 Assert.Single(Regex.Matches(screen, "رخصة قيادة خاصة"));
+            }
+        }
+
+        [Fact]
+        public void ExpandAllBeforeTheProfileIsShownBindsTheSectionsAlreadyLoaded()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                // The home screen loads the sections as the profile opens; the profile itself
+                // waits for the connection.
+                var screen = app.Run("offline", "tap hamburger", "menu mainMenuProfile", "dialog positive");
+                Assert.StartsWith("== ProfileActivity", screen);
+                app.WaitFor(_ => TmpObject.ProfileBatchDetailContainer?.ProfileBatchDetail_2 != null);
+                Assert.Contains("[TextView]: جامعة الملك سعود", app.Run("tap profile_group_collapsebutton"));
             }
         }
 

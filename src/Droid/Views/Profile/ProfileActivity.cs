@@ -107,6 +107,9 @@ namespace CyreNia.Droid.Views.Profile
             FindViews();
             InitExpanders();
             SetupTranslations();
+            // Expand-all and the headers bind whatever sections are already loaded, even before
+            // the profile is shown, so the rows' generator is there from the start.
+            RG = new RowGenerator(this);
         }
 
         /// <summary>
@@ -524,9 +527,7 @@ namespace CyreNia.Droid.Views.Profile
         {
             try
             {
-                // RG is created before any bind call, because every Bind method uses it to build
-                // rows. Header taps that arrive before the profile is shown never reach RG,
-                // because the container check fails first.
+                // Every Bind method builds its rows with RG.
                 RG = new RowGenerator(this);
                 BindPersonalData(ProfileBatchDetail);
                 BindIndividualOtherDetails();
