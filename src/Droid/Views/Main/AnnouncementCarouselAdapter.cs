@@ -84,6 +84,12 @@ namespace CyreNia.Droid.Views.Main
             return view;
         }
 
+        // Removes a page that the pager no longer keeps, the view InstantiateItem added.
+        public override void DestroyItem(ViewGroup collection, int position, Java.Lang.Object @object)
+        {
+            collection.RemoveView((View)@object);
+        }
+
         // Determines whether a page View is associated with a specific key object
         // as returned by instantiateItem(ViewGroup, int). This method is required
         // for a PagerAdapter to function properly.

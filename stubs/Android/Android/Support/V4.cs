@@ -148,6 +148,14 @@ namespace Android.Support.V4.View
             throw new NotSupportedException("the adapter must override InstantiateItem");
         }
 
+        /// <summary>
+        /// As on Android, an adapter whose pager drops a page must override this.
+        /// </summary>
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            throw new NotSupportedException("Required method destroyItem was not overridden");
+        }
+
         public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
 
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position)

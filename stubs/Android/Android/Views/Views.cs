@@ -270,6 +270,12 @@ namespace Android.Views
             children.Add(child);
         }
 
+        public void RemoveView(View view)
+        {
+            if (children.Remove(view))
+                view.Parent = null;
+        }
+
         public void SetClipToPadding(bool clipToPadding)
         {
         }
