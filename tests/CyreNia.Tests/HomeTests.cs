@@ -49,6 +49,21 @@ namespace CyreNia.Tests
             }
         }
 
+        [Fact]
+        public void AnAnnouncementWhoseImageCannotBeLoadedShowsItsTitleAndDescription()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                // The server is gone while the phone still reports a connection.
+                app.Server.Dispose();
+                var screen = app.Run("item recyclerView 1");
+                Assert.StartsWith("== AnnouncementActivity", screen);
+                Assert.Contains("annoucement_title [TextView]: دورة مجانية في كتابة السيرة الذاتية", screen);
+                Assert.Contains("annoucement_description [TextView]: سجّل في الدورة عبر التطبيق قبل نهاية الشهر.", screen);
+            }
+        }
+
         /// <summary>
         /// A row opens its application: ApplicationDetailsTests.
         /// </summary>

@@ -1,6 +1,8 @@
 using Android.Graphics;
 using System;
 using System.Net;
+using System.Threading.Tasks;
+using Android.Widget;
 
 namespace CyreNia.Droid.Views.Helpers
 {
@@ -31,6 +33,22 @@ namespace CyreNia.Droid.Views.Helpers
             }
 
             return imageBitmap;
+        }
+
+        /// <summary>
+        /// Downloads off the UI thread and sets the image once it has come; a failed download goes
+        /// to the exception helper and leaves the view as it was.
+        /// </summary>
+        public static async void SetImageBitmapFromUrl(ImageView imageView, string url)
+        {
+            try
+            {
+                imageView.SetImageBitmap(await Task.Run(() => GetImageBitmapFromUrl(url)));
+            }
+            catch (Exception ex)
+            {
+                ApplicationExceptionHelper.HandleException(ex);
+            }
         }
     }
 }

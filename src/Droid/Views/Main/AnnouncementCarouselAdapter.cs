@@ -55,8 +55,8 @@ namespace CyreNia.Droid.Views.Main
         // must ensure this is done by the time it returns from finishUpdate().
         public override Java.Lang.Object InstantiateItem(ViewGroup collection, int position)
         {
-            // The image is fetched synchronously on the calling thread, once for every page the
-            // pager creates.
+            // The image is fetched off the UI thread, once for every page the pager creates, and
+            // shows when it has come.
             inflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
             var view = inflater.Inflate(Resource.Layout.AnnouncementCarouselItem, collection, false);
 
@@ -66,8 +66,7 @@ namespace CyreNia.Droid.Views.Main
                 var textView = view.FindViewById<TextView>(Resource.Id.textView);
                 var textView2 = view.FindViewById<TextView>(Resource.Id.textView2);
                 
-                Android.Graphics.Bitmap b = ImageHelper.GetImageBitmapFromUrl(_items.Featured[position].Image);
-                imageView.SetImageBitmap(b);
+                ImageHelper.SetImageBitmapFromUrl(imageView, _items.Featured[position].Image);
                 
                 imageView.SetScaleType(ImageView.ScaleType.FitXy);
                 textView.Text = _items.Featured[position].Title;

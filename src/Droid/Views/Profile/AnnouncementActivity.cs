@@ -20,8 +20,9 @@ namespace CyreNia.Droid.Views.Profile
     {
         protected override void OnCreate(Bundle bundle)
         {
-            // Any failure in this method, including a missing announcement or image, goes to the
-            // exception helper. The screen then keeps whatever was set before the failure.
+            // Any failure in this method, such as a missing announcement, goes to the exception
+            // helper. The screen then keeps whatever was set before the failure. The image comes
+            // later, off the UI thread, and a failed download leaves only the image out.
             try
             {
                 base.OnCreate(bundle);
@@ -30,8 +31,7 @@ namespace CyreNia.Droid.Views.Profile
                 ImageView imageView = FindViewById<ImageView>(Resource.Id.Annoucement_image);
                 TextView description = FindViewById<TextView>(Resource.Id.annoucement_description);
                 TextView title = FindViewById<TextView>(Resource.Id.annoucement_title);
-                Bitmap bitmap = ImageHelper.GetImageBitmapFromUrl(TmpObject.Announcement.Image);
-                imageView.SetImageBitmap(bitmap);
+                ImageHelper.SetImageBitmapFromUrl(imageView, TmpObject.Announcement.Image);
                 // FitXy stretches the image to the view bounds without keeping its aspect ratio.
                 imageView.SetScaleType(ImageView.ScaleType.FitXy);
 
