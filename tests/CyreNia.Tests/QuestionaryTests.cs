@@ -82,6 +82,19 @@ namespace CyreNia.Tests
         }
 
         [Fact]
+        public void AConditionalAnswerKeepsItsTextWhenAnotherConditionalQuestionIsAnswered()
+        {
+            using (var app = new AppSession())
+            {
+                OpenKhalidsSurveys(app);
+                var screen = app.Run("tap 72", "type 72 برنامج الحاسب", "tap 113");
+                Assert.Contains("113 [RadioButton]: [x] لا", screen);
+                Assert.Contains("72 [RadioButton]: [x] نعم", screen);
+                Assert.Contains("72 [EditText]: برنامج الحاسب {bg=", screen);
+            }
+        }
+
+        [Fact]
         public void LoggingOutOfTheFirstSurveyLeavesTheObligationsCodeForTheNextSignIn()
         {
             using (var app = new AppSession())

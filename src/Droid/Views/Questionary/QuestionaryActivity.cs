@@ -1702,9 +1702,9 @@ namespace CyreNia.Droid.Views.Questionary
             return radioButton;
         }
         /// <summary>
-        /// Enables the chosen option's text box, then disables and empties all the others, so only
-        /// one condition text can be sent. The dictionary spans every conditional question on the
-        /// screen.
+        /// Enables the chosen option's text box, then disables and empties the others of the same
+        /// question, so only one condition text can be sent for it. The dictionary spans every
+        /// conditional question on the screen, so the others are told apart by their question id.
         /// </summary>
         private void RadioConditional_Click(object sender, EventArgs e)
         {
@@ -1713,7 +1713,8 @@ namespace CyreNia.Droid.Views.Questionary
                 RadioButton radio = sender as RadioButton;
                 if (radio == null) return;
                 ConditionalEditTextDictionory.Where(p => p.Key.Id == radio.Id).FirstOrDefault().Value.Enabled = true;
-                var notSelectedRadio = ConditionalEditTextDictionory.Where(p => p.Key.Id != radio.Id);
+                string questionId = JsonConvert.DeserializeObject<AnswerDetails>((string)radio.Tag).QuestionID;
+                var notSelectedRadio = ConditionalEditTextDictionory.Where(p => p.Key.Id != radio.Id && JsonConvert.DeserializeObject<AnswerDetails>((string)p.Key.Tag).QuestionID == questionId);
                 if (notSelectedRadio != null)
                 {
                     foreach (var item in notSelectedRadio)
