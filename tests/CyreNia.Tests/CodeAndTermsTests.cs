@@ -3,7 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Timers;
+using Android.App;
+using Android.OS;
 using CyreNia.Common;
+using CyreNia.Droid.Views.Main;
 using CyreNia.Droid.Views.Otp;
 using CyreNia.Models;
 using Xunit;
@@ -17,6 +20,43 @@ namespace CyreNia.Tests
     public class CodeAndTermsTests
     {
         const string Required = "{error: هذا الحقل مطلوب.}";
+
+        /// <summary>
+        /// Counts the home screens the app creates.
+        /// </summary>
+        sealed class HomeScreens : Java.Lang.Object, Application.IActivityLifecycleCallbacks
+        {
+            public int Created;
+
+            public void OnActivityCreated(Activity activity, Bundle savedInstanceState)
+            {
+                Created += activity is MainActivity ? 1 : 0;
+            }
+
+            public void OnActivityDestroyed(Activity activity)
+            {
+            }
+
+            public void OnActivityPaused(Activity activity)
+            {
+            }
+
+            public void OnActivityResumed(Activity activity)
+            {
+            }
+
+            public void OnActivitySaveInstanceState(Activity activity, Bundle outState)
+            {
+            }
+
+            public void OnActivityStarted(Activity activity)
+            {
+            }
+
+            public void OnActivityStopped(Activity activity)
+            {
+            }
+        }
 
         /// <summary>
         /// A member whose mobile is not verified signs in to the mobile number screen (issue 7).
@@ -177,7 +217,10 @@ namespace CyreNia.Tests
                 screen = app.Run("tap terms_agreementButton", "tap terms_signInButton");
                 Assert.StartsWith("== TermsActivity", screen);
                 Assert.EndsWith("{bg=roundgray_background}", Line(screen, "terms_signInButton"));
+                var home = new HomeScreens();
+                ((Application)app.Device.CurrentActivity.ApplicationContext).RegisterActivityLifecycleCallbacks(home);
                 Assert.StartsWith("== MainActivity", app.Run("tap terms_agreementButton", "tap terms_signInButton"));
+                Assert.Equal(1, home.Created);
                 Assert.Equal(new[] { "TNC-3" }, app.Server.Account("noura").AcceptedTerms);
                 Assert.StartsWith("== MainActivity", app.SignInAgain("noura"));
             }

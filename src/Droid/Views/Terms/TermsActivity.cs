@@ -209,12 +209,15 @@ namespace CyreNia.Droid.Views.Terms
                     }
                     if (!isOpen)
                     {
-                        // This is fire-and-forget. The async call is not awaited, so MainActivity
-                        // starts before the acceptance request completes, and any failure is only
-                        // handled inside UpdateSurveyResponses.
+                        // The main screen opens from ShowInformation(bool) once the acceptance is
+                        // stored; a refusal keeps the user here, and an error is handled inside
+                        // UpdateSurveyResponses.
                         UpdateSurveyResponses();
                     }
-                    StartActivity(intent);
+                    else
+                    {
+                        StartActivity(intent);
+                    }
 
                 }
             }
@@ -399,7 +402,8 @@ namespace CyreNia.Droid.Views.Terms
         }
 
         /// <summary>
-        /// Called after a survey update succeeds. True moves on to the main screen.
+        /// Called after the acceptance is sent. True moves on to the main screen; false keeps the
+        /// user here with an alert, as the questionnaire does.
         /// </summary>
         public void ShowInformation(bool show)
         {
@@ -407,6 +411,10 @@ namespace CyreNia.Droid.Views.Terms
             {
                 var intent = new Intent(this, typeof(MainActivity));
                 StartActivity(intent);
+            }
+            else
+            {
+                DialogsHelper.Alert(this, App.Translation.global.badrequestloginmessage, null, "OK", null);
             }
         }
 
