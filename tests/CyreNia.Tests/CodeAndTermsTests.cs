@@ -199,6 +199,20 @@ namespace CyreNia.Tests
             }
         }
 
+        [Fact]
+        public void TheTermsOfAProgrammeNoLongerListedShowWithoutItsName()
+        {
+            using (var app = new AppSession())
+            {
+                app.Server.Change("noura", noura => noura.ProgramStatuses["9"] = "2");
+                var screen = app.SignIn("noura");
+                Assert.Contains("program_terms_subTitle [TextView]: شروط البرامج: \n", screen);
+                Assert.Contains("program_terms_Description [TextView]: ألتزم بشروط برنامج لم يعد متاحًا للتسجيل.", screen);
+                Assert.Contains("terms_welcomeTextView [TextView]: مرحبًا noura", screen);
+                Assert.Contains("terms_signInButton [Button]", screen);
+            }
+        }
+
         /// <summary>
         /// noura has only the website terms pending; once accepted, nothing is (issue 20).
         /// </summary>

@@ -269,10 +269,9 @@ namespace CyreNia.Droid.Views.Terms
                     if (obligationContainer.ProgramTermsRoot != null && obligationContainer.ProgramTermsRoot.ProgramTerms != null
                         && obligationContainer.ProgramTermsRoot.ProgramTerms.results != null && obligationContainer.ProgramTermsRoot.ProgramTerms.results.Count > 0)
                     {
-                        // Programme titles are fetched only when programme terms exist.
-                        // SingleOrDefault gives null for an unknown programme id, and the next
-                        // line reads detail.Title without a null check. Items whose ProgramId does
-                        // not parse still add their text but no name.
+                        // Programme titles are fetched only when programme terms exist. Items
+                        // whose ProgramId does not parse, or names no listed programme, still add
+                        // their text but no name.
                         var programs = await AWWebClient.Instance.GetPrograms();
                         foreach (var item in obligationContainer.ProgramTermsRoot.ProgramTerms.results)
                         {
@@ -280,7 +279,8 @@ namespace CyreNia.Droid.Views.Terms
                             if (int.TryParse(item.ProgramId, out programID))
                             {
                                 var detail = programs.Data.Programs.SingleOrDefault(a => a.ProgramId == programID);
-                                programNames = programNames + detail.Title + ",";
+                                if (detail != null)
+                                    programNames = programNames + detail.Title + ",";
                             }
                             strProgramTerms = strProgramTerms + item.TncArabicText + "\n";
                         }
