@@ -186,6 +186,20 @@ namespace CyreNia.Tests
         }
 
         [Fact]
+        public void TheCodeScreenOpensOnlyOnceTheSmsCodeIsSent()
+        {
+            using (var app = new AppSession())
+            {
+                Assert.StartsWith("== ForgotPassword1Activity", app.Run("start ForgotPassword1Activity", "type forgot_username_input nobody", "tap resetButton"));
+                Assert.StartsWith("== ForgotPassword1Activity", app.Run("check radioMail", "type forgot_username_input khalid", "tap resetButton"));
+                Assert.Empty(app.Server.SentCodes);
+                // The server is gone while the phone still reports a connection.
+                app.Server.Dispose();
+                Assert.StartsWith("== ForgotPassword1Activity", app.Run("check radioSMS", "tap resetButton"));
+            }
+        }
+
+        [Fact]
         public void ResetPasswordGoesToSignInOrBack()
         {
             using (var app = new AppSession())

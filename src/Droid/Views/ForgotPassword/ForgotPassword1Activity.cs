@@ -47,16 +47,21 @@ namespace CyreNia.Droid.Views.ForgotPassword
 
         private async void resetButton_Click(object sender, EventArgs e)
         {
-            // An OTP is requested only for SMS; with email selected, the code screen still opens
-            // without any request being made.
-            if (smsRadio.Checked)
+            try
             {
-                // The result is ignored, and navigation happens even when sending fails.
-                var res = await Fpp.SendOtp(usernameInput.Text);
+                // An OTP is requested only for SMS; with email selected nothing is requested here.
+                if (smsRadio.Checked)
+                {
+                    // The code screen opens only once the code has been sent.
+                    var res = await Fpp.SendOtp(usernameInput.Text);
+                    if (res)
+                    {
+                        var intent = new Intent(this, typeof(ForgotPasswordOTPActivity));
+                        StartActivity(intent);
+                    }
+                }
             }
-
-            var intent = new Intent(this, typeof(ForgotPasswordOTPActivity));
-            StartActivity(intent);
+            catch (Exception ex) { ApplicationExceptionHelper.HandleException(ex); }
         }
     }
 }
