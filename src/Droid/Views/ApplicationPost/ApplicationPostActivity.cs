@@ -38,6 +38,10 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         private ImageView backImageView;
         private GoogleMap _map;
+        /// <summary>
+        /// The job's location when the details came before the map was ready; OnMapReady shows it.
+        /// </summary>
+        private LatLng pendingLocation;
         private MapFragment _mapFragment;
         private LinearLayout application_post_cardview_cover_detailsLinearLayout;
         private LinearLayout application_post_cardview_notes_detailsLinearLayout;
@@ -1064,7 +1068,8 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         /// <summary>
         /// Stores the map and shows a fixed starting position at zoom 15 with a marker. UpdateMap
-        /// later adds the job's real location as another marker.
+        /// adds the job's real location as another marker, later or, when the details came first,
+        /// here.
         /// </summary>
         public void OnMapReady(GoogleMap googleMap)
         {
@@ -1077,6 +1082,8 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 var markerOpt = new MarkerOptions();
                 markerOpt.SetPosition(latlong);
                 _map.AddMarker(markerOpt);
+                if (pendingLocation != null)
+                    UpdateMap(pendingLocation.Latitude, pendingLocation.Longitude);
             }
             catch (Exception ex)
             {
@@ -1086,13 +1093,17 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         /// <summary>
         /// Centres the map on the job location at zoom 15 and adds a marker. A tap on the map opens
-        /// the location in Google Maps. If _map is still null, the catch below handles the
-        /// exception.
+        /// the location in Google Maps. If _map is still null, the location waits for OnMapReady.
         /// </summary>
         private void UpdateMap(double lat, double lon)
         {
             try
             {
+                if (_map == null)
+                {
+                    pendingLocation = new LatLng(lat, lon);
+                    return;
+                }
                 LatLng latlong = new LatLng(Convert.ToDouble(lat), Convert.ToDouble(lon));
                 var update = CameraUpdateFactory.NewLatLngZoom(latlong, 15);
                 _map.MoveCamera(update);
