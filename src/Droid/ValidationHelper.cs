@@ -99,8 +99,7 @@ namespace CyreNia.Droid
             // The fractional part times ten must be 0 or 5, e.g. 2.5 gives 5 and 3 gives 0.
             // Because of floating point, a value like 2.25 gives 2.5 and fails.
             double aModulus = (aValue%1)*10;
-            // Whole numbers return true without changing the border, so a red border from an
-            // earlier failed check stays; only a .5 value clears it.
+            // Whole and .5 values clear a red border from an earlier failed check.
             if (aModulus != 0)
             {
                 if (aModulus != 5)
@@ -113,6 +112,10 @@ namespace CyreNia.Droid
                     SetValidationIndicationForTextBox(aEditText, false);
                     aIsValid = true;
                 }
+            }
+            else
+            {
+                SetValidationIndicationForTextBox(aEditText, false);
             }
             return aIsValid;
         }

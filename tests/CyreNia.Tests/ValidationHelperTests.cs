@@ -47,7 +47,7 @@ namespace CyreNia.Tests
         }
 
         [Fact]
-        public void ASizeIsANumberInWholeOrHalfStepsAndOnlyAHalfClearsTheRedBorder()
+        public void ASizeIsANumberInWholeOrHalfStepsAndAValidSizeClearsTheRedBorder()
         {
             using (var app = new AppSession())
             {
@@ -69,7 +69,7 @@ namespace CyreNia.Tests
                 Assert.True(ValidationHelper.IsValidSize(whole));
                 Assert.True(ValidationHelper.IsValidSize(half));
                 var screen = app.Device.Screen();
-                Assert.Contains("[EditText]: 3 {bg=edittext_border_red}", screen);
+                Assert.Contains("[EditText]: 3 {bg=edittext_border}", screen);
                 Assert.Contains("[EditText]: 2.5 {bg=edittext_border}", screen);
             }
         }
