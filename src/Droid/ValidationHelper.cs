@@ -83,14 +83,15 @@ namespace CyreNia.Droid
 
 
         /// <summary>
-        /// Text that does not parse as a number is marked invalid.
+        /// Text that does not parse as a number, read with a decimal point whatever the device's
+        /// locale, is marked invalid.
         /// </summary>
         public static Boolean IsValidSize(EditText aEditText)
         {
             var aIsValid = true;
             double aValue = 0;
 
-            if (!double.TryParse(aEditText.Text, out aValue))
+            if (!double.TryParse(aEditText.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out aValue))
             {
                 SetValidationIndicationForTextBox(aEditText);
                 return false;

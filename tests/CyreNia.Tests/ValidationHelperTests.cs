@@ -1,3 +1,4 @@
+using System.Globalization;
 using Android.Content;
 using Android.Text;
 using Android.Widget;
@@ -71,6 +72,30 @@ namespace CyreNia.Tests
                 var screen = app.Device.Screen();
                 Assert.Contains("[EditText]: 3 {bg=edittext_border}", screen);
                 Assert.Contains("[EditText]: 2.5 {bg=edittext_border}", screen);
+            }
+        }
+
+        [Fact]
+        public void ASizeIsReadWithADecimalPointWhateverTheLocale()
+        {
+            using (var app = new AppSession())
+            {
+                var context = app.Device.CurrentActivity;
+                var before = CultureInfo.CurrentCulture;
+                // A locale with a decimal comma and a grouping point.
+                var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+                culture.NumberFormat.NumberDecimalSeparator = ",";
+                culture.NumberFormat.NumberGroupSeparator = ".";
+                CultureInfo.CurrentCulture = culture;
+                try
+                {
+                    Assert.False(ValidationHelper.IsValidSize(Field(context, "2.25")));
+                    Assert.True(ValidationHelper.IsValidSize(Field(context, "2.5")));
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = before;
+                }
             }
         }
     }
