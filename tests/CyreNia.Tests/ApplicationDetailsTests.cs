@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using CyreNia.Droid;
 using Xunit;
@@ -44,6 +45,28 @@ namespace CyreNia.Tests
         /// job and application ids. A submitted application has no notes, cover letter or
         /// attachments, and no feedback; the setting hides the salary row.
         /// </summary>
+        [Fact]
+        public void TheJobLocationIsReadWithADecimalPointWhateverTheLocale()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                // A locale with a decimal comma and a grouping point.
+                var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+                culture.NumberFormat.NumberDecimalSeparator = ",";
+                culture.NumberFormat.NumberGroupSeparator = ".";
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+                try
+                {
+                    Assert.Contains("[MapView]: map at 24.7136,46.6753", app.Run("tab 1", "item recyclerView 0", "tap application_post_collapseButton"));
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                }
+            }
+        }
+
         [Fact]
         public void TheJobsScreenTabListsTheApplicationsAndOpensASubmittedOneWithItsEmptySectionsAndTheSalaryHidden()
         {

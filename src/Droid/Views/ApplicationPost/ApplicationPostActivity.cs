@@ -802,10 +802,11 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 }
                 else if (applicationDetail[0].ApplicationStatusCode.ToUpper() == "INTVSCH".ToUpper() && interviewRoot != null)
                 {
-                    // If parsing fails, TryParse leaves interviewDate at its default value and the
-                    // check below is skipped.
+                    // The date is read the same whatever the device's locale. If parsing fails,
+                    // TryParse leaves interviewDate at its default value and the check below is
+                    // skipped.
                     DateTime interviewDate = DateTime.Now;
-                    if (DateTime.TryParse(interviewRoot.InterviewDetails.InterviewDate, out interviewDate))
+                    if (DateTime.TryParse(interviewRoot.InterviewDetails.InterviewDate, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out interviewDate))
                     {
                         if (interviewDate < DateTime.Today)
                         {
@@ -843,11 +844,11 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 jobdetails_cardview_location_teleworkingTextView.Text = jobDetails.Teleworking;
                 jobdetails_cardview_location_mobilityTextView.Text = jobDetails.Mobility;
 
-                // double.Parse uses the device culture and throws on null or badly formed text.
-                // Either way the catch hides the loader, and the map and attachments are not
-                // drawn.
-                double lat = double.Parse(jobDetails.CompanyLocation.Latitude);
-                double lon = double.Parse(jobDetails.CompanyLocation.Longitude);
+                // The coordinates are read with a decimal point whatever the device's locale.
+                // double.Parse throws on null or badly formed text; the catch then hides the
+                // loader, and the map and attachments are not drawn.
+                double lat = double.Parse(jobDetails.CompanyLocation.Latitude, System.Globalization.CultureInfo.InvariantCulture);
+                double lon = double.Parse(jobDetails.CompanyLocation.Longitude, System.Globalization.CultureInfo.InvariantCulture);
 
                 // The map is updated before attachments are generated.
                 UpdateMap(lat, lon);
