@@ -39,12 +39,6 @@ namespace CyreNia.Tests
             }
         }
 
-        /// <summary>
-        /// The jobs screen's applied tab lists the applications with their companies; its rows
-        /// send fragment and watch-list extras and no employerId, and the details load from the
-        /// job and application ids. A submitted application has no notes, cover letter or
-        /// attachments, and no feedback; the setting hides the salary row.
-        /// </summary>
         [Fact]
         public void TheJobLocationIsReadWithADecimalPointWhateverTheLocale()
         {
@@ -67,6 +61,12 @@ namespace CyreNia.Tests
             }
         }
 
+        /// <summary>
+        /// The jobs screen's applied tab lists the applications with their companies; its rows
+        /// send fragment and watch-list extras and no employerId, and the details load from the
+        /// job and application ids. A submitted application has no notes, cover letter or
+        /// attachments, and no feedback; the setting hides the salary row.
+        /// </summary>
         [Fact]
         public void TheJobsScreenTabListsTheApplicationsAndOpensASubmittedOneWithItsEmptySectionsAndTheSalaryHidden()
         {
