@@ -162,8 +162,7 @@ namespace CyreNia.Droid.Views.ApplicationPost
         }
 
         /// <summary>
-        /// Mirrors OnResume. The back arrow uses an inline lambda, so it cannot be removed here and
-        /// is not listed.
+        /// Mirrors OnResume.
         /// </summary>
         protected override void OnPause()
         {
@@ -180,7 +179,8 @@ namespace CyreNia.Droid.Views.ApplicationPost
             base.Dispose(disposing);
             backImageView.Dispose();
             backImageView = null;
-            _map.Dispose();
+            // The map is null when OnMapReady never ran.
+            _map?.Dispose();
             _map = null;
             _mapFragment.Dispose();
             _mapFragment = null;
@@ -457,15 +457,11 @@ namespace CyreNia.Droid.Views.ApplicationPost
         }
 
         /// <summary>
-        /// Called from OnResume. The back arrow lambda adds another handler on every resume,
-        /// because ReleaseEvents cannot remove it.
+        /// Called from OnResume; ReleaseEvents removes each handler again on pause.
         /// </summary>
         private void SetEvents()
         {
-            backImageView.Click += (s, e) =>
-            {
-                OnBackPressed();
-            };
+            backImageView.Click += BackImageView_Click;
             application_post_contactButton.Click += application_post_contactButton_Click;
             application_post_feedbackButton.Click += application_post_feedbackButton_Click;
             application_post_readmoreTextView.Click += Application_Post_ReadmoreButton_Click;
@@ -473,14 +469,20 @@ namespace CyreNia.Droid.Views.ApplicationPost
         }
 
         /// <summary>
-        /// Removes the four named handlers added in SetEvents.
+        /// Removes the handlers added in SetEvents.
         /// </summary>
         private void ReleaseEvents()
         {
+            backImageView.Click -= BackImageView_Click;
             application_post_contactButton.Click -= application_post_contactButton_Click;
             application_post_feedbackButton.Click -= application_post_feedbackButton_Click;
             application_post_readmoreTextView.Click -= Application_Post_ReadmoreButton_Click;
             application_post_collapseButton.Click -= Application_Post_CollapseButton_Click;
+        }
+
+        private void BackImageView_Click(object sender, EventArgs e)
+        {
+            OnBackPressed();
         }
 
         /// <summary>
