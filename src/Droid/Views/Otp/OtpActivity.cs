@@ -274,8 +274,13 @@ namespace CyreNia.Droid.Views.Otp
             }
         }
 
+        /// <summary>
+        /// Leaving stops the countdown, as cancel does, so its thread stops posting ticks to a
+        /// closed screen.
+        /// </summary>
         public override void OnBackPressed()
         {
+            Stop_Timer();
             DialogsHelper.HideLoading(this);
             base.OnBackPressed();
         }
