@@ -67,7 +67,8 @@ namespace CyreNia.Droid.Views.Complaints
         private void SetTranslations()
         {
             complaints_header.Text = App.Translation.settings.complaints;
-            complaints_collapseButton.Text = App.Translation.global.cardviewExpandAll;
+            // The label names what the next press does to the cards, which follow the shared flag.
+            complaints_collapseButton.Text = DebugDataSingleton.Instance.ComplaintsSectionCollapsed ? App.Translation.global.cardviewExpandAll : App.Translation.global.cardviewCollapseAll;
         }
 
 
