@@ -72,6 +72,11 @@ namespace CyreNia.Droid.Views.Main
         }
         void InitAnnoucements()
         {
+            // As with the carousel, without the view the list waits for OnCreateView.
+            if (this.recyclerView == null)
+            {
+                return;
+            }
             this.announcementListAdapter = new AnnouncementListAdapter(AnnouncementsRoot);
             this.announcementListAdapter.ItemClick += AnnouncementListAdapter_ItemClick;
             this.recyclerView.SetAdapter(this.announcementListAdapter);
