@@ -214,7 +214,7 @@ namespace CyreNia.Droid.Views.SignIn
                     if (IsNetworkAvailable(true))
                         await loginPresenter.Login(txtUserName.Text.TrimEnd(), txtPassword.Text, false, EnumGlobal.LoginMode.Individual_Login);
             }
-            catch (Exception) { }
+            catch (Exception ex) { ApplicationExceptionHelper.HandleException(ex); }
         }
 
         private void Signin_SignUpTextView_Click(object sender, EventArgs e)
