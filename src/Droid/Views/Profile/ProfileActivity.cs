@@ -597,10 +597,11 @@ namespace CyreNia.Droid.Views.Profile
                     {
                         if (profileBatchDetail.ProfileBatchDetailList.ProfileBatchDetailSet[0].GetIndividualProfileDetailsResponse != null)
                         {
-                            // The whole block depends on general preferences being present. If
-                            // they are absent, no personal fields are filled, although the static
-                            // labels above are already set.
-                            if (profileBatchDetail.ProfileBatchDetailList.ProfileBatchDetailSet[0].GetIndividualProfileDetailsResponse.IndividualGeneralPreferences != null)
+                            // The whole block depends on general preferences and personal details
+                            // being present. If either is absent, no personal fields are filled,
+                            // although the static labels above are already set.
+                            if (profileBatchDetail.ProfileBatchDetailList.ProfileBatchDetailSet[0].GetIndividualProfileDetailsResponse.IndividualGeneralPreferences != null
+                                && profileBatchDetail.ProfileBatchDetailList.ProfileBatchDetailSet[0].GetIndividualProfileDetailsResponse.IndividualPersonalDetails != null)
                             {
 
                                 var individualPersonalDetail = profileBatchDetail.ProfileBatchDetailList.ProfileBatchDetailSet[0].GetIndividualProfileDetailsResponse.IndividualPersonalDetails;
@@ -624,8 +625,7 @@ namespace CyreNia.Droid.Views.Profile
                                 // profile response.
                                 _profile_user_name.Text = DebugDataSingleton.Instance.UserName;
                                 _profile_titles.Text = string.IsNullOrEmpty(individualGeneralPreferences.ProfileTitle) ? string.Empty : individualGeneralPreferences.ProfileTitle;
-                                // NesIndividualId is shown as text. IndividualPersonalDetails is
-                                // used here before the null check further down.
+                                // NesIndividualId is shown as text.
                                 _profile_id_number.Text = individualPersonalDetail.NesIndividualId.ToString();
 
                                 // Employment status is always shown blank.
