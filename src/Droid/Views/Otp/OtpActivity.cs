@@ -420,8 +420,9 @@ namespace CyreNia.Droid.Views.Otp
 
         public void ShowInformation(ServiceResult<IndividualMobileRoot> individualMobileRoot)
         {
-            // Both OK and 500 restart the countdown here. Only other statuses leave for sign-in.
-            if (individualMobileRoot.StatusCode == System.Net.HttpStatusCode.InternalServerError.ToString() || individualMobileRoot.StatusCode == System.Net.HttpStatusCode.OK.ToString())
+            // OK, the answer to a sent code, restarts the countdown. Other statuses, a server
+            // error too, leave for sign-in.
+            if (individualMobileRoot.StatusCode == System.Net.HttpStatusCode.OK.ToString())
             {
                 Initialize();
                 CountDown();
