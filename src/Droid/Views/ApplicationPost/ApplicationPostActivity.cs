@@ -38,6 +38,10 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         private ImageView backImageView;
         private GoogleMap _map;
+        /// <summary>
+        /// The job's location when the details came before the map was ready; OnMapReady shows it.
+        /// </summary>
+        private LatLng pendingLocation;
         private MapFragment _mapFragment;
         private LinearLayout application_post_cardview_cover_detailsLinearLayout;
         private LinearLayout application_post_cardview_notes_detailsLinearLayout;
@@ -158,8 +162,7 @@ namespace CyreNia.Droid.Views.ApplicationPost
         }
 
         /// <summary>
-        /// Mirrors OnResume. The back arrow uses an inline lambda, so it cannot be removed here and
-        /// is not listed.
+        /// Mirrors OnResume.
         /// </summary>
         protected override void OnPause()
         {
@@ -176,7 +179,8 @@ namespace CyreNia.Droid.Views.ApplicationPost
             base.Dispose(disposing);
             backImageView.Dispose();
             backImageView = null;
-            _map.Dispose();
+            // The map is null when OnMapReady never ran.
+            _map?.Dispose();
             _map = null;
             _mapFragment.Dispose();
             _mapFragment = null;
@@ -453,15 +457,11 @@ namespace CyreNia.Droid.Views.ApplicationPost
         }
 
         /// <summary>
-        /// Called from OnResume. The back arrow lambda adds another handler on every resume,
-        /// because ReleaseEvents cannot remove it.
+        /// Called from OnResume; ReleaseEvents removes each handler again on pause.
         /// </summary>
         private void SetEvents()
         {
-            backImageView.Click += (s, e) =>
-            {
-                OnBackPressed();
-            };
+            backImageView.Click += BackImageView_Click;
             application_post_contactButton.Click += application_post_contactButton_Click;
             application_post_feedbackButton.Click += application_post_feedbackButton_Click;
             application_post_readmoreTextView.Click += Application_Post_ReadmoreButton_Click;
@@ -469,14 +469,20 @@ namespace CyreNia.Droid.Views.ApplicationPost
         }
 
         /// <summary>
-        /// Removes the four named handlers added in SetEvents.
+        /// Removes the handlers added in SetEvents.
         /// </summary>
         private void ReleaseEvents()
         {
+            backImageView.Click -= BackImageView_Click;
             application_post_contactButton.Click -= application_post_contactButton_Click;
             application_post_feedbackButton.Click -= application_post_feedbackButton_Click;
             application_post_readmoreTextView.Click -= Application_Post_ReadmoreButton_Click;
             application_post_collapseButton.Click -= Application_Post_CollapseButton_Click;
+        }
+
+        private void BackImageView_Click(object sender, EventArgs e)
+        {
+            OnBackPressed();
         }
 
         /// <summary>
@@ -798,10 +804,11 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 }
                 else if (applicationDetail[0].ApplicationStatusCode.ToUpper() == "INTVSCH".ToUpper() && interviewRoot != null)
                 {
-                    // If parsing fails, TryParse leaves interviewDate at its default value and the
-                    // check below is skipped.
+                    // The date is read the same whatever the device's locale. If parsing fails,
+                    // TryParse leaves interviewDate at its default value and the check below is
+                    // skipped.
                     DateTime interviewDate = DateTime.Now;
-                    if (DateTime.TryParse(interviewRoot.InterviewDetails.InterviewDate, out interviewDate))
+                    if (DateTime.TryParse(interviewRoot.InterviewDetails.InterviewDate, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out interviewDate))
                     {
                         if (interviewDate < DateTime.Today)
                         {
@@ -839,11 +846,11 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 jobdetails_cardview_location_teleworkingTextView.Text = jobDetails.Teleworking;
                 jobdetails_cardview_location_mobilityTextView.Text = jobDetails.Mobility;
 
-                // double.Parse uses the device culture and throws on null or badly formed text.
-                // Either way the catch hides the loader, and the map and attachments are not
-                // drawn.
-                double lat = double.Parse(jobDetails.CompanyLocation.Latitude);
-                double lon = double.Parse(jobDetails.CompanyLocation.Longitude);
+                // The coordinates are read with a decimal point whatever the device's locale.
+                // double.Parse throws on null or badly formed text; the catch then hides the
+                // loader, and the map and attachments are not drawn.
+                double lat = double.Parse(jobDetails.CompanyLocation.Latitude, System.Globalization.CultureInfo.InvariantCulture);
+                double lon = double.Parse(jobDetails.CompanyLocation.Longitude, System.Globalization.CultureInfo.InvariantCulture);
 
                 // The map is updated before attachments are generated.
                 UpdateMap(lat, lon);
@@ -1064,7 +1071,8 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         /// <summary>
         /// Stores the map and shows a fixed starting position at zoom 15 with a marker. UpdateMap
-        /// later adds the job's real location as another marker.
+        /// adds the job's real location as another marker, later or, when the details came first,
+        /// here.
         /// </summary>
         public void OnMapReady(GoogleMap googleMap)
         {
@@ -1077,6 +1085,8 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 var markerOpt = new MarkerOptions();
                 markerOpt.SetPosition(latlong);
                 _map.AddMarker(markerOpt);
+                if (pendingLocation != null)
+                    UpdateMap(pendingLocation.Latitude, pendingLocation.Longitude);
             }
             catch (Exception ex)
             {
@@ -1086,13 +1096,17 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         /// <summary>
         /// Centres the map on the job location at zoom 15 and adds a marker. A tap on the map opens
-        /// the location in Google Maps. If _map is still null, the catch below handles the
-        /// exception.
+        /// the location in Google Maps. If _map is still null, the location waits for OnMapReady.
         /// </summary>
         private void UpdateMap(double lat, double lon)
         {
             try
             {
+                if (_map == null)
+                {
+                    pendingLocation = new LatLng(lat, lon);
+                    return;
+                }
                 LatLng latlong = new LatLng(Convert.ToDouble(lat), Convert.ToDouble(lon));
                 var update = CameraUpdateFactory.NewLatLngZoom(latlong, 15);
                 _map.MoveCamera(update);

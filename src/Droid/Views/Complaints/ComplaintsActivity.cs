@@ -67,7 +67,8 @@ namespace CyreNia.Droid.Views.Complaints
         private void SetTranslations()
         {
             complaints_header.Text = App.Translation.settings.complaints;
-            complaints_collapseButton.Text = App.Translation.global.cardviewExpandAll;
+            // The label names what the next press does to the cards, which follow the shared flag.
+            complaints_collapseButton.Text = DebugDataSingleton.Instance.ComplaintsSectionCollapsed ? App.Translation.global.cardviewExpandAll : App.Translation.global.cardviewCollapseAll;
         }
 
 
@@ -120,8 +121,8 @@ namespace CyreNia.Droid.Views.Complaints
 
 
         /// <summary>
-        /// Async void runs unobserved, so an exception rethrown from here is not caught by any
-        /// caller.
+        /// Async void runs unobserved, so a failed load is handed to the exception helper here and
+        /// the list keeps its previous contents.
         /// </summary>
         public async void LoadComplaints()
         {
@@ -134,7 +135,7 @@ namespace CyreNia.Droid.Views.Complaints
             }
             catch (Exception ex)
             {
-                throw ex;
+                ApplicationExceptionHelper.HandleException(ex);
             }
         }
 

@@ -274,8 +274,13 @@ namespace CyreNia.Droid.Views.Otp
             }
         }
 
+        /// <summary>
+        /// Leaving stops the countdown, as cancel does, so its thread stops posting ticks to a
+        /// closed screen.
+        /// </summary>
         public override void OnBackPressed()
         {
+            Stop_Timer();
             DialogsHelper.HideLoading(this);
             base.OnBackPressed();
         }
@@ -415,8 +420,9 @@ namespace CyreNia.Droid.Views.Otp
 
         public void ShowInformation(ServiceResult<IndividualMobileRoot> individualMobileRoot)
         {
-            // Both OK and 500 restart the countdown here. Only other statuses leave for sign-in.
-            if (individualMobileRoot.StatusCode == System.Net.HttpStatusCode.InternalServerError.ToString() || individualMobileRoot.StatusCode == System.Net.HttpStatusCode.OK.ToString())
+            // OK, the answer to a sent code, restarts the countdown. Other statuses, a server
+            // error too, leave for sign-in.
+            if (individualMobileRoot.StatusCode == System.Net.HttpStatusCode.OK.ToString())
             {
                 Initialize();
                 CountDown();

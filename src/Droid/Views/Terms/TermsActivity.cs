@@ -209,12 +209,15 @@ namespace CyreNia.Droid.Views.Terms
                     }
                     if (!isOpen)
                     {
-                        // This is fire-and-forget. The async call is not awaited, so MainActivity
-                        // starts before the acceptance request completes, and any failure is only
-                        // handled inside UpdateSurveyResponses.
+                        // The main screen opens from ShowInformation(bool) once the acceptance is
+                        // stored; a refusal keeps the user here, and an error is handled inside
+                        // UpdateSurveyResponses.
                         UpdateSurveyResponses();
                     }
-                    StartActivity(intent);
+                    else
+                    {
+                        StartActivity(intent);
+                    }
 
                 }
             }
@@ -266,10 +269,9 @@ namespace CyreNia.Droid.Views.Terms
                     if (obligationContainer.ProgramTermsRoot != null && obligationContainer.ProgramTermsRoot.ProgramTerms != null
                         && obligationContainer.ProgramTermsRoot.ProgramTerms.results != null && obligationContainer.ProgramTermsRoot.ProgramTerms.results.Count > 0)
                     {
-                        // Programme titles are fetched only when programme terms exist.
-                        // SingleOrDefault gives null for an unknown programme id, and the next
-                        // line reads detail.Title without a null check. Items whose ProgramId does
-                        // not parse still add their text but no name.
+                        // Programme titles are fetched only when programme terms exist. Items
+                        // whose ProgramId does not parse, or names no listed programme, still add
+                        // their text but no name.
                         var programs = await AWWebClient.Instance.GetPrograms();
                         foreach (var item in obligationContainer.ProgramTermsRoot.ProgramTerms.results)
                         {
@@ -277,7 +279,8 @@ namespace CyreNia.Droid.Views.Terms
                             if (int.TryParse(item.ProgramId, out programID))
                             {
                                 var detail = programs.Data.Programs.SingleOrDefault(a => a.ProgramId == programID);
-                                programNames = programNames + detail.Title + ",";
+                                if (detail != null)
+                                    programNames = programNames + detail.Title + ",";
                             }
                             strProgramTerms = strProgramTerms + item.TncArabicText + "\n";
                         }
@@ -399,7 +402,8 @@ namespace CyreNia.Droid.Views.Terms
         }
 
         /// <summary>
-        /// Called after a survey update succeeds. True moves on to the main screen.
+        /// Called after the acceptance is sent. True moves on to the main screen; false keeps the
+        /// user here with an alert, as the questionnaire does.
         /// </summary>
         public void ShowInformation(bool show)
         {
@@ -407,6 +411,10 @@ namespace CyreNia.Droid.Views.Terms
             {
                 var intent = new Intent(this, typeof(MainActivity));
                 StartActivity(intent);
+            }
+            else
+            {
+                DialogsHelper.Alert(this, App.Translation.global.badrequestloginmessage, null, "OK", null);
             }
         }
 
