@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -124,6 +125,26 @@ namespace CyreNia.Tests
                 Thread.Sleep(50);
             Assert.True(condition(screen), screen);
             return screen;
+        }
+
+        /// <summary>
+        /// Runs the commands under a locale with a decimal comma and a grouping point, as some
+        /// phones have, and answers the screen after the last.
+        /// </summary>
+        public string RunWithDecimalComma(params string[] commands)
+        {
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.NumberFormat.NumberDecimalSeparator = ",";
+            culture.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+            try
+            {
+                return Run(commands);
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
         }
 
         public string Extra(string name)

@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Linq;
 using CyreNia.Droid;
 using Xunit;
@@ -45,19 +44,7 @@ namespace CyreNia.Tests
             using (var app = new AppSession())
             {
                 app.SignIn("ahmad");
-                // A locale with a decimal comma and a grouping point.
-                var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-                culture.NumberFormat.NumberDecimalSeparator = ",";
-                culture.NumberFormat.NumberGroupSeparator = ".";
-                CultureInfo.DefaultThreadCurrentCulture = culture;
-                try
-                {
-                    Assert.Contains("[MapView]: map at 24.7136,46.6753", app.Run("tab 1", "item recyclerView 0", "tap application_post_collapseButton"));
-                }
-                finally
-                {
-                    CultureInfo.DefaultThreadCurrentCulture = null;
-                }
+                Assert.Contains("[MapView]: map at 24.7136,46.6753", app.RunWithDecimalComma("tab 1", "item recyclerView 0", "tap application_post_collapseButton"));
             }
         }
 

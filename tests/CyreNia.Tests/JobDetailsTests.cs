@@ -54,6 +54,16 @@ namespace CyreNia.Tests
         }
 
         [Fact]
+        public void TheJobLocationIsReadWithADecimalPointWhateverTheLocale()
+        {
+            using (var app = new AppSession())
+            {
+                app.SignIn("ahmad");
+                Assert.Contains("[MapView]: map at 24.7136,46.6753", app.RunWithDecimalComma("start JobDetailsActivity JobPostId=101 employerId=5 ApplicationId=9001"));
+            }
+        }
+
+        [Fact]
         public void AnUnknownJobShowsNoDataAndHiddenSalariesStayHidden()
         {
             using (var app = new AppSession())

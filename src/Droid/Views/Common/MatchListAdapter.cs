@@ -63,9 +63,9 @@ namespace CyreNia.Droid.Views.Common
                 {
                     // Convert.ToInt32 rounds to the nearest even number, for example "87.5"
                     // becomes 88, while SearchListAdapter cuts the score to 87.
-                    viewHolder.ProgressBar.Progress = Convert.ToInt32(Convert.ToDouble(matchedJobList[position].matchScore));
+                    viewHolder.ProgressBar.Progress = Convert.ToInt32(Convert.ToDouble(matchedJobList[position].matchScore, System.Globalization.CultureInfo.InvariantCulture));
 
-                    viewHolder.ProgressTextView.Text = decimal.Parse(matchedJobList[position].matchScore).ToString("0.##");
+                    viewHolder.ProgressTextView.Text = decimal.Parse(matchedJobList[position].matchScore, System.Globalization.CultureInfo.InvariantCulture).ToString("0.##");
                 }
                 else
                 {

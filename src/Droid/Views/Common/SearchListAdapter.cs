@@ -74,9 +74,9 @@ namespace CyreNia.Droid.Views.Common
 
                     // The bar takes the whole-number part, for example "87.6" becomes 87, while
                     // the text keeps two decimals as "87.6".
-                    viewHolder.ProgressBar.Progress = (int)Convert.ToDouble(jobResult.AppliedJobListRootItem.Results[position].MatchScore);
+                    viewHolder.ProgressBar.Progress = (int)Convert.ToDouble(jobResult.AppliedJobListRootItem.Results[position].MatchScore, System.Globalization.CultureInfo.InvariantCulture);
 
-                    viewHolder.ProgressTextView.Text = decimal.Parse(jobResult.AppliedJobListRootItem.Results[position].MatchScore).ToString("0.##");
+                    viewHolder.ProgressTextView.Text = decimal.Parse(jobResult.AppliedJobListRootItem.Results[position].MatchScore, System.Globalization.CultureInfo.InvariantCulture).ToString("0.##");
                 }
             }
             catch (Exception ex)

@@ -60,10 +60,10 @@ namespace CyreNia.Droid.Views.Common
 				{
 					// The bar takes a whole number: a score of "87.6" shows as 88, while the label
 					// below shows "87.6".
-					vholder.ProgressBar.Progress = Convert.ToInt32(Convert.ToDouble(watchedJobPost[position].jobDetailsDto.matchScore));
+					vholder.ProgressBar.Progress = Convert.ToInt32(Convert.ToDouble(watchedJobPost[position].jobDetailsDto.matchScore, System.Globalization.CultureInfo.InvariantCulture));
 					// The "0.##" format drops trailing zeros, so "75.50" reads as "75.5" and
 					// "80.00" as "80".
-					vholder.ProgressTextView.Text = decimal.Parse(watchedJobPost[position].jobDetailsDto.matchScore).ToString("0.##"); 
+					vholder.ProgressTextView.Text = decimal.Parse(watchedJobPost[position].jobDetailsDto.matchScore, System.Globalization.CultureInfo.InvariantCulture).ToString("0.##"); 
 				}
 				else
 				{

@@ -149,6 +149,10 @@ namespace CyreNia.Droid.Views.JobDetails
         private TextView cardview_job_PostedDateTitle;
 
         private GoogleMap _map;
+        /// <summary>
+        /// The job's location when the details came before the map was ready; OnMapReady shows it.
+        /// </summary>
+        private LatLng pendingLocation;
         private ImageView backImageView;
         private Button jobdetails_feedbackButton;
         private Button jobdetails_contactButton;
@@ -1061,6 +1065,8 @@ namespace CyreNia.Droid.Views.JobDetails
                 MarkerOptions marker = new MarkerOptions();
                 marker.SetPosition(latLng);
                 _map.AddMarker(marker);
+                if (pendingLocation != null)
+                    UpdateMap(pendingLocation.Latitude, pendingLocation.Longitude);
             }
             catch (Exception ex)
             {
@@ -1072,10 +1078,15 @@ namespace CyreNia.Droid.Views.JobDetails
         {
             try
             {
+                // _map is set only in OnMapReady. If the data arrives before the map is ready,
+                // the location waits for it.
+                if (_map == null)
+                {
+                    pendingLocation = new LatLng(lat, lon);
+                    return;
+                }
                 var latLng = new LatLng(Convert.ToDouble(lat), Convert.ToDouble(lon));
                 CameraUpdate update = CameraUpdateFactory.NewLatLngZoom(latLng, 15);
-                // _map is set only in OnMapReady. If the data arrives before the map is ready,
-                // this call throws, and the outer catch handles it.
                 _map.MoveCamera(update);
                 MarkerOptions marker = new MarkerOptions();
                 marker.SetPosition(latLng);
@@ -1238,11 +1249,11 @@ namespace CyreNia.Droid.Views.JobDetails
                     jobdetails_cardview_location_shiftTypeTextView.Text = jobDetails.Shifttype;
                     jobdetails_cardview_location_teleworkingTextView.Text = jobDetails.Teleworking;
                     jobdetails_cardview_location_mobilityTextView.Text = jobDetails.Mobility;
-                    // Double.Parse follows the current culture and throws on null or badly formed
-                    // text. Any such failure is caught by the outer handler, so the contact fields
-                    // and the map are not filled.
-                    double lat = Double.Parse(jobDetails.CompanyLocation.Latitude);
-                    double lon = Double.Parse(jobDetails.CompanyLocation.Longitude);
+                    // The coordinates are read with a decimal point whatever the device's locale.
+                    // Double.Parse throws on null or badly formed text. Any such failure is caught
+                    // by the outer handler, so the contact fields and the map are not filled.
+                    double lat = Double.Parse(jobDetails.CompanyLocation.Latitude, System.Globalization.CultureInfo.InvariantCulture);
+                    double lon = Double.Parse(jobDetails.CompanyLocation.Longitude, System.Globalization.CultureInfo.InvariantCulture);
                     #endregion
 
                     #region Contact Code
