@@ -40,19 +40,22 @@ namespace CyreNia.Droid
         }
 
         /// <summary>
-        /// Only a successful validation of the typed code opens ForgotPasswordActivity. On failure
-        /// the user stays here to retry.
+        /// Only a successful validation of the typed code opens ForgotPasswordActivity. On failure,
+        /// a failed call too, the user stays here to retry.
         /// </summary>
         async void resetButton_Click(object sender, System.EventArgs e)
         {
-            var success2 =  await Fpp.ValidateOtp(inputOtp.Text);
-            if (!success2)
+            try
             {
-                return;
+                var success2 =  await Fpp.ValidateOtp(inputOtp.Text);
+                if (!success2)
+                {
+                    return;
+                }
+                var intent = new Intent(this, typeof(ForgotPasswordActivity));
+                StartActivity(intent);
             }
-            var intent = new Intent(this, typeof(ForgotPasswordActivity));
-            StartActivity(intent);
-
+            catch (System.Exception ex) { ApplicationExceptionHelper.HandleException(ex); }
           
         }
 

@@ -196,6 +196,8 @@ namespace CyreNia.Tests
                 // The server is gone while the phone still reports a connection.
                 app.Server.Dispose();
                 Assert.StartsWith("== ForgotPassword1Activity", app.Run("check radioSMS", "tap resetButton"));
+                // Nor does the code screen check a code then.
+                Assert.StartsWith("== ForgotPasswordOTPActivity", app.Run("start ForgotPasswordOTPActivity", "type inputOtp 1234", "tap resetButton"));
             }
         }
 
