@@ -128,15 +128,22 @@ namespace CyreNia.Tests
         }
 
         /// <summary>
-        /// Runs the commands under a locale with a decimal comma and a grouping point, as some
-        /// phones have, and answers the screen after the last.
+        /// A locale with a decimal comma and a grouping point, as some phones have.
         /// </summary>
-        public string RunWithDecimalComma(params string[] commands)
+        public static CultureInfo DecimalComma()
         {
             var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
             culture.NumberFormat.NumberDecimalSeparator = ",";
             culture.NumberFormat.NumberGroupSeparator = ".";
-            CultureInfo.DefaultThreadCurrentCulture = culture;
+            return culture;
+        }
+
+        /// <summary>
+        /// Runs the commands under DecimalComma and answers the screen after the last.
+        /// </summary>
+        public string RunWithDecimalComma(params string[] commands)
+        {
+            CultureInfo.DefaultThreadCurrentCulture = DecimalComma();
             try
             {
                 return Run(commands);

@@ -82,11 +82,7 @@ namespace CyreNia.Tests
             {
                 var context = app.Device.CurrentActivity;
                 var before = CultureInfo.CurrentCulture;
-                // A locale with a decimal comma and a grouping point.
-                var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-                culture.NumberFormat.NumberDecimalSeparator = ",";
-                culture.NumberFormat.NumberGroupSeparator = ".";
-                CultureInfo.CurrentCulture = culture;
+                CultureInfo.CurrentCulture = AppSession.DecimalComma();
                 try
                 {
                     Assert.False(ValidationHelper.IsValidSize(Field(context, "2.25")));
