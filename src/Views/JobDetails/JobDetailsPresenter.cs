@@ -185,11 +185,11 @@ namespace CyreNia.Views.JobDetails
             View.ShowLoading(true);
             try
             {
-                var applyJobResult = await AWWebClient.Instance.AddJobToWatchList(addToWatchList);
+                var addToWatchListResult = await AWWebClient.Instance.AddJobToWatchList(addToWatchList);
                 View.ShowLoading(false);
 
                 // The view receives the raw service result; exceptions only hide the indicator.
-                View.AddToWatchAction(applyJobResult.Result);
+                View.AddToWatchAction(addToWatchListResult.Result);
             }
             catch (Exception ex)
             {
