@@ -47,8 +47,8 @@ namespace CyreNia.Droid
         {
             try
             {
-                var success2 =  await Fpp.ValidateOtp(inputOtp.Text);
-                if (!success2)
+                var success =  await Fpp.ValidateOtp(inputOtp.Text);
+                if (!success)
                 {
                     return;
                 }
