@@ -25,7 +25,7 @@ namespace CyreNia.Droid.Views.Settings
         private TextView languageValueTextView;
         private LinearLayout settings_linear_reset_pwd;
         private LinearLayout settings_linear_complaints;
-        private LinearLayout settings_language_TitleTextView;
+        private LinearLayout settings_language_linearlayout;
         private Button logoutButton;
         private Button loginButton;
 
@@ -42,9 +42,9 @@ namespace CyreNia.Droid.Views.Settings
             var settings_reset_password_TitleTextView = FindViewById<TextView>(Resource.Id.settings_reset_password_TitleTextView);
             settings_linear_reset_pwd = FindViewById<LinearLayout>(Resource.Id.settings_linear_reset_pwd);
             settings_linear_complaints = FindViewById<LinearLayout>(Resource.Id.settings_linear_complaints);
-            settings_language_TitleTextView = FindViewById<LinearLayout>(Resource.Id.settings_language_linearlayout);
+            settings_language_linearlayout = FindViewById<LinearLayout>(Resource.Id.settings_language_linearlayout);
 
-            settings_language_TitleTextView.Visibility = ViewStates.Gone;
+            settings_language_linearlayout.Visibility = ViewStates.Gone;
 
             settings_complaints_TitleTextView.Click += Settings_complaints_TitleTextView_Click;
 
