@@ -378,7 +378,7 @@ namespace CyreNia.Droid.Views.Program
             TextView text_why = FindViewById<TextView>(Resource.Id.Program_whyTextView);
             TextView text_register = FindViewById<TextView>(Resource.Id.Program_registerTextView);
             TextView text_whoCanBenefit = FindViewById<TextView>(Resource.Id.Program_whoCanBenefitTextView);
-            TextView text_benefit = FindViewById<TextView>(Resource.Id.program_obligationTextView);
+            TextView text_obligation = FindViewById<TextView>(Resource.Id.program_obligationTextView);
 
             text.Text = TmpObject.Program.Description;
             text_why.Text = TmpObject.Program.WhyThisProgram;
@@ -394,12 +394,12 @@ namespace CyreNia.Droid.Views.Program
                 // shows ProgramRequirements in the obligation section.
                 if (TmpObject.Program.ProgramId == 2)
                 {
-                    text_benefit.Text = TmpObject.Program.ProgramRequirements;
+                    text_obligation.Text = TmpObject.Program.ProgramRequirements;
                     text_whoCanBenefit.Text = TmpObject.Program.WhoCanBenefit;
                 }
                 else
                 {
-                    text_benefit.Text = TmpObject.Program.ProgramRequirements;
+                    text_obligation.Text = TmpObject.Program.ProgramRequirements;
                     if (TmpObject.Program.ProgramId == 4)
                     {
                         // For programme 4 the settings flag decides the button state. The grey
