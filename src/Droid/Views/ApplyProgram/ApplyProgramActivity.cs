@@ -28,7 +28,7 @@ namespace CyreNia.Droid.Views.ApplyProgram
         EditText sharesEditText;
         EditText allIncomeEditText;
         EditText amountsEditText;
-        EditText amountsreceivedTextView;
+        EditText amountsreceivedEditText;
         EditText totalincomeEditText;
         decimal totalIncome = 0.00M;
         Button submitButton;
@@ -148,8 +148,8 @@ namespace CyreNia.Droid.Views.ApplyProgram
             amountsEditText = FindViewById<EditText>(Resource.Id.apply_program_amountsEditText);
             amountsEditText.Tag = App.Translation.global.applyprogsocial;
 
-            amountsreceivedTextView = FindViewById<EditText>(Resource.Id.apply_program_amountsreceivedEditText);
-            amountsreceivedTextView.Tag = App.Translation.global.applyproggosi;
+            amountsreceivedEditText = FindViewById<EditText>(Resource.Id.apply_program_amountsreceivedEditText);
+            amountsreceivedEditText.Tag = App.Translation.global.applyproggosi;
 
             totalincomeEditText = FindViewById<EditText>(Resource.Id.apply_program_totalincomeEditText);
 
@@ -195,7 +195,7 @@ namespace CyreNia.Droid.Views.ApplyProgram
             sharesEditText = null;
             allIncomeEditText = null;
             amountsEditText = null;
-            amountsreceivedTextView = null;
+            amountsreceivedEditText = null;
             totalincomeEditText = null;
             submitButton = null;
             apply_program_back_button = null;
@@ -238,14 +238,14 @@ namespace CyreNia.Droid.Views.ApplyProgram
             sharesEditText.EditorAction += EditText_EditorAction;
             allIncomeEditText.EditorAction += EditText_EditorAction;
             amountsEditText.EditorAction += EditText_EditorAction;
-            amountsreceivedTextView.EditorAction += EditText_EditorAction;
+            amountsreceivedEditText.EditorAction += EditText_EditorAction;
             rentEditText.TextChanged += EditText_TextChanged;
             courtEditText.TextChanged += EditText_TextChanged;
             otherIncomeEditText.TextChanged += EditText_TextChanged;
             sharesEditText.TextChanged += EditText_TextChanged;
             allIncomeEditText.TextChanged += EditText_TextChanged;
             amountsEditText.TextChanged += EditText_TextChanged;
-            amountsreceivedTextView.TextChanged += EditText_TextChanged;
+            amountsreceivedEditText.TextChanged += EditText_TextChanged;
 
             apply_program_back_button.Click += BackImage_OnBackPressed;
             submitButton.Click += submitButton_Click;
@@ -261,14 +261,14 @@ namespace CyreNia.Droid.Views.ApplyProgram
             sharesEditText.EditorAction -= EditText_EditorAction;
             allIncomeEditText.EditorAction -= EditText_EditorAction;
             amountsEditText.EditorAction -= EditText_EditorAction;
-            amountsreceivedTextView.EditorAction -= EditText_EditorAction;
+            amountsreceivedEditText.EditorAction -= EditText_EditorAction;
             rentEditText.TextChanged -= EditText_TextChanged;
             courtEditText.TextChanged -= EditText_TextChanged;
             otherIncomeEditText.TextChanged -= EditText_TextChanged;
             sharesEditText.TextChanged -= EditText_TextChanged;
             allIncomeEditText.TextChanged -= EditText_TextChanged;
             amountsEditText.TextChanged -= EditText_TextChanged;
-            amountsreceivedTextView.TextChanged -= EditText_TextChanged;
+            amountsreceivedEditText.TextChanged -= EditText_TextChanged;
             apply_program_back_button.Click -= BackImage_OnBackPressed;
             submitButton.Click -= submitButton_Click;
         }
@@ -347,7 +347,7 @@ namespace CyreNia.Droid.Views.ApplyProgram
                 applyProgram.OtherIncome = otherIncomeEditText.Text;
                 applyProgram.AmountRecievedFromSocialSecurity = amountsEditText.Text;
                 applyProgram.TotalMonthlyIncome = totalincomeEditText.Text;
-                applyProgram.AmountRecievedFromGosiOrPPA = amountsreceivedTextView.Text;
+                applyProgram.AmountRecievedFromGosiOrPPA = amountsreceivedEditText.Text;
 
                 // Nothing is sent and no message is shown here when the network check fails.
                 if (IsNetworkAvailable(true))
@@ -487,11 +487,11 @@ namespace CyreNia.Droid.Views.ApplyProgram
             bool amountreceivedCheck = false;
 
             string msg;
-            amountreceivedCheck = validateEditText(amountsreceivedTextView, out msg);
+            amountreceivedCheck = validateEditText(amountsreceivedEditText, out msg);
 
             if (!amountreceivedCheck)
             {
-                errorList.Add(9, string.Format(msg, amountsreceivedTextView.Tag));
+                errorList.Add(9, string.Format(msg, amountsreceivedEditText.Tag));
             }
 
             amountCheck = validateEditText(amountsEditText, out msg);
@@ -593,12 +593,12 @@ namespace CyreNia.Droid.Views.ApplyProgram
             }
             else if (amountsEditText.HasFocus)
             {
-                amountsreceivedTextView.RequestFocus();
+                amountsreceivedEditText.RequestFocus();
             }
-            else if (amountsreceivedTextView.HasFocus)
+            else if (amountsreceivedEditText.HasFocus)
             {
                 InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                imm.HideSoftInputFromWindow(amountsreceivedTextView.WindowToken, 0);
+                imm.HideSoftInputFromWindow(amountsreceivedEditText.WindowToken, 0);
             }
             else
             {
@@ -653,9 +653,9 @@ namespace CyreNia.Droid.Views.ApplyProgram
                     totalIncome += amount;
                 }
 
-                if (amountsreceivedTextView.Text.Trim().Length > 0)
+                if (amountsreceivedEditText.Text.Trim().Length > 0)
                 {
-                    decimal.TryParse(amountsreceivedTextView.Text, out amount);
+                    decimal.TryParse(amountsreceivedEditText.Text, out amount);
                     totalIncome += amount;
                 }
 
