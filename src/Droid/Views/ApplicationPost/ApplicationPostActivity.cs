@@ -122,7 +122,7 @@ namespace CyreNia.Droid.Views.ApplicationPost
         /// Kept from ShowInformation so the contact button can read the contact person's email
         /// later; it stays null until details have loaded.
         /// </summary>
-        private JobDetail jobDetails1;
+        private JobDetail loadedJobDetails;
 
         #endregion
         #region Activity Life Cycle
@@ -745,7 +745,7 @@ namespace CyreNia.Droid.Views.ApplicationPost
                 IList<CoverLetters> coverLetter = jobDetailsRootBatch.CoverLetters.coverLettersList.coverLetter;
 
                 // Kept so the contact button click can read the contact email.
-                jobDetails1 = jobDetails;
+                loadedJobDetails = jobDetails;
 
                 JobTitleTextView.Text = jobDetails.JobPostTitle;
 
@@ -1135,15 +1135,15 @@ namespace CyreNia.Droid.Views.ApplicationPost
 
         /// <summary>
         /// Opens an email app addressed to the contact person. If details have not loaded,
-        /// jobDetails1 is null and the catch handles it. If no app can handle mailto, StartActivity
-        /// throws into the same catch.
+        /// loadedJobDetails is null and the catch handles it. If no app can handle mailto,
+        /// StartActivity throws into the same catch.
         /// </summary>
         private void application_post_contactButton_Click(object sender, EventArgs e)
         {
             try
             {
                 Intent emailIntent = new Intent(Intent.ActionView);
-                Android.Net.Uri data = Android.Net.Uri.Parse("mailto:" + jobDetails1.ContactPersonInd.Email);
+                Android.Net.Uri data = Android.Net.Uri.Parse("mailto:" + loadedJobDetails.ContactPersonInd.Email);
                 emailIntent.SetData(data);
                 StartActivity(emailIntent);
             }

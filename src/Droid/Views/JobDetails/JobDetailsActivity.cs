@@ -170,7 +170,7 @@ namespace CyreNia.Droid.Views.JobDetails
         /// </summary>
         private bool sectionsCollapsed;
         private string employerId;
-        private JobDetail jobDetails1;
+        private JobDetail loadedJobDetails;
         /// <summary>
         /// "0" means the job has no watch-list entry yet. The favourite handler relies on this
         /// value to choose between add and delete.
@@ -741,7 +741,7 @@ namespace CyreNia.Droid.Views.JobDetails
                         var AddToWatchListParameter = new AddToWatchList();
                         var individualWatchListEntryDto = new IndividualWatchListEntryDto();
                         AddToWatchListParameter.individualWatchListEntryDto = individualWatchListEntryDto;
-                        AddToWatchListParameter.individualWatchListEntryDto.jobDetailsDto.jobId = jobDetails1.JobPostId;
+                        AddToWatchListParameter.individualWatchListEntryDto.jobDetailsDto.jobId = loadedJobDetails.JobPostId;
                         await JobDetailsPresenter.AddJobToWatchList(AddToWatchListParameter);
                     }
                     else
@@ -771,7 +771,7 @@ namespace CyreNia.Droid.Views.JobDetails
                     var ApplyJob = new ApplyJob();
                     var IndividualApplicationDetails = new IndividualApplicationDetails();
                     ApplyJob.IndividualApplicationDetails = IndividualApplicationDetails;
-                    ApplyJob.IndividualApplicationDetails.JobPostId = jobDetails1.JobPostId;
+                    ApplyJob.IndividualApplicationDetails.JobPostId = loadedJobDetails.JobPostId;
                     // A new application always sends "0" as the application id. A missing employer
                     // id is also sent as "0".
                     ApplyJob.IndividualApplicationDetails.ApplicationID = "0";
@@ -797,7 +797,7 @@ namespace CyreNia.Droid.Views.JobDetails
             try
             {
                 Intent i = new Intent(Intent.ActionView);
-                Android.Net.Uri uri = Android.Net.Uri.Parse("mailto:" + jobDetails1.ContactPersonInd.Email);
+                Android.Net.Uri uri = Android.Net.Uri.Parse("mailto:" + loadedJobDetails.ContactPersonInd.Email);
                 i.SetData(uri);
                 StartActivity(i);
             }
@@ -1131,7 +1131,7 @@ namespace CyreNia.Droid.Views.JobDetails
                 }
 
                 // The job is taken only from the first entry of JobDetailList. Any further entries
-                // in the list are ignored. This is also the only place where jobDetails1 is
+                // in the list are ignored. This is also the only place where loadedJobDetails is
                 // assigned, and the apply, watch and mail handlers read JobPostId and the contact
                 // from it.
                 if (jobsDetails.JobDetailSet != null &&
@@ -1140,10 +1140,10 @@ namespace CyreNia.Droid.Views.JobDetails
                    jobsDetails.JobDetailSet.jobDetailSet.JobDetailList.Count > 0)
                 {
                     jobDetails = jobsDetails.JobDetailSet.jobDetailSet.JobDetailList[0];
-                    // jobDetails1 stays null until a non-empty result arrives. Until then, the
+                    // loadedJobDetails stays null until a non-empty result arrives. Until then, the
                     // favourite, apply and contact handlers cannot read JobPostId or the contact
                     // email from it.
-                    jobDetails1 = jobDetails;
+                    loadedJobDetails = jobDetails;
                     JobTitleTextView.Text = jobDetails.JobPostTitle;
                     JobCompanyDetailsTextView.Text = jobDetails.CompanyName;
                     JobLocationTextView.Text = jobDetails.CompanyLocation.City;
