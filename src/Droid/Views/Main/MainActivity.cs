@@ -341,9 +341,9 @@ namespace CyreNia.Droid.Views.Main
         {
             ClearFocus();
             
-            Intent view = new Intent(this, typeof(SearchMainActivity));
-            view.PutExtra("keyword", searchView.Text);
-            this.StartActivity(view);
+            Intent intent = new Intent(this, typeof(SearchMainActivity));
+            intent.PutExtra("keyword", searchView.Text);
+            this.StartActivity(intent);
         }
         
         /// <summary>

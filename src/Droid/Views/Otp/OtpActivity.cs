@@ -370,8 +370,8 @@ namespace CyreNia.Droid.Views.Otp
             if (psoRoot.StatusCode == System.Net.HttpStatusCode.OK.ToString())
             {
                 //Profile/terms and congitions Start
-                Intent view = new Intent(this, typeof(Terms.TermsActivity));
-                this.StartActivity(view);
+                Intent termsIntent = new Intent(this, typeof(Terms.TermsActivity));
+                this.StartActivity(termsIntent);
                 //Profile/terms and congitions end
 
                 return;
@@ -462,22 +462,22 @@ namespace CyreNia.Droid.Views.Otp
                                     var otpresult = await AWWebClient.Instance.OTPRequest(1, EnumGlobal.OTPRequestType.OTPRequest, string.Empty);
                                     if(otpresult.StatusCode == System.Net.HttpStatusCode.InternalServerError.ToString())
                                     {
-                                        Intent view = new Intent(this, typeof(OtpActivity));
-                                        this.StartActivity(view);
+                                        Intent intent = new Intent(this, typeof(OtpActivity));
+                                        this.StartActivity(intent);
                                     }
                                     else
                                     {
                                         //Profile/terms and congitions Start
-                                        Intent view = new Intent(this, typeof(Terms.TermsActivity));
-                                        this.StartActivity(view);
+                                        Intent intent = new Intent(this, typeof(Terms.TermsActivity));
+                                        this.StartActivity(intent);
                                         //Profile/terms and congitions end
                                     }
                                 }
                             }
                             else
                             {
-                                Intent view = new Intent(this, typeof(Main.MainActivity));
-                                this.StartActivity(view);
+                                Intent intent = new Intent(this, typeof(Main.MainActivity));
+                                this.StartActivity(intent);
                             }
                         }
                         else
