@@ -589,12 +589,12 @@ namespace CyreNia.Droid.Views.Questionary
             bool isValid = true;
             try
             {
-                List<SurveryResponseSet> tmpList = SurveryResponseSetList.Where(a => a.questionId == questionID).ToList();
-                if (tmpList != null)
+                List<SurveryResponseSet> questionResponses = SurveryResponseSetList.Where(a => a.questionId == questionID).ToList();
+                if (questionResponses != null)
                 {
-                    foreach (SurveryResponseSet tmpValue in tmpList)
+                    foreach (SurveryResponseSet response in questionResponses)
                     {
-                        if (tmpValue.rank == rankSelected)
+                        if (response.rank == rankSelected)
                         {
                             isValid = false;
                             break;
@@ -617,20 +617,20 @@ namespace CyreNia.Droid.Views.Questionary
             bool isValid = false;
             try
             {
-                List<SurveryResponseSet> tmpList = SurveryResponseSetList.Where(a => a.questionId == questionID).ToList();
-                if (tmpList != null)
+                List<SurveryResponseSet> questionResponses = SurveryResponseSetList.Where(a => a.questionId == questionID).ToList();
+                if (questionResponses != null)
                 {
-                    int tmpInt = 0;
-                    foreach (SurveryResponseSet tmpValue in tmpList)
+                    int percentageSum = 0;
+                    foreach (SurveryResponseSet response in questionResponses)
                     {
-                        int tmpCount = 0;
-                        if (int.TryParse(tmpValue.percentage, out tmpCount))
+                        int percentage = 0;
+                        if (int.TryParse(response.percentage, out percentage))
                         {
-                            tmpInt += tmpCount;
+                            percentageSum += percentage;
                         }
                     }
 
-                    if (tmpInt == 100)
+                    if (percentageSum == 100)
                         isValid = true;
                 }
             }
@@ -654,10 +654,10 @@ namespace CyreNia.Droid.Views.Questionary
             try
             {
                 int index = 1;
-                List<SurveyQuestionResult> tmpList = new List<SurveyQuestionResult>();
-                tmpList = SurveyContainer.SurveyQuestionResultListRoot.SurveyQuestionResultList.SurveyQuestionResult.ToList();
-                tmpList = tmpList.OrderBy(x => x.order).ToList();
-                foreach (SurveyQuestionResult survey in tmpList)
+                List<SurveyQuestionResult> questions = new List<SurveyQuestionResult>();
+                questions = SurveyContainer.SurveyQuestionResultListRoot.SurveyQuestionResultList.SurveyQuestionResult.ToList();
+                questions = questions.OrderBy(x => x.order).ToList();
+                foreach (SurveyQuestionResult survey in questions)
                 {
                     // Questions with stored answer options use the first set of branches.
                     // Questions without options can only be free text or a tabular parent.
@@ -736,7 +736,7 @@ namespace CyreNia.Droid.Views.Questionary
                                 // Rows are the child questions, in their own order. Their options
                                 // are gathered into one list and split again by questionId when
                                 // the table is drawn.
-                                List<SurveyQuestionResult> questionResut = tmpList.Where(p => p.groupId == survey.questionId).OrderBy(p => p.order).ToList(); ;
+                                List<SurveyQuestionResult> questionResut = questions.Where(p => p.groupId == survey.questionId).OrderBy(p => p.order).ToList(); ;
                                 foreach (SurveyQuestionResult item in questionResut)
                                 {
                                     IEnumerable<SurveyAnswerResult> itemAnswerResult = SurveyContainer.SurveyAnswerResultRoot.SurveyAnswerResultList.SurveyAnswerResult.Where(p => p.questionId == item.questionId);
@@ -754,7 +754,7 @@ namespace CyreNia.Droid.Views.Questionary
                             else if (survey.answerType == EnumGlobal.SurveyAnswerType.TabularMultipleChoiceAnswers.GetHashCode().ToString() && string.IsNullOrEmpty(survey.groupId))
                             {
                                 List<SurveyAnswerResult> surveyAnswer = new List<SurveyAnswerResult>();
-                                List<SurveyQuestionResult> questionResut = tmpList.Where(p => p.groupId == survey.questionId).OrderBy(p => p.order).ToList(); ;
+                                List<SurveyQuestionResult> questionResut = questions.Where(p => p.groupId == survey.questionId).OrderBy(p => p.order).ToList(); ;
                                 foreach (SurveyQuestionResult item in questionResut)
                                 {
                                     IEnumerable<SurveyAnswerResult> itemAnswerResult = SurveyContainer.SurveyAnswerResultRoot.SurveyAnswerResultList.SurveyAnswerResult.Where(p => p.questionId == item.questionId);
@@ -1601,12 +1601,12 @@ namespace CyreNia.Droid.Views.Questionary
             {
                 if (TmpObject.ObligationContainer != null && TmpObject.ObligationContainer.ObligationsListRoot != null && TmpObject.ObligationContainer.ObligationsListRoot.ObligationsListRootItem != null && TmpObject.ObligationContainer.ObligationsListRoot.ObligationsListRootItem.Results != null && TmpObject.ObligationContainer.ObligationsListRoot.ObligationsListRootItem.Results.Count > 0)
                 {
-                    string tmp = string.Empty;
-                    foreach (Obligation tmpValue in TmpObject.ObligationContainer.ObligationsListRoot.ObligationsListRootItem.Results)
+                    string obligationNames = string.Empty;
+                    foreach (Obligation obligation in TmpObject.ObligationContainer.ObligationsListRoot.ObligationsListRootItem.Results)
                     {
-                        tmp = tmp + tmpValue.ObligationName + "\n";
+                        obligationNames = obligationNames + obligation.ObligationName + "\n";
                     }
-                    questionary_Obligations.Text = tmp;
+                    questionary_Obligations.Text = obligationNames;
                     titleTextView.Visibility = ViewStates.Visible;
                     questionary_Obligations.Visibility = ViewStates.Visible;
                     questionary_obligationLinearLayout.Visibility = ViewStates.Visible;
