@@ -1849,10 +1849,10 @@ namespace CyreNia.Droid.Views.Questionary
                     radioGroup.AddView(textView);
 
 
-                    foreach (SurveyAnswerResult item2 in surveyAnswer.Where(p => p.questionId == item.questionId))
+                    foreach (SurveyAnswerResult answer in surveyAnswer.Where(p => p.questionId == item.questionId))
                     {
                         id = id + 1;
-                        RadioButton button = RadioButtonTabular(id, item2);
+                        RadioButton button = RadioButtonTabular(id, answer);
                         radioGroup.AddView(button);
                     }
                     controlLayout.AddView(radioGroup);
@@ -1927,10 +1927,10 @@ namespace CyreNia.Droid.Views.Questionary
                     radioGroup.AddView(textView);
 
 
-                    foreach (SurveyAnswerResult item2 in surveyAnswer.Where(p => p.questionId == item.questionId))
+                    foreach (SurveyAnswerResult answer in surveyAnswer.Where(p => p.questionId == item.questionId))
                     {
                         id = id + 1;
-                        CheckBox button = CheckBoxTabular(id, item2);
+                        CheckBox button = CheckBoxTabular(id, answer);
                         radioGroup.AddView(button);
                     }
                     controlLayout.AddView(radioGroup);
