@@ -1287,13 +1287,13 @@ namespace CyreNia.Droid.Views.Questionary
         {
             AnswerDetails answerDetails = new AnswerDetails { QuestionID = surveyAnswerResult.questionId, AnswerID = surveyAnswerResult.surveyAnswerId, Clicked = false };
             string jsonvalue = JsonConvert.SerializeObject(answerDetails);
-            Button radioButton = new Button(this) { Id = id, Tag = jsonvalue, Text = surveyAnswerResult.answerOption, Typeface = Typeface.CreateFromAsset(Resources.Assets, Constants.Fontpath) };
-            radioButton.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent) { BottomMargin = PixelConverterHelper.ConvertDpToPixels(8f, Resources.DisplayMetrics) };
-            radioButton.SetTextAppearance(this, Resource.Style.ButtonTextStyle_1);
-            radioButton.SetBackgroundResource(Resource.Drawable.button_background_highlite);
-            radioButton.Click += Button_Click;
+            Button button = new Button(this) { Id = id, Tag = jsonvalue, Text = surveyAnswerResult.answerOption, Typeface = Typeface.CreateFromAsset(Resources.Assets, Constants.Fontpath) };
+            button.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent) { BottomMargin = PixelConverterHelper.ConvertDpToPixels(8f, Resources.DisplayMetrics) };
+            button.SetTextAppearance(this, Resource.Style.ButtonTextStyle_1);
+            button.SetBackgroundResource(Resource.Drawable.button_background_highlite);
+            button.Click += Button_Click;
 
-            return radioButton;
+            return button;
         }
         private void Radio_Click(object sender, EventArgs e)
         {
