@@ -119,13 +119,13 @@ namespace CyreNia.Droid.Views.Terms
             termsPresenter.attachView(this);
             surveyPresenter.attachView(this);
             signInButton.Click += SignInButton_Click;
-            terms_agreementButton.Click += Questionary_agreementButton_Click;
+            terms_agreementButton.Click += Terms_agreementButton_Click;
         }
 
         private void ReleaseEvents()
         {
             signInButton.Click -= SignInButton_Click;
-            terms_agreementButton.Click -= Questionary_agreementButton_Click;
+            terms_agreementButton.Click -= Terms_agreementButton_Click;
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace CyreNia.Droid.Views.Terms
         /// set in the code shown, so the first cast relies on the layout or a base class supplying
         /// a bool.
         /// </summary>
-        private void Questionary_agreementButton_Click(object sender, EventArgs e)
+        private void Terms_agreementButton_Click(object sender, EventArgs e)
         {
             Button button = sender as Button;
             if (button == null)
