@@ -30,8 +30,7 @@ namespace CyreNia.Droid.Views.Common
 					   
 			// Each holder gets this adapter's handlers, so a click reaches ItemClick or
 			// ItemLongClick with the card's position.
-			WatchListViewHolder vh = new WatchListViewHolder(itemView, OnClick, OnLongClick);
-			return vh;
+			return new WatchListViewHolder(itemView, OnClick, OnLongClick);
 		}
 
 		public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)

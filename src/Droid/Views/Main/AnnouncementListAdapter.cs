@@ -37,8 +37,7 @@ namespace CyreNia.Droid.Views.Main
             View itemView = LayoutInflater.From(parent.Context)
                 .Inflate(Resource.Layout.AnnouncementItem, parent, false);
 
-            AnnouncementViewHolder vh = new AnnouncementViewHolder(itemView, OnClick);
-            return vh;
+            return new AnnouncementViewHolder(itemView, OnClick);
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
